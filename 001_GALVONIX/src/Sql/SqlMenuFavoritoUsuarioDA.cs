@@ -3,7 +3,6 @@ using GALVONIX.Core.Security.Data.DataSets;
 using System.Data;
 using System.Data.SqlClient;
 using GALVONIX.Core.Configuration;
-using GALVONIX.Core.Security.Caching;
 
 namespace Sql
 {

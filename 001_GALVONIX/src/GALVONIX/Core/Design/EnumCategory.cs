@@ -15,7 +15,13 @@ namespace GALVONIX.Core.Design
         Default = 0,
         GridLoadData = 1,
         GridUpdateData = 2,
-        DropDownLoadData = 4
+        DropDownLoadData = 4,
+        Get = GridLoadData, DataQuery = GridLoadData, Read = GridLoadData, ReadData = GridLoadData,
+        Retriever = GridLoadData, List = GridLoadData, AllQueryMethods = GridLoadData,
+        Domain = DropDownLoadData, DomainQuery = DropDownLoadData, RetrieveDomainValues = DropDownLoadData,
+        Cache = DropDownLoadData, Provider = DropDownLoadData, UpdateSet = DropDownLoadData, TABLESETRESOURCE = DropDownLoadData,
+        Update = GridUpdateData, DataTransaction = GridUpdateData, WriteData = GridUpdateData,
+        Writer = GridUpdateData, Save = GridUpdateData, AllSaveMethods = GridUpdateData
     }
 
     /// <summary>
@@ -29,6 +35,9 @@ namespace GALVONIX.Core.Design
         /// </summary>
         Default = 0,
         GridDataProvider = 1,
-        GridReportProvider = 2
+        GridReportProvider = 2,
+        Normal = Default,
+        Services = GridDataProvider, Service = GridDataProvider, MethodsOnlyType = GridDataProvider,
+        TransientComponent = GridDataProvider, AllClasses = GridDataProvider, RULES = GridDataProvider
     }
 }

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Threading;
 using GALVONIX.Core.Language;
 using GALVONIX.Core.Resources;
+using ResourceLocation = GALVONIX.Core.Resources.ResourceLocation;
 using GALVONIX.Core.Security.Data;
 using GALVONIX.Core.Security;
 

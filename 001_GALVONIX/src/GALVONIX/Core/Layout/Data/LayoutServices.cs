@@ -1,5 +1,4 @@
 using GALVONIX.Core.Layout.Data.DataSets;
-using GALVONIX.Core.Data;
 using GALVONIX.Core.Design;
 
 namespace GALVONIX.Core.Layout.Data

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using GALVONIX.Core.Design;
 using GALVONIX.Core.Explorer;
 using GALVONIX.Core.Security.Data.DataSets;
-using GALVONIX.Core.Security.Data.SecurityDAS;
+using static GALVONIX.Core.Security.Data.SecurityDAS;
 using GALVONIX.Core.DataCache;
 
 namespace GALVONIX.Core.Security.Data

@@ -1,0 +1,7 @@
+/// <summary>
+/// Common base of every data access interface; DataAccessor.Create returns the configured
+/// accessor through it.
+/// </summary>
+public interface IDataAccessor
+{
+}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using GALVONIX.Modelling;
-using GALVONIX.Utilities;
 
 namespace GALVONIX.Moduelo.Simulation
 {

@@ -131,10 +131,10 @@ namespace GALVONIX.Moduelo.Simulation
                 {
                     // Down walks toward increasing Y.
                     case RunoffDirections.Down:
-                        int x = cell.Position.X;
+                        int x1 = cell.Position.X;
                         for (int y = cell.Position.Y + 1; y < this.cellsNumberY; y++)
                         {
-                            SurfaceElement element = this[new Position2D(x, y)];
+                            SurfaceElement element = this[new Position2D(x1, y)];
                             if (element.Type != SurfaceElementTypes.Cell) { break; }
                             else if (element.Cell.RunoffManagement == RunoffManagements.Dike) { break; }
                             else if ((element.Cell.CellBaseType == CellBaseTypes.Landfill || element.Cell.CellBaseType == CellBaseTypes.ClosedLandfill) &&

@@ -4,7 +4,7 @@ using GALVONIX.Core.Design;
 using GALVONIX.Core.Explorer;
 using GALVONIX.Core.DataCache;
 using GALVONIX.Moduelo.Simulation;
-using ModueloDAS;
+using static ModueloDAS;
 using GALVONIX.Moduelo.Common;
 using GALVONIX.Moduelo.Common.DataSets;
 

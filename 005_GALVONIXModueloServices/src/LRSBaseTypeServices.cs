@@ -3,7 +3,7 @@ using System.Data;
 using GALVONIX.Core.Design; 
 using GALVONIX.Core.Explorer;
 using GALVONIX.Core.DataCache;
-using ModueloDAS;
+using static ModueloDAS;
 using GALVONIX.Moduelo.Common;
 using GALVONIX.Moduelo.Common.DataSets;
 using GALVONIX.Moduelo.Simulation;

@@ -4,7 +4,7 @@ using GALVONIX.Core.Explorer;
 using GALVONIX.Core.DataCache;
 using GALVONIX.Moduelo.Common;
 using GALVONIX.Moduelo.Common.DataSets;
-using ModueloDAS;
+using static ModueloDAS;
 
 namespace GALVONIX.Moduelo.Services
 {

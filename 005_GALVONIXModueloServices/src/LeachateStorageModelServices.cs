@@ -5,7 +5,7 @@ using GALVONIX.Core.Design;
 using GALVONIX.Core.Explorer;
 using GALVONIX.Core.DataCache;
 using GALVONIX.Moduelo.Simulation;
-using ModueloDAS;
+using static ModueloDAS;
 using GALVONIX.Moduelo.Common;
 using GALVONIX.Moduelo.Common.DataSets;
 
@@ -172,7 +172,7 @@ namespace GALVONIX.Moduelo.Services
             }
             else
             {
-                leachateStorage.LeachateStorageType = LeachateStorageTypes.Natural;
+                leachateStorage.LeachateStorageType = LeachateStorageTypes.Pond;
             }
 
             // Nullable columns are only assigned when they hold a value, so null fields keep the

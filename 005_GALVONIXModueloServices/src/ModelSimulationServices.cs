@@ -10,7 +10,7 @@ using GALVONIX.Core.Design;
 using GALVONIX.Core.Explorer;
 using GALVONIX.Moduelo.Common;
 using GALVONIX.Moduelo.Common.DataSets;
-using GALVONIX.Moduelo.Common.DomainLogic;
+using GALVONIX.Modelling;
 using GALVONIX.Moduelo.DataAccess;
 using GALVONIX.Moduelo.Simulation;
 
@@ -439,19 +439,19 @@ namespace GALVONIX.Moduelo.Services
                 {
                     case "OPP":
                         lrsType.Phase = LRSPhases.Operation;
-                        lrsType.BaseType = LRSBaseTypes.PipeInletToInjectInTrenches;
+                        lrsType.BaseType = LRSBaseTypes.Prewetting;
                         break;
                     case "OPTAS":
                         lrsType.Phase = LRSPhases.Operation;
-                        lrsType.BaseType = LRSBaseTypes.EvenlySprayOnTippingAreaSurface;
+                        lrsType.BaseType = LRSBaseTypes.TippingAreaSpraying;
                         break;
                     case "OPSS":
                         lrsType.Phase = LRSPhases.Operation;
-                        lrsType.BaseType = LRSBaseTypes.SprinklersOnInclinedSlopeTocSurface;
+                        lrsType.BaseType = LRSBaseTypes.SurfaceSpraying;
                         break;
                     case "OPSP":
                         lrsType.Phase = LRSPhases.Operation;
-                        lrsType.BaseType = LRSBaseTypes.SprinklersOnInclinedSlopePerimeterSurface;
+                        lrsType.BaseType = LRSBaseTypes.SurfacePond;
                         break;
                     case "OPHI":
                         lrsType.Phase = LRSPhases.Operation;
@@ -467,11 +467,11 @@ namespace GALVONIX.Moduelo.Services
                         break;
                     case "ACSS":
                         lrsType.Phase = LRSPhases.Closure;
-                        lrsType.BaseType = LRSBaseTypes.SprinklersOnInclinedSlopeTocSurface;
+                        lrsType.BaseType = LRSBaseTypes.SurfaceSpraying;
                         break;
                     case "ACSP":
                         lrsType.Phase = LRSPhases.Closure;
-                        lrsType.BaseType = LRSBaseTypes.SprinklersOnInclinedSlopePerimeterSurface;
+                        lrsType.BaseType = LRSBaseTypes.SurfacePond;
                         break;
                     case "ACHI":
                         lrsType.Phase = LRSPhases.Closure;
@@ -606,13 +606,13 @@ namespace GALVONIX.Moduelo.Services
                             cell.RunoffManagement = RunoffManagements.NotConnected;
                             break;
                         case "CB":
-                            cell.RunoffManagement = RunoffManagements.ChannelLining;
+                            cell.RunoffManagement = RunoffManagements.Combined;
                             break;
                         case "DK":
-                            cell.RunoffManagement = RunoffManagements.SubsurfaceDike;
+                            cell.RunoffManagement = RunoffManagements.Dike;
                             break;
                         case "NE":
-                            cell.RunoffManagement = RunoffManagements.Network;
+                            cell.RunoffManagement = RunoffManagements.NoEvacuation;
                             break;
                         default:
                             cell.RunoffManagement = RunoffManagements.None;
@@ -733,9 +733,9 @@ namespace GALVONIX.Moduelo.Services
                     cell.MinimumMoisture = GetFieldDoubleValueOrZero(modelSimulationCellRow, "MinimumMoisture");
                     switch (Convert.ToString(modelSimulationCellRow["VerticalFlowModel"]))
                     {
-                        case "F": cell.VerticalFlowModel = VerticalFlowModels.Free; break;
-                        case "C": cell.VerticalFlowModel = VerticalFlowModels.Capacity; break;
-                        case "I": cell.VerticalFlowModel = VerticalFlowModels.CapacityInfiltration; break;
+                        case "F": cell.VerticalFlowModel = VerticalFlowModels.FreeDrainage; break;
+                        case "C": cell.VerticalFlowModel = VerticalFlowModels.WithCover; break;
+                        case "I": cell.VerticalFlowModel = VerticalFlowModels.Impermeable; break;
                     }
                     cell.MoistureCurveValue = GetFieldDoubleValueOrZero(modelSimulationCellRow, "MoistureCurveValue");
                     cell.VerticalFlowTime = GetFieldDoubleValueOrZero(modelSimulationCellRow, "VerticalFlowTime");
@@ -907,23 +907,23 @@ namespace GALVONIX.Moduelo.Services
 
                             switch (leachateComponentID)
                             {
-                                case 1: leachateStream.Composition[Components.Ccho].Value = value; break;
-                                case 2: leachateStream.Composition[Components.Hcho].Value = value; break;
-                                case 3: leachateStream.Composition[Components.Ocho].Value = value; break;
-                                case 4: leachateStream.Composition[Components.AC].Value = value; break;
-                                case 5: leachateStream.Composition[Components.NH3].Value = value; break;
-                                case 6: leachateStream.Composition[Components.SH2].Value = value; break;
-                                case 7: leachateStream.Composition[Components.CO2].Value = value; break;
-                                case 8: leachateStream.Composition[Components.H2].Value = value; break;
-                                case 9: leachateStream.Composition[Components.CH4].Value = value; break;
-                                case 10: leachateStream.Composition[Components.N2].Value = value; break;
-                                case 11: leachateStream.Composition[Components.O2].Value = value; break;
-                                case 12: leachateStream.Composition[Components.COD].Value = value; break;
-                                case 13: leachateStream.Composition[Components.Cnb].Value = value; break;
-                                case 14: leachateStream.Composition[Components.Hnb].Value = value; break;
-                                case 15: leachateStream.Composition[Components.Onb].Value = value; break;
-                                case 16: leachateStream.Composition[Components.Nnb].Value = value; break;
-                                case 17: leachateStream.Composition[Components.Snb].Value = value; break;
+                                case 1: leachateStream.Composition[Components.DCcho].Value = value; break;
+                                case 2: leachateStream.Composition[Components.DHcho].Value = value; break;
+                                case 3: leachateStream.Composition[Components.DOcho].Value = value; break;
+                                case 4: leachateStream.Composition[Components.DAC].Value = value; break;
+                                case 5: leachateStream.Composition[Components.DNH3].Value = value; break;
+                                case 6: leachateStream.Composition[Components.DSH2].Value = value; break;
+                                case 7: leachateStream.Composition[Components.DCO2].Value = value; break;
+                                case 8: leachateStream.Composition[Components.DH2].Value = value; break;
+                                case 9: leachateStream.Composition[Components.DCH4].Value = value; break;
+                                case 10: leachateStream.Composition[Components.DN2].Value = value; break;
+                                case 11: leachateStream.Composition[Components.DO2].Value = value; break;
+                                case 12: leachateStream.Composition[Components.DASH].Value = value; break;
+                                case 13: leachateStream.Composition[Components.DCnb].Value = value; break;
+                                case 14: leachateStream.Composition[Components.DHnb].Value = value; break;
+                                case 15: leachateStream.Composition[Components.DOnb].Value = value; break;
+                                case 16: leachateStream.Composition[Components.DNnb].Value = value; break;
+                                case 17: leachateStream.Composition[Components.DSnb].Value = value; break;
                             }
                         }
                         model.LeachateStorage.AddLeachate(leachateStream);
@@ -993,13 +993,13 @@ namespace GALVONIX.Moduelo.Services
                     cRow["MinimumMoisture"] = cell.MinimumMoisture;
                     switch (cell.VerticalFlowModel)
                     {
-                        case VerticalFlowModels.Free:
+                        case VerticalFlowModels.FreeDrainage:
                             cRow["VerticalFlowModel"] = 'F';
                             break;
-                        case VerticalFlowModels.Capacity:
+                        case VerticalFlowModels.WithCover:
                             cRow["VerticalFlowModel"] = 'C';
                             break;
-                        case VerticalFlowModels.CapacityInfiltration:
+                        case VerticalFlowModels.Impermeable:
                             cRow["VerticalFlowModel"] = 'I';
                             break;
                     }
@@ -1237,13 +1237,13 @@ namespace GALVONIX.Moduelo.Services
                 cRow["MinimumMoisture"] = cell.MinimumMoisture;
                 switch (cell.VerticalFlowModel)
                 {
-                    case VerticalFlowModels.Free:
+                    case VerticalFlowModels.FreeDrainage:
                         cRow["VerticalFlowModel"] = 'F';
                         break;
-                    case VerticalFlowModels.Capacity:
+                    case VerticalFlowModels.WithCover:
                         cRow["VerticalFlowModel"] = 'C';
                         break;
-                    case VerticalFlowModels.CapacityInfiltration:
+                    case VerticalFlowModels.Impermeable:
                         cRow["VerticalFlowModel"] = 'I';
                         break;
                 }

@@ -10,7 +10,7 @@ namespace GALVONIX.Moduelo.Services
     using GALVONIX.Core.DataCache;
     using GALVONIX.Core.Explorer;
     using GALVONIX.Moduelo.Common.DataSets;
-    using ModueloDAS;
+    using static ModueloDAS;
 
     /// <summary>
     /// Service for run-off directions, giving names, colours and images by DirectionID from a

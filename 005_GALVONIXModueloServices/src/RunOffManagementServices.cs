@@ -10,7 +10,7 @@ namespace GALVONIX.Moduelo.Services
     using GALVONIX.Core.DataCache;
     using GALVONIX.Core.Explorer;
     using GALVONIX.Moduelo.Common.DataSets;
-    using ModueloDAS;
+    using static ModueloDAS;
 
     /// <summary>
     /// Service for run-off management types, with name, colour and image lookups keyed by
@@ -59,7 +59,7 @@ namespace GALVONIX.Moduelo.Services
             return RunOffManagementDA.GetRunOffManagementDataByID(item.Columns["ManagementID"].Data);
         }
 
-        public void DeleteRunOffDirectionByItem(Item item) 
+        public void DeleteRunOffManagementByItem(Item item) 
         {
             // Deletes a run-off management row by ManagementID.
             RunOffManagementDA.DeleteRunOffManagementByID(item.Columns["ManagementID"].Data);

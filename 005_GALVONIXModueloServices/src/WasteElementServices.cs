@@ -5,7 +5,7 @@ using GALVONIX.Core.DataCache;
 using GALVONIX.Core.Design;
 using GALVONIX.Core.Explorer;
 using GALVONIX.Moduelo.Common.DataSets;
-using ModueloDAS;
+using static ModueloDAS;
 using System.Data;
 
 namespace GALVONIX.Moduelo.Services

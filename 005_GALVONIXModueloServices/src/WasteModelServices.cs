@@ -4,7 +4,6 @@ using GALVONIX.Core.Explorer;
 using GALVONIX.Core.Design;
 using GALVONIX.Moduelo.Common;
 using GALVONIX.Moduelo.Common.DataSets;
-using ModueloDAS = GALVONIX.Moduelo.DataAccess;
 using System;
 using System.Data;
 using System.Collections;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using GALVONIX.Core.Design;
 using GALVONIX.Moduelo.Common.DataSets;
-using ModueloDAS;
+using static ModueloDAS;
 using GALVONIX.Core.DataCache;
 using GALVONIX.Core.Explorer;
 using System.Data;

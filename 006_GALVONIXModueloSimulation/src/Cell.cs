@@ -2329,7 +2329,7 @@ namespace GALVONIX.Moduelo.Simulation
 
             if (Model.TraceDay)
             {
-                double surface = this.Model.CellSurface / 1000;
+                double surface = this.Model.CellSurface / 1000d;
                 if (connectedRunoff > 0)
                 {
                     if (cellBelow.RunoffManagement == RunoffManagements.Connected || cellBelow.RunoffManagement == RunoffManagements.NotConnected || cellBelow.RunoffManagement == RunoffManagements.Combined || cellBelow.RunoffManagement == RunoffManagements.Dike)

@@ -243,8 +243,11 @@ namespace Infragistics.Win
         private readonly ValueListItemsCollection items = new ValueListItemsCollection();
 
         public ValueList() { }
-        public ValueList(int key) { }
-        public ValueList(object key) { }
+        public ValueList(int id) { Id = id; }
+        public ValueList(object id) { Id = id; }
+
+        /// <summary>The designer's identifier, by which a grid column names its list.</summary>
+        internal object Id { get; private set; }
 
         public string Key { get; set; }
         public ValueListItemsCollection ValueListItems { get { return items; } }

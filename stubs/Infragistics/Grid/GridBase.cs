@@ -1,0 +1,471 @@
+// Stand-in for Infragistics (UltraWinGrid): data binding shared by the grid, the drop-down and the combo.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>
+    /// Binds DataSource/DataMember through one BindingSource per band (child bands follow the DataSet's
+    /// relations), keeps the designer's band and column settings by key and raises InitializeLayout and InitializeRow.
+    /// </summary>
+    public abstract class UltraGridBase : Control, ISupportInitialize
+    {
+        private const int MaxBandDepth = 4;
+        private readonly UltraGridLayout layout;
+        private readonly HashSet<UltraGridRow> initializingRows = new HashSet<UltraGridRow>();
+        private readonly List<KeyValuePair<BindingSource, ListChangedEventHandler>> sources = new List<KeyValuePair<BindingSource, ListChangedEventHandler>>();
+        private object dataSource;
+        private string dataMember;
+        private int initCount;
+        private bool inInitializeLayout, binding;
+
+        protected UltraGridBase()
+        {
+            layout = new UltraGridLayout(this);
+        }
+
+        public event InitializeLayoutEventHandler InitializeLayout;
+        public event InitializeRowEventHandler InitializeRow;
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                if (initCount == 0) Bind();
+            }
+        }
+
+        public string DataMember
+        {
+            get { return dataMember; }
+            set
+            {
+                dataMember = value;
+                if (initCount == 0) Bind();
+            }
+        }
+
+        public UltraGridLayout DisplayLayout { get { return layout; } }
+
+        public RowsCollection Rows { get { return new RowsCollection(layout.Bands.Count > 0 ? layout.Bands[0] : null); } }
+
+        public Selected Selected { get { return new Selected(this); } }
+
+        public void DataBind()
+        {
+            Bind();
+        }
+
+        public void BeginInit()
+        {
+            initCount++;
+        }
+
+        public void EndInit()
+        {
+            if (initCount > 0 && --initCount == 0 && dataSource != null) Bind();
+        }
+
+        internal bool IsInitializing { get { return initCount > 0; } }
+
+        /// <summary>(Re)binds the data source: bands, columns, InitializeLayout, then InitializeRow for every row.</summary>
+        protected void Bind()
+        {
+            if (inInitializeLayout || binding)
+            {
+                // DataBind from inside InitializeLayout: the bands are already bound, the rows are only re-initialized.
+                if (inInitializeLayout) InitializeAllRows();
+                return;
+            }
+            binding = true;
+            try
+            {
+                OnUnbinding();
+                DetachSources();
+                List<UltraGridBand> old = layout.Bands.ToList();
+                foreach (UltraGridBand band in old)
+                {
+                    band.Source = null;
+                    band.Table = null;
+                }
+                List<UltraGridBand> bands = new List<UltraGridBand>();
+                BindingSource root = CreateRootSource();
+                if (root == null) return;
+                AddBand(bands, old, null, root, BandKey(root), RootTable(), 0);
+                layout.Bands.Replace(bands);
+                foreach (UltraGridBand band in bands)
+                {
+                    band.ApplyFilter();
+                    band.ApplySort();
+                }
+            }
+            finally
+            {
+                binding = false;
+            }
+
+            inInitializeLayout = true;
+            try
+            {
+                if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
+            }
+            finally
+            {
+                inInitializeLayout = false;
+            }
+            OnBound();
+            InitializeAllRows();
+        }
+
+        private BindingSource CreateRootSource()
+        {
+            if (dataSource == null) return null;
+            string member = dataMember ?? string.Empty;
+            DataSet dataSet = dataSource as DataSet;
+            if (dataSet != null)
+            {
+                if (member.Length == 0)
+                {
+                    if (dataSet.Tables.Count == 0) return null;
+                    member = dataSet.Tables[0].TableName;
+                }
+                else if (!dataSet.Tables.Contains(member.Split('.')[0])) return null;
+            }
+            else if (dataSource is DataTable || dataSource is DataView)
+                member = string.Empty;
+            try
+            {
+                return new BindingSource(dataSource, member);
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
+        }
+
+        private DataTable RootTable()
+        {
+            if (dataSource is DataTable) return (DataTable)dataSource;
+            if (dataSource is DataView) return ((DataView)dataSource).Table;
+            DataSet dataSet = dataSource as DataSet;
+            if (dataSet == null || dataSet.Tables.Count == 0) return null;
+            string[] path = (string.IsNullOrEmpty(dataMember) ? dataSet.Tables[0].TableName : dataMember).Split('.');
+            DataTable table = dataSet.Tables.Contains(path[0]) ? dataSet.Tables[path[0]] : null;
+            for (int i = 1; i < path.Length && table != null; i++)
+                table = table.ChildRelations.Contains(path[i]) ? table.ChildRelations[path[i]].ChildTable : null;
+            return table;
+        }
+
+        private string BandKey(BindingSource root)
+        {
+            if (!string.IsNullOrEmpty(dataMember) && dataSource is DataSet)
+            {
+                string[] path = dataMember.Split('.');
+                return path[path.Length - 1];
+            }
+            DataTable table = RootTable();
+            if (table != null) return table.TableName;
+            return root.List == null ? string.Empty : root.List.GetType().Name;
+        }
+
+        private void AddBand(List<UltraGridBand> bands, List<UltraGridBand> old, UltraGridBand parent, BindingSource source, string key, DataTable table, int depth)
+        {
+            UltraGridBand band = old.FirstOrDefault(b => !bands.Contains(b) && string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase));
+            if (band == null && parent == null && old.Count > 0 && old[0].Key.Length == 0) band = old[0];
+            if (band == null) band = new UltraGridBand(key, parent == null ? -1 : bands.IndexOf(parent));
+            band.Key = key;
+            band.ParentBand = parent;
+            band.Source = source;
+            band.Table = table;
+            band.Layout = layout;
+            bands.Add(band);
+
+            PropertyDescriptorCollection properties = source.GetItemProperties(null);
+            List<UltraGridColumn> existing = band.Columns.ToList();
+            List<UltraGridColumn> columns = new List<UltraGridColumn>();
+            foreach (PropertyDescriptor property in properties)
+            {
+                UltraGridColumn column = existing.FirstOrDefault(c => string.Equals(c.Key, property.Name, StringComparison.OrdinalIgnoreCase) && !c.DeclaredUnbound)
+                    ?? new UltraGridColumn(property.Name);
+                column.Property = property;
+                columns.Add(column);
+            }
+            foreach (UltraGridColumn column in existing)
+                if (!columns.Contains(column) && column.DeclaredUnbound)
+                {
+                    column.Property = null;
+                    columns.Add(column);
+                }
+            band.Columns.Replace(columns);
+            foreach (UltraGridColumn column in columns)
+            {
+                if (column.ValueList == null && column.ValueListKey != null)
+                    foreach (ValueList list in layout.ValueLists)
+                        if (Equals(list.Id, column.ValueListKey)) column.ValueList = list;
+                if ((column.SortIndicator == SortIndicator.Ascending || column.SortIndicator == SortIndicator.Descending) && !band.SortedColumns.Contains(column))
+                    band.SortedColumns.Add(column.Key, column.SortIndicator == SortIndicator.Descending);
+            }
+
+            ListChangedEventHandler handler = (sender, e) => OnListChanged(band, e);
+            source.ListChanged += handler;
+            sources.Add(new KeyValuePair<BindingSource, ListChangedEventHandler>(source, handler));
+
+            if (depth >= MaxBandDepth) return;
+            foreach (PropertyDescriptor property in properties)
+            {
+                if (!typeof(IList).IsAssignableFrom(property.PropertyType)) continue;
+                DataTable childTable = table != null && table.ChildRelations.Contains(property.Name) ? table.ChildRelations[property.Name].ChildTable : null;
+                AddBand(bands, old, band, new BindingSource(source, property.Name), property.Name, childTable, depth + 1);
+            }
+        }
+
+        private void DetachSources()
+        {
+            foreach (KeyValuePair<BindingSource, ListChangedEventHandler> pair in sources)
+            {
+                pair.Key.ListChanged -= pair.Value;
+                pair.Key.Dispose();
+            }
+            sources.Clear();
+        }
+
+        private void OnListChanged(UltraGridBand band, ListChangedEventArgs e)
+        {
+            if (binding) return;
+            IList list = band.Source.List;
+            switch (e.ListChangedType)
+            {
+                case ListChangedType.ItemAdded:
+                case ListChangedType.ItemChanged:
+                    if (e.NewIndex >= 0 && e.NewIndex < list.Count) FireInitializeRow(band.GetRow(list[e.NewIndex]));
+                    break;
+                case ListChangedType.Reset:
+                    foreach (object key in band.RowCache.Keys.ToList())
+                        if (key is DataRow && ((DataRow)key).RowState == DataRowState.Detached) band.RowCache.Remove(key);
+                    foreach (UltraGridRow row in band.ListRows()) FireInitializeRow(row);
+                    break;
+            }
+            OnBandListChanged(band, e);
+        }
+
+        private void InitializeAllRows()
+        {
+            foreach (UltraGridBand band in layout.Bands)
+                foreach (UltraGridRow row in band.ListRows())
+                    FireInitializeRow(row);
+        }
+
+        /// <summary>Raises InitializeRow, once at a time per row (a handler that writes the row does not re-enter).</summary>
+        internal void FireInitializeRow(UltraGridRow row)
+        {
+            if (row == null || initializingRows.Contains(row)) return;
+            initializingRows.Add(row);
+            try
+            {
+                if (InitializeRow != null) InitializeRow(this, new InitializeRowEventArgs(row, row.Initialized));
+                row.Initialized = true;
+            }
+            finally
+            {
+                initializingRows.Remove(row);
+            }
+            OnRowInitialized(row);
+        }
+
+        protected virtual void OnUnbinding() { }
+        protected virtual void OnBound() { }
+        protected virtual void OnBandListChanged(UltraGridBand band, ListChangedEventArgs e) { }
+        protected virtual void OnRowInitialized(UltraGridRow row) { }
+
+        internal virtual void LayoutChanged(UltraGridBand band, bool structure) { }
+        internal virtual void RowValueChanged(UltraGridRow row) { }
+        internal virtual void CellValueListChanged(UltraGridCell cell) { }
+        internal virtual bool IsSelected(UltraGridRow row) { return false; }
+        internal virtual List<UltraGridRow> SelectedRowList() { return new List<UltraGridRow>(); }
+        internal virtual UIElement ElementFromPoint(Point point) { return null; }
+        internal virtual void SyncFromView() { }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) DetachSources();
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>A bound list offered as a lookup: data values from ValueMember, texts from DisplayMember.</summary>
+    public abstract class UltraDropDownBase : UltraGridBase, IValueList
+    {
+        public string ValueMember { get; set; }
+        public string DisplayMember { get; set; }
+
+        public virtual UltraGridRow SelectedRow { get { return null; } }
+
+        internal object RowValue(UltraGridRow row)
+        {
+            UltraGridColumn column = MemberColumn(row.Band, ValueMember);
+            return column == null ? null : row.Cells[column].Value;
+        }
+
+        internal string RowText(UltraGridRow row)
+        {
+            UltraGridColumn column = MemberColumn(row.Band, string.IsNullOrEmpty(DisplayMember) ? ValueMember : DisplayMember);
+            object value = column == null ? null : row.Cells[column].Value;
+            return value == null || value is DBNull ? string.Empty : Convert.ToString(value);
+        }
+
+        private static UltraGridColumn MemberColumn(UltraGridBand band, string member)
+        {
+            if (!string.IsNullOrEmpty(member)) return band.Columns.Find(member);
+            return band.Columns.Count > 0 ? band.Columns[0] : null;
+        }
+
+        public IEnumerable<KeyValuePair<object, string>> GetItems()
+        {
+            foreach (UltraGridRow row in Rows)
+                yield return new KeyValuePair<object, string>(RowValue(row), RowText(row));
+        }
+    }
+
+    /// <summary>A drop-down list for grid cells (column.ValueList); it is never shown by itself.</summary>
+    public class UltraDropDown : UltraDropDownBase
+    {
+        public UltraDropDown()
+        {
+            Visible = false;
+        }
+    }
+
+    /// <summary>A combo box over a bound list, with the ValueMember of the selected row as its bindable Value.</summary>
+    public class UltraCombo : UltraDropDownBase
+    {
+        private readonly ComboBox comboBox = new ComboBox();
+        private readonly List<UltraGridRow> rows = new List<UltraGridRow>();
+        private object value;
+        private bool filling;
+
+        public UltraCombo()
+        {
+            comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboBox.Dock = DockStyle.Fill;
+            comboBox.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
+            Controls.Add(comboBox);
+            Size = new Size(100, comboBox.PreferredHeight);
+        }
+
+        public event EventHandler ValueChanged;
+
+        public AppearanceBase Appearance { get; set; }
+
+        public object Value
+        {
+            get { return value; }
+            set
+            {
+                if (Equals(this.value, value)) return;
+                this.value = value;
+                SelectValue();
+                if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
+            }
+        }
+
+        public override UltraGridRow SelectedRow
+        {
+            get { return comboBox.SelectedIndex >= 0 && comboBox.SelectedIndex < rows.Count ? rows[comboBox.SelectedIndex] : null; }
+        }
+
+        public override string Text
+        {
+            get { return comboBox.Text; }
+            set { base.Text = value; }
+        }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            comboBox.Enabled = Enabled;
+            base.OnEnabledChanged(e);
+        }
+
+        protected override void OnBound()
+        {
+            Fill();
+        }
+
+        protected override void OnBandListChanged(UltraGridBand band, ListChangedEventArgs e)
+        {
+            if (band.Index == 0 && e.ListChangedType != ListChangedType.ItemChanged) Fill();
+        }
+
+        private void Fill()
+        {
+            filling = true;
+            try
+            {
+                comboBox.BeginUpdate();
+                comboBox.Items.Clear();
+                rows.Clear();
+                foreach (UltraGridRow row in Rows)
+                {
+                    rows.Add(row);
+                    comboBox.Items.Add(RowText(row));
+                }
+                comboBox.EndUpdate();
+                SelectValue();
+            }
+            finally
+            {
+                filling = false;
+            }
+        }
+
+        private void SelectValue()
+        {
+            bool wasFilling = filling;
+            filling = true;
+            try
+            {
+                int index = -1;
+                if (value != null && !(value is DBNull))
+                    for (int i = 0; i < rows.Count && index < 0; i++)
+                        if (SameValue(RowValue(rows[i]), value)) index = i;
+                comboBox.SelectedIndex = index;
+            }
+            finally
+            {
+                filling = wasFilling;
+            }
+        }
+
+        internal static bool SameValue(object a, object b)
+        {
+            if (a == null || a is DBNull || b == null || b is DBNull) return (a == null || a is DBNull) && (b == null || b is DBNull);
+            if (Equals(a, b)) return true;
+            try
+            {
+                return Equals(a, Convert.ChangeType(b, a.GetType()));
+            }
+            catch (Exception)
+            {
+                return string.Equals(a.ToString(), b.ToString());
+            }
+        }
+
+        private void ComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (filling) return;
+            UltraGridRow row = SelectedRow;
+            object newValue = row == null ? null : RowValue(row);
+            if (newValue is DBNull) newValue = DBNull.Value;
+            if (Equals(value, newValue)) return;
+            value = newValue;
+            if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,682 @@
+// Stand-in for Infragistics (UltraWinGrid): the grid control, one WinForms DataGridView per band (child bands below, master/detail).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGrid : UltraGridBase
+    {
+        private class BandView
+        {
+            public UltraGridBand Band;
+            public DataGridView Grid;
+            public Label Caption;
+            public Control Host;
+        }
+
+        private readonly List<BandView> views = new List<BandView>();
+        private BandView activeView;
+        private UltraGridRow lastActiveRow;
+        private bool syncing;
+
+        public UltraGrid()
+        {
+            BackColor = SystemColors.Window;
+        }
+
+        public event CellEventHandler AfterCellUpdate;
+        public event CellEventHandler ClickCellButton;
+        public event EventHandler AfterRowActivate;
+        public event RowEventHandler AfterRowInsert;
+        public event AfterSummaryDialogEventHandler AfterSummaryDialog;
+        public event CancelableCellEventHandler BeforeCellActivate;
+        public event BeforeColumnChooserDisplayedEventHandler BeforeColumnChooserDisplayed;
+        public event DoubleClickRowEventHandler DoubleClickRow;
+
+        /// <summary>Kept for compatibility; the DataGridViews paint their own focus cues.</summary>
+        public IUIElementDrawFilter DrawFilter { get; set; }
+
+        public override bool AllowDrop
+        {
+            get { return base.AllowDrop; }
+            set
+            {
+                base.AllowDrop = value;
+                foreach (BandView view in views) view.Grid.AllowDrop = value;
+            }
+        }
+
+        public UltraGridRow ActiveRow
+        {
+            get
+            {
+                BandView view = ActiveView;
+                if (view == null) return null;
+                DataGridViewRow current = view.Grid.CurrentRow;
+                if (current == null || current.IsNewRow || current.DataBoundItem == null) return null;
+                return view.Band.GetRow(current.DataBoundItem);
+            }
+            set
+            {
+                if (value == null)
+                {
+                    if (ActiveView != null) ActiveView.Grid.CurrentCell = null;
+                    return;
+                }
+                BandView view = views.FirstOrDefault(v => v.Band == value.Band);
+                int index = value.Band.IndexOf(value);
+                if (view == null || index < 0 || index >= view.Grid.Rows.Count) return;
+                DataGridViewColumn column = view.Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                if (column != null) view.Grid.CurrentCell = view.Grid.Rows[index].Cells[column.Index];
+                activeView = view;
+            }
+        }
+
+        private BandView ActiveView
+        {
+            get { return activeView != null && views.Contains(activeView) ? activeView : views.FirstOrDefault(); }
+        }
+
+        /// <summary>Deletes the selected rows after the usual confirmation.</summary>
+        public void DeleteSelectedRows()
+        {
+            List<UltraGridRow> rows = SelectedRowList();
+            if (rows.Count == 0) return;
+            foreach (BandView view in views) view.Grid.EndEdit();
+            Infragistics.Shared.ResourceCustomizer texts = Resources.Customizer;
+            string prompt = rows.Count == 1
+                ? texts.GetCustomizedString("DeleteSingleRowPrompt") ?? "You have selected 1 row for deletion.\nChoose Yes to delete the row or No to exit."
+                : string.Format(texts.GetCustomizedString("DeleteMultipleRowsPrompt") ?? "You have selected {0} rows for deletion.\nChoose Yes to delete the rows or No to exit.", rows.Count);
+            string title = texts.GetCustomizedString("DeleteRowsMessageTitle") ?? "Delete Rows";
+            if (MessageBox.Show(FindForm(), prompt, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            foreach (UltraGridRow row in rows)
+            {
+                try
+                {
+                    if (row.ListObject is DataRowView) ((DataRowView)row.ListObject).Delete();
+                    else if (row.DataRow != null) row.DataRow.Delete();
+                    else if (row.Band.Source != null) row.Band.Source.Remove(row.ListObject);
+                }
+                catch (Exception ex)
+                {
+                    string message = texts.GetCustomizedString("DataErrorDeleteRowUnableToDelete") ?? "Unable to delete row: {0}";
+                    MessageBox.Show(FindForm(), string.Format(message, ex.Message), title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+                }
+            }
+        }
+
+        /// <summary>Commits the cell being edited and the active row to the data source.</summary>
+        public void UpdateData()
+        {
+            foreach (BandView view in views)
+            {
+                view.Grid.EndEdit();
+                if (view.Band.Source != null) view.Band.Source.EndEdit();
+            }
+        }
+
+        public bool PerformAction(UltraGridAction action)
+        {
+            return PerformAction(action, false, false);
+        }
+
+        public bool PerformAction(UltraGridAction action, bool shift, bool control)
+        {
+            BandView view = ActiveView;
+            if (view == null) return false;
+            DataGridView grid = view.Grid;
+            DataGridViewCell cell = grid.CurrentCell;
+            switch (action)
+            {
+                case UltraGridAction.ExitEditMode:
+                    return grid.EndEdit();
+                case UltraGridAction.EnterEditMode:
+                    return cell != null && grid.BeginEdit(true);
+            }
+            if (grid.Rows.Count == 0) return false;
+            int row = cell == null ? 0 : cell.RowIndex;
+            int column = cell == null ? FirstVisibleColumn(grid) : cell.ColumnIndex;
+            switch (action)
+            {
+                case UltraGridAction.AboveCell:
+                case UltraGridAction.PrevRow: row--; break;
+                case UltraGridAction.BelowCell:
+                case UltraGridAction.NextRow: row++; break;
+                case UltraGridAction.FirstRowInGrid: row = 0; break;
+                case UltraGridAction.LastRowInGrid: row = grid.Rows.Count - 1; break;
+                case UltraGridAction.NextCell:
+                case UltraGridAction.NextCellByTab:
+                case UltraGridAction.PrevCell:
+                case UltraGridAction.PrevCellByTab:
+                    bool forward = action == UltraGridAction.NextCell || action == UltraGridAction.NextCellByTab;
+                    DataGridViewColumn next = forward
+                        ? grid.Columns.GetNextColumn(grid.Columns[column], DataGridViewElementStates.Visible, DataGridViewElementStates.None)
+                        : grid.Columns.GetPreviousColumn(grid.Columns[column], DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                    if (next == null)
+                    {
+                        row += forward ? 1 : -1;
+                        next = forward ? grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible) : grid.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                    }
+                    column = next.Index;
+                    break;
+            }
+            if (row < 0 || row >= grid.Rows.Count || column < 0) return false;
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            return true;
+        }
+
+        private static int FirstVisibleColumn(DataGridView grid)
+        {
+            DataGridViewColumn column = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return column == null ? -1 : column.Index;
+        }
+
+        public override void Refresh()
+        {
+            foreach (BandView view in views) view.Grid.Invalidate();
+            base.Refresh();
+        }
+
+        internal void AutoResizeColumn(UltraGridColumn column)
+        {
+            foreach (BandView view in views)
+                if (view.Band == column.Band && view.Grid.Columns.Contains(column.Key))
+                    view.Grid.AutoResizeColumn(view.Grid.Columns[column.Key].Index, DataGridViewAutoSizeColumnMode.DisplayedCells);
+        }
+
+        #region Views
+
+        protected override void OnUnbinding()
+        {
+            SuspendLayout();
+            foreach (BandView view in views)
+            {
+                view.Grid.DataSource = null;
+                Controls.Remove(view.Host);
+                view.Host.Dispose();
+            }
+            foreach (Control splitter in Controls.OfType<Splitter>().ToList())
+            {
+                Controls.Remove(splitter);
+                splitter.Dispose();
+            }
+            views.Clear();
+            activeView = null;
+            lastActiveRow = null;
+            ResumeLayout();
+        }
+
+        protected override void OnBound()
+        {
+            SuspendLayout();
+            List<UltraGridBand> bands = DisplayLayout.Bands.Cast<UltraGridBand>()
+                .Where(b => b.Source != null && !b.Hidden && (b.ParentBand == null || DisplayLayout.ViewStyle != ViewStyle.SingleBand)).ToList();
+            int children = bands.Count - 1;
+            foreach (UltraGridBand band in bands)
+            {
+                BandView view = CreateView(band);
+                views.Add(view);
+                if (band.ParentBand == null)
+                {
+                    view.Host.Dock = DockStyle.Fill;
+                    Controls.Add(view.Host);
+                }
+                else
+                {
+                    Controls.Add(new Splitter { Dock = DockStyle.Bottom });
+                    view.Host.Dock = DockStyle.Bottom;
+                    view.Host.Height = Math.Max(80, Height * 2 / 5 / Math.Max(1, children));
+                    Controls.Add(view.Host);
+                }
+            }
+            ResumeLayout();
+        }
+
+        private BandView CreateView(UltraGridBand band)
+        {
+            BandView view = new BandView { Band = band };
+            DataGridView grid = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                AutoGenerateColumns = false,
+                AllowUserToDeleteRows = false,
+                BorderStyle = BorderStyle.None,
+                AllowDrop = AllowDrop,
+                SelectionMode = DataGridViewSelectionMode.RowHeaderSelect,
+                ShowCellToolTips = true
+            };
+            view.Grid = grid;
+            view.Caption = new Label { Dock = DockStyle.Top, Height = 18, TextAlign = ContentAlignment.MiddleLeft };
+            Panel host = new Panel();
+            host.Controls.Add(grid);
+            host.Controls.Add(view.Caption);
+            view.Host = host;
+
+            grid.DataSource = band.Source;
+            BuildColumns(view);
+            ApplyBandSettings(view);
+
+            grid.CellFormatting += (s, e) => FormatCell(view, e);
+            grid.CellPainting += (s, e) => PaintCellImage(view, e);
+            grid.CellValueChanged += (s, e) => ViewCellValueChanged(view, e);
+            grid.CellContentClick += (s, e) => ViewCellContentClick(view, e);
+            grid.CellBeginEdit += (s, e) => UpdateComboCell(view, e.RowIndex, e.ColumnIndex);
+            grid.CellEnter += (s, e) => ViewCellEnter(view, e);
+            grid.CellDoubleClick += (s, e) => ViewRowDoubleClick(view, e.RowIndex);
+            grid.RowHeaderMouseDoubleClick += (s, e) => ViewRowDoubleClick(view, e.RowIndex);
+            grid.CurrentCellChanged += (s, e) => ViewCurrentCellChanged(view);
+            grid.UserAddedRow += (s, e) => ViewUserAddedRow(view, e);
+            grid.DataError += (s, e) => ViewDataError(view, e);
+            grid.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                // Check boxes and lists commit at once, as the original editors do.
+                if (grid.IsCurrentCellDirty && (grid.CurrentCell is DataGridViewCheckBoxCell || grid.CurrentCell is DataGridViewComboBoxCell))
+                    grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
+            grid.KeyDown += (s, e) =>
+            {
+                OnKeyDown(e);
+                if (!e.Handled && e.KeyCode == Keys.Delete && !grid.IsCurrentCellInEditMode && grid.SelectedRows.Count > 0)
+                {
+                    e.Handled = true;
+                    if (Resolve(view.Band, o => o.AllowDelete, DefaultableBoolean.Default) != DefaultableBoolean.False) DeleteSelectedRows();
+                }
+            };
+            grid.MouseDown += (s, e) => OnMouseDown(ToGrid(grid, e));
+            grid.MouseMove += (s, e) => OnMouseMove(ToGrid(grid, e));
+            grid.MouseUp += (s, e) => OnMouseUp(ToGrid(grid, e));
+            grid.DragEnter += (s, e) => OnDragEnter(e);
+            grid.DragOver += (s, e) => OnDragOver(e);
+            grid.DragDrop += (s, e) => OnDragDrop(e);
+            grid.DragLeave += (s, e) => OnDragLeave(e);
+            grid.GotFocus += (s, e) => activeView = view;
+            return view;
+        }
+
+        private MouseEventArgs ToGrid(Control source, MouseEventArgs e)
+        {
+            Point point = PointToClient(source.PointToScreen(e.Location));
+            return new MouseEventArgs(e.Button, e.Clicks, point.X, point.Y, e.Delta);
+        }
+
+        private void BuildColumns(BandView view)
+        {
+            DataGridView grid = view.Grid;
+            grid.Columns.Clear();
+            IEnumerable<UltraGridColumn> columns = view.Band.Columns.ToList().Where(c => !c.IsChaptered)
+                .OrderBy(c => c.Header.VisiblePosition < 0 ? int.MaxValue : c.Header.VisiblePosition);
+            foreach (UltraGridColumn column in columns)
+            {
+                DataGridViewColumn viewColumn = CreateViewColumn(column);
+                viewColumn.Name = column.Key;
+                viewColumn.Tag = column;
+                if (column.IsBound) viewColumn.DataPropertyName = column.Key;
+                grid.Columns.Add(viewColumn);
+                ApplyColumn(view, viewColumn, column);
+            }
+        }
+
+        private static DataGridViewColumn CreateViewColumn(UltraGridColumn column)
+        {
+            Type type = Nullable.GetUnderlyingType(column.DataType) ?? column.DataType;
+            if (column.Style == ColumnStyle.EditButton || column.Style == ColumnStyle.Button)
+                return new DataGridViewButtonColumn { UseColumnTextForButtonValue = false, FlatStyle = FlatStyle.Popup };
+            if (column.ValueList != null && column.Style != ColumnStyle.Color)
+            {
+                DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn
+                {
+                    DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton,
+                    FlatStyle = FlatStyle.Flat,
+                    ValueMember = "Key",
+                    DisplayMember = "Value"
+                };
+                combo.DataSource = ComboItems(column.ValueList, type);
+                return combo;
+            }
+            if (type == typeof(bool) || column.Style == ColumnStyle.CheckBox)
+                return new DataGridViewCheckBoxColumn();
+            if (type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type))
+                return new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+            return new DataGridViewTextBoxColumn();
+        }
+
+        /// <summary>The value list's pairs, data values converted to the column's type so the cells find them.</summary>
+        private static List<KeyValuePair<object, string>> ComboItems(IValueList list, Type type)
+        {
+            List<KeyValuePair<object, string>> items = new List<KeyValuePair<object, string>>();
+            foreach (KeyValuePair<object, string> item in list.GetItems())
+            {
+                object value = item.Key;
+                if (value == null || value is DBNull) value = DBNull.Value;
+                else if (type != null && type != typeof(object) && !type.IsInstanceOfType(value) && value is IConvertible)
+                {
+                    try { value = Convert.ChangeType(value, type, CultureInfo.InvariantCulture); }
+                    catch (Exception) { }
+                }
+                if (!items.Any(i => Equals(i.Key, value))) items.Add(new KeyValuePair<object, string>(value, item.Value ?? string.Empty));
+            }
+            return items;
+        }
+
+        private void ApplyColumn(BandView view, DataGridViewColumn viewColumn, UltraGridColumn column)
+        {
+            viewColumn.HeaderText = column.Header.Caption;
+            viewColumn.ToolTipText = column.Header.ToolTipText ?? string.Empty;
+            viewColumn.Visible = !column.Hidden;
+            if (column.MinWidth > 2) viewColumn.MinimumWidth = column.MinWidth;
+            if (column.Width > 0) viewColumn.Width = Math.Max(column.Width, viewColumn.MinimumWidth);
+            viewColumn.ReadOnly = column.CellActivation != Activation.AllowEdit && !(viewColumn is DataGridViewButtonColumn);
+            viewColumn.SortMode = column.IsBound && !(viewColumn is DataGridViewImageColumn) ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+            viewColumn.DefaultCellStyle = new DataGridViewCellStyle();
+            if (column.PeekCellAppearance != null) column.PeekCellAppearance.ApplyTo(viewColumn.DefaultCellStyle, Font);
+            if (column.CellActivation == Activation.Disabled) viewColumn.DefaultCellStyle.ForeColor = SystemColors.GrayText;
+            if (column.SortIndicator == SortIndicator.Ascending) viewColumn.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
+            else if (column.SortIndicator == SortIndicator.Descending) viewColumn.HeaderCell.SortGlyphDirection = SortOrder.Descending;
+        }
+
+        private T Resolve<T>(UltraGridBand band, Func<UltraGridOverride, T> setting, T unset)
+        {
+            T value = setting(band.Override);
+            return Equals(value, unset) ? setting(DisplayLayout.Override) : value;
+        }
+
+        private AppearanceBase[] Appearances(UltraGridBand band, string name)
+        {
+            return new[] { DisplayLayout.Override.Peek(name), band.Override.Peek(name) };
+        }
+
+        private void ApplyBandSettings(BandView view)
+        {
+            DataGridView grid = view.Grid;
+            UltraGridBand band = view.Band;
+            AllowAddNew addNew = Resolve(band, o => o.AllowAddNew, AllowAddNew.Default);
+            bool rowSelect = Resolve(band, o => o.CellClickAction, CellClickAction.Default) == CellClickAction.RowSelect;
+            grid.ReadOnly = Resolve(band, o => o.AllowUpdate, DefaultableBoolean.Default) == DefaultableBoolean.False || rowSelect;
+            grid.AllowUserToAddRows = addNew != AllowAddNew.Default && addNew != AllowAddNew.No && !grid.ReadOnly;
+            grid.SelectionMode = rowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
+            grid.MultiSelect = Resolve(band, o => o.SelectTypeRow, SelectType.Default) != SelectType.Single;
+            grid.RowHeadersVisible = Resolve(band, o => o.RowSelectors, DefaultableBoolean.Default) != DefaultableBoolean.False;
+            int rowHeight = Resolve(band, o => o.DefaultRowHeight, 0);
+            if (rowHeight > 0) grid.RowTemplate.Height = rowHeight;
+            grid.AutoSizeColumnsMode = DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+
+            DataGridViewCellStyle cells = new DataGridViewCellStyle(grid.DefaultCellStyle);
+            foreach (AppearanceBase appearance in Appearances(band, "CellAppearance").Concat(Appearances(band, "RowAppearance")))
+                if (appearance != null) appearance.ApplyTo(cells, Font);
+            foreach (AppearanceBase appearance in Appearances(band, "SelectedRowAppearance"))
+                if (appearance != null)
+                {
+                    if (!appearance.BackColor.IsEmpty) cells.SelectionBackColor = appearance.BackColor;
+                    if (!appearance.ForeColor.IsEmpty) cells.SelectionForeColor = appearance.ForeColor;
+                }
+            grid.DefaultCellStyle = cells;
+
+            DataGridViewCellStyle headers = new DataGridViewCellStyle(grid.ColumnHeadersDefaultCellStyle);
+            DataGridViewCellStyle selectors = new DataGridViewCellStyle(grid.RowHeadersDefaultCellStyle);
+            bool styled = false;
+            foreach (AppearanceBase appearance in Appearances(band, "HeaderAppearance"))
+                if (appearance != null && !(appearance.BackColor.IsEmpty && appearance.ForeColor.IsEmpty && appearance.FontData.Bold == DefaultableBoolean.Default))
+                {
+                    appearance.ApplyTo(headers, Font);
+                    styled = true;
+                }
+            foreach (AppearanceBase appearance in Appearances(band, "RowSelectorAppearance"))
+                if (appearance != null && !appearance.BackColor.IsEmpty)
+                {
+                    appearance.ApplyTo(selectors, Font);
+                    styled = true;
+                }
+            grid.EnableHeadersVisualStyles = !styled;
+            grid.ColumnHeadersDefaultCellStyle = headers;
+            grid.RowHeadersDefaultCellStyle = selectors;
+            AppearanceBase layoutAppearance = DisplayLayout.Peek("Appearance");
+            if (layoutAppearance != null && !layoutAppearance.BackColor.IsEmpty && layoutAppearance.BackColor.A == 255) grid.BackgroundColor = layoutAppearance.BackColor;
+
+            view.Caption.Text = band.Header.Caption;
+            view.Caption.Visible = band.ParentBand != null || band.HeaderVisible;
+            AppearanceBase caption = band.Header.Peek("Appearance");
+            view.Caption.BackColor = caption != null && !caption.BackColor.IsEmpty && caption.BackColor.A == 255 ? caption.BackColor : SystemColors.Control;
+            view.Caption.ForeColor = caption != null && !caption.ForeColor.IsEmpty ? caption.ForeColor : SystemColors.ControlText;
+        }
+
+        internal override void LayoutChanged(UltraGridBand band, bool structure)
+        {
+            if (syncing || IsInitializing) return;
+            foreach (BandView view in views.ToList())
+            {
+                if (band != null && view.Band != band) continue;
+                if (structure) BuildColumns(view);
+                else
+                    foreach (DataGridViewColumn viewColumn in view.Grid.Columns)
+                        ApplyColumn(view, viewColumn, (UltraGridColumn)viewColumn.Tag);
+                ApplyBandSettings(view);
+            }
+        }
+
+        internal override void SyncFromView()
+        {
+            syncing = true;
+            try
+            {
+                foreach (BandView view in views)
+                    foreach (DataGridViewColumn viewColumn in view.Grid.Columns)
+                    {
+                        UltraGridColumn column = (UltraGridColumn)viewColumn.Tag;
+                        column.Width = viewColumn.Width;
+                        column.Header.VisiblePosition = viewColumn.DisplayIndex;
+                    }
+            }
+            finally
+            {
+                syncing = false;
+            }
+        }
+
+        #endregion
+
+        #region View events
+
+        private UltraGridRow RowAt(BandView view, int rowIndex)
+        {
+            if (rowIndex < 0 || rowIndex >= view.Grid.Rows.Count) return null;
+            DataGridViewRow viewRow = view.Grid.Rows[rowIndex];
+            object item = viewRow.IsNewRow ? null : viewRow.DataBoundItem;
+            return item == null ? null : view.Band.GetRow(item);
+        }
+
+        private UltraGridCell CellAt(BandView view, int rowIndex, int columnIndex)
+        {
+            UltraGridRow row = RowAt(view, rowIndex);
+            if (row == null || columnIndex < 0) return null;
+            return row.Cells[(UltraGridColumn)view.Grid.Columns[columnIndex].Tag];
+        }
+
+        private void FormatCell(BandView view, DataGridViewCellFormattingEventArgs e)
+        {
+            UltraGridCell cell = CellAt(view, e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
+            UltraGridColumn column = cell.Column;
+            object value = column.IsBound ? e.Value : cell.Value;
+            if (!column.IsBound) e.Value = value ?? DBNull.Value;
+            if (column.Style == ColumnStyle.Color || value is Color)
+            {
+                Color color = value is Color ? (Color)value : Color.Empty;
+                if (!color.IsEmpty)
+                {
+                    e.CellStyle.BackColor = color;
+                    e.CellStyle.SelectionBackColor = color;
+                }
+                e.Value = color.IsEmpty ? string.Empty : color.IsNamedColor ? color.Name : "#" + color.ToArgb().ToString("X8");
+                e.FormattingApplied = true;
+            }
+            if (cell.Row.PeekAppearance != null) cell.Row.PeekAppearance.ApplyTo(e.CellStyle, Font);
+            if (cell.PeekAppearance != null) cell.PeekAppearance.ApplyTo(e.CellStyle, Font);
+        }
+
+        private void PaintCellImage(BandView view, DataGridViewCellPaintingEventArgs e)
+        {
+            UltraGridCell cell = CellAt(view, e.RowIndex, e.ColumnIndex);
+            AppearanceBase appearance = cell == null ? null : cell.PeekAppearance;
+            Image image = appearance == null ? null : appearance.GetImage(null);
+            if (image == null) return;
+            e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            int size = Math.Min(16, e.CellBounds.Height - 2);
+            e.Graphics.DrawImage(image, e.CellBounds.X + 2, e.CellBounds.Y + (e.CellBounds.Height - size) / 2, size, size);
+            Rectangle text = new Rectangle(e.CellBounds.X + size + 4, e.CellBounds.Y, e.CellBounds.Width - size - 6, e.CellBounds.Height);
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, text, e.CellStyle.ForeColor,
+                TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
+        }
+
+        private void ViewCellValueChanged(BandView view, DataGridViewCellEventArgs e)
+        {
+            UltraGridCell cell = CellAt(view, e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
+            if (!cell.Column.IsBound) cell.Row.UnboundValues[cell.Column.Key] = view.Grid[e.ColumnIndex, e.RowIndex].Value;
+            RaiseAfterCellUpdate(cell);
+        }
+
+        private void RaiseAfterCellUpdate(UltraGridCell cell)
+        {
+            if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(cell));
+            FireInitializeRow(cell.Row);
+        }
+
+        private void ViewCellContentClick(BandView view, DataGridViewCellEventArgs e)
+        {
+            UltraGridCell cell = CellAt(view, e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
+            if (view.Grid.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+            {
+                if (ClickCellButton != null) ClickCellButton(this, new CellEventArgs(cell));
+            }
+            else if (cell.Column.Style == ColumnStyle.Color && cell.Column.CellActivation == Activation.AllowEdit)
+            {
+                using (ColorDialog dialog = new ColorDialog())
+                {
+                    if (cell.Value is Color) dialog.Color = (Color)cell.Value;
+                    if (dialog.ShowDialog(FindForm()) != DialogResult.OK) return;
+                    cell.Value = dialog.Color;
+                    RaiseAfterCellUpdate(cell);
+                }
+            }
+        }
+
+        private void ViewCellEnter(BandView view, DataGridViewCellEventArgs e)
+        {
+            activeView = view;
+            UltraGridCell cell = CellAt(view, e.RowIndex, e.ColumnIndex);
+            if (cell != null && BeforeCellActivate != null) BeforeCellActivate(this, new CancelableCellEventArgs(cell));
+        }
+
+        /// <summary>Fills a list cell with its current items (the cell's own value list, or the column's).</summary>
+        private void UpdateComboCell(BandView view, int rowIndex, int columnIndex)
+        {
+            if (rowIndex < 0 || columnIndex < 0) return;
+            DataGridViewComboBoxCell combo = view.Grid.Rows[rowIndex].Cells[columnIndex] as DataGridViewComboBoxCell;
+            UltraGridColumn column = (UltraGridColumn)view.Grid.Columns[columnIndex].Tag;
+            UltraGridCell cell = CellAt(view, rowIndex, columnIndex);
+            IValueList list = cell != null ? cell.ValueList : column.ValueList;
+            if (combo == null || list == null) return;
+            combo.DataSource = ComboItems(list, Nullable.GetUnderlyingType(column.DataType) ?? column.DataType);
+            combo.ValueMember = "Key";
+            combo.DisplayMember = "Value";
+        }
+
+        internal override void CellValueListChanged(UltraGridCell cell)
+        {
+            BandView view = views.FirstOrDefault(v => v.Band == cell.Band);
+            int index = cell.Band.IndexOf(cell.Row);
+            if (view == null || index < 0 || !view.Grid.Columns.Contains(cell.Column.Key)) return;
+            UpdateComboCell(view, index, view.Grid.Columns[cell.Column.Key].Index);
+        }
+
+        private void ViewRowDoubleClick(BandView view, int rowIndex)
+        {
+            UltraGridRow row = RowAt(view, rowIndex);
+            if (row != null && DoubleClickRow != null) DoubleClickRow(this, new DoubleClickRowEventArgs(row));
+        }
+
+        private void ViewCurrentCellChanged(BandView view)
+        {
+            if (view.Grid.CurrentCell == null) return;
+            activeView = view;
+            UltraGridRow row = ActiveRow;
+            if (row == lastActiveRow) return;
+            lastActiveRow = row;
+            if (row != null && AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
+        }
+
+        private void ViewUserAddedRow(BandView view, DataGridViewRowEventArgs e)
+        {
+            UltraGridRow row = RowAt(view, e.Row.Index - 1);
+            if (row == null) return;
+            FireInitializeRow(row);
+            if (AfterRowInsert != null) AfterRowInsert(this, new RowEventArgs(row));
+        }
+
+        private void ViewDataError(BandView view, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+            if ((e.Context & (DataGridViewDataErrorContexts.Commit | DataGridViewDataErrorContexts.Parsing)) == 0 || e.Exception == null) return;
+            string title = Resources.Customizer.GetCustomizedString("DataErrorMessageTitle") ?? "Data Error";
+            MessageBox.Show(FindForm(), e.Exception.Message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            e.Cancel = true;
+        }
+
+        #endregion
+
+        internal override void RowValueChanged(UltraGridRow row)
+        {
+            BandView view = views.FirstOrDefault(v => v.Band == row.Band);
+            int index = row.Band.IndexOf(row);
+            if (view != null && index >= 0 && index < view.Grid.Rows.Count) view.Grid.InvalidateRow(index);
+        }
+
+        internal override List<UltraGridRow> SelectedRowList()
+        {
+            List<UltraGridRow> rows = new List<UltraGridRow>();
+            foreach (BandView view in views)
+                foreach (DataGridViewRow viewRow in view.Grid.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index))
+                {
+                    UltraGridRow row = RowAt(view, viewRow.Index);
+                    if (row != null) rows.Add(row);
+                }
+            return rows;
+        }
+
+        internal override bool IsSelected(UltraGridRow row)
+        {
+            return SelectedRowList().Contains(row);
+        }
+
+        /// <summary>Hit test in client coordinates: a row selector, a cell (with its row), or the grid.</summary>
+        internal override UIElement ElementFromPoint(Point point)
+        {
+            foreach (BandView view in views)
+            {
+                DataGridView grid = view.Grid;
+                if (!grid.Visible) continue;
+                Point local = grid.PointToClient(PointToScreen(point));
+                if (!grid.ClientRectangle.Contains(local)) continue;
+                DataGridView.HitTestInfo hit = grid.HitTest(local.X, local.Y);
+                UltraGridRow row = RowAt(view, hit.RowIndex);
+                if (row != null && hit.Type == DataGridViewHitTestType.RowHeader) return new RowSelectorUIElement(row);
+                if (row != null && hit.Type == DataGridViewHitTestType.Cell)
+                {
+                    UltraGridColumn column = (UltraGridColumn)grid.Columns[hit.ColumnIndex].Tag;
+                    return new UIElement(null, row.Cells[column], row, column, view.Band);
+                }
+                return new UIElement(null, view.Band);
+            }
+            return new UIElement(null, this);
+        }
+    }
+}

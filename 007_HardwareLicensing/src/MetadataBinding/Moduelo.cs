@@ -28,6 +28,7 @@ using SystemManager = GALVONIX.Core.Presentation.SystemManager;
 [System.ComponentModel.LicenseProviderAttribute (typeof (LicenseProviderType))]
 public class Moduelo
 {
+	[STAThread]
 	[System.Runtime.CompilerServices.MethodImplAttribute (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	internal static void Main ()
 	{

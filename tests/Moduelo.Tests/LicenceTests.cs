@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using Xunit;
 
-namespace Moduelo.Tests
+namespace ModueloTests
 {
     public class LicenceTests
     {

@@ -4,6 +4,7 @@ using System.Drawing;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 using GALVONIX.Core.Presentation;
 using Infragistics.Win.UltraWinToolbars;

@@ -13,6 +13,7 @@ using GALVONIX.Moduelo.Common;
 using GALVONIX.Moduelo.Common.DataSets;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace GALVONIX.Moduelo.Presentation
 {

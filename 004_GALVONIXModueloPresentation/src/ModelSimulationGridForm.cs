@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using GALVONIX.Core.Presentation;
 using GALVONIX.Moduelo.Common;
 using GALVONIX.Moduelo.Services;

@@ -10,7 +10,7 @@ namespace GALVONIX.Core.Security.Data
 		MainDataTable = "Categorias",
 		SortOrder = "CategoriaNombre ASC",
 		NewName = "Nueva categoria...",
-		EditForm = "GALVONIX.Core.Presentation.Security.CategoriaPropertiesForm, GALVONIX.Core.Presentation")]
+		EditForm = "GALVONIX.Core.Presentation.Explorer.CategoriaPropertiesForm, GALVONIX.Core.Presentation")]
 	public class ItemCategoria: Item
 	{
 		public ItemCategoria ()

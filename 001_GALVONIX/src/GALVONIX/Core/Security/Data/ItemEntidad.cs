@@ -10,7 +10,7 @@ namespace GALVONIX.Core.Security.Data
 		MainDataTable = "Entidades",
 		SortOrder = "EntidadNombre ASC",
 		NewName = "Nueva entidad...",
-		EditForm = "GALVONIX.Core.Presentation.Security.EntidadPropertiesForm, GALVONIX.Core.Presentation")]
+		EditForm = "GALVONIX.Core.Presentation.Explorer.EntidadPropertiesForm, GALVONIX.Core.Presentation")]
 	public class ItemEntidad: Item
 	{
 		public ItemEntidad ()

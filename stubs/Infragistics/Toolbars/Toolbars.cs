@@ -720,7 +720,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 ToolStripItem item = CreateItem(first, onToolbar);
                 items.Add(item);
                 ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
-                if (dropDown != null)
+                if (dropDown != null && first.Tool is PopupMenuTool)
                 {
                     List<ToolRef> children = new List<ToolRef>();
                     foreach (ToolRef r in group)

@@ -672,6 +672,8 @@ namespace Infragistics.Win.UltraWinToolbars
                 strip.GripStyle = ToolStripGripStyle.Hidden;
                 AddItems(strip.Items, MergeList(contents[i]), !isMenu[i]);
                 strips.Add(strip);
+                Form form = container as Form;
+                if (isMenu[i] && form != null && form.IsMdiContainer) form.MainMenuStrip = (MenuStrip)strip;
             }
             // Docked controls lay out from the last one added, so add them bottom row first.
             for (int i = strips.Count - 1; i >= 0; i--) host.Controls.Add(strips[i]);

@@ -13,3 +13,5 @@ namespace Infragistics.Win.UltraWinTabControl { public static class Resources { 
 namespace Infragistics.Win.UltraWinTabbedMdi { public static class Resources { public static readonly Infragistics.Shared.ResourceCustomizer Customizer = new Infragistics.Shared.ResourceCustomizer(); } }
 namespace Infragistics.Win.UltraWinToolbars { public static class Resources { public static readonly Infragistics.Shared.ResourceCustomizer Customizer = new Infragistics.Shared.ResourceCustomizer(); } }
 namespace Infragistics.Win.UltraWinTree { public static class Resources { public static readonly Infragistics.Shared.ResourceCustomizer Customizer = new Infragistics.Shared.ResourceCustomizer(); } }
+// The namespace is imported by the code (a using directive only); an empty namespace needs one type to exist.
+namespace Infragistics.Shared.Serialization { internal static class NamespaceMarker { } }

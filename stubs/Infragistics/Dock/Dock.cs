@@ -426,8 +426,8 @@ namespace Infragistics.Win.UltraWinDock
             if (window.Caption == null)
             {
                 window.Caption = new Label { Dock = DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
-                window.PinButton = new Button { Dock = DockStyle.Right, Width = 20, FlatStyle = FlatStyle.Flat };
-                window.CloseButton = new Button { Dock = DockStyle.Right, Width = 20, FlatStyle = FlatStyle.Flat, Text = "×" };
+                window.PinButton = new Button { Dock = DockStyle.Right, Width = 20, FlatStyle = FlatStyle.Flat, BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText };
+                window.CloseButton = new Button { Dock = DockStyle.Right, Width = 20, FlatStyle = FlatStyle.Flat, BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText, Text = "x" };
                 window.Caption.Controls.Add(window.PinButton);
                 window.Caption.Controls.Add(window.CloseButton);
                 window.PinButton.Click += delegate

@@ -286,11 +286,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         public IEnumerator GetEnumerator() { return columns.GetEnumerator(); }
 
-        /// <summary>The sort as a DataView Sort expression (bound columns only).</summary>
+        /// <summary>The sort as a BindingSource Sort string (bound columns only; BindingSource takes plain property names).</summary>
         internal string ToSort()
         {
             return string.Join(", ", columns.Where(c => c.IsBound && !c.IsChaptered)
-                .Select(c => "[" + c.Key + "]" + (c.SortIndicator == SortIndicator.Descending ? " DESC" : " ASC")).ToArray());
+                .Select(c => c.Key + (c.SortIndicator == SortIndicator.Descending ? " DESC" : " ASC")).ToArray());
         }
     }
 

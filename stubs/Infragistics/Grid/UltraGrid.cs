@@ -12,6 +12,20 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public class UltraGrid : UltraGridBase
     {
+        /// <summary>A list cell that stores the data value of the chosen text (some runtimes would store the text itself).</summary>
+        private class ListCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                List<KeyValuePair<object, string>> items = DataSource as List<KeyValuePair<object, string>>;
+                string text = formattedValue as string;
+                if (items != null && text != null)
+                    foreach (KeyValuePair<object, string> item in items)
+                        if (item.Value == text) return item.Key;
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+        }
+
         private class BandView
         {
             public UltraGridBand Band;
@@ -332,6 +346,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn
                 {
+                    CellTemplate = new ListCell(),
                     DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton,
                     FlatStyle = FlatStyle.Flat,
                     ValueMember = "Key",
@@ -516,8 +531,26 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Value = color.IsEmpty ? string.Empty : color.IsNamedColor ? color.Name : "#" + color.ToArgb().ToString("X8");
                 e.FormattingApplied = true;
             }
+            List<KeyValuePair<object, string>> items = ListItems(view, e.RowIndex, e.ColumnIndex);
+            if (items != null)
+                foreach (KeyValuePair<object, string> item in items)
+                    if (UltraCombo.SameValue(item.Key, value))
+                    {
+                        e.Value = item.Value;
+                        e.FormattingApplied = true;
+                        break;
+                    }
             if (cell.Row.PeekAppearance != null) cell.Row.PeekAppearance.ApplyTo(e.CellStyle, Font);
             if (cell.PeekAppearance != null) cell.PeekAppearance.ApplyTo(e.CellStyle, Font);
+        }
+
+        /// <summary>The (data value, text) pairs of a list cell, or null for other cells.</summary>
+        private static List<KeyValuePair<object, string>> ListItems(BandView view, int rowIndex, int columnIndex)
+        {
+            DataGridViewComboBoxColumn column = view.Grid.Columns[columnIndex] as DataGridViewComboBoxColumn;
+            if (column == null) return null;
+            DataGridViewComboBoxCell cell = view.Grid.Rows[rowIndex].Cells[columnIndex] as DataGridViewComboBoxCell;
+            return (cell == null ? null : cell.DataSource as List<KeyValuePair<object, string>>) ?? column.DataSource as List<KeyValuePair<object, string>>;
         }
 
         private void PaintCellImage(BandView view, DataGridViewCellPaintingEventArgs e)

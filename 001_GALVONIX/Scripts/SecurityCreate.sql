@@ -954,19 +954,9 @@ BEGIN
     ORDER BY x.GrupoInicioID, MAX(x.Frecuencia) DESC, MIN(pm.Orden), MIN(m.Orden), x.MenuID;
   SELECT m.MenuPadre, m.Orden, m.MenuID, m.MenuTipo, m.MenuNombre, m.Descripcion, m.EntidadID, m.ImagenPequena, m.ImagenGrande
     FROM Menus m
-    WHERE m.MenuID IN (SELECT x.MenuID
-      FROM (SELECT mg.GrupoInicioID, mg.MenuID, 0 AS Frecuencia
-                FROM MenusGrupoInicio mg
-              UNION ALL
-              SELECT g.GrupoInicioID, mf.MenuID, 0
-                FROM GruposInicio g
-                JOIN MenusFavoritosUsuario mf ON mf.UsuarioID = UsuarioID
-                WHERE g.GrupoInicioNombre = 'Favoritos'
-              UNION ALL
-              SELECT g.GrupoInicioID, mq.MenuID, COALESCE(mq.Frecuencia, 0)
-                FROM GruposInicio g
-                JOIN MenusFrecuentesUsuario mq ON mq.UsuarioID = UsuarioID
-                WHERE g.GrupoInicioNombre = 'Frecuentes') x)
+    WHERE m.MenuID IN (SELECT mg.MenuID FROM MenusGrupoInicio mg)
+      OR m.MenuID IN (SELECT mf.MenuID FROM MenusFavoritosUsuario mf WHERE mf.UsuarioID = UsuarioID)
+      OR m.MenuID IN (SELECT mq.MenuID FROM MenusFrecuentesUsuario mq WHERE mq.UsuarioID = UsuarioID)
     ORDER BY m.Orden, m.MenuID;
 END;
 

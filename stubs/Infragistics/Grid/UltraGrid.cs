@@ -66,6 +66,9 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>True while the grid (one of its band views) has the focus.</summary>
+        public override bool Focused { get { return ContainsFocus; } }
+
         public UltraGridRow ActiveRow
         {
             get

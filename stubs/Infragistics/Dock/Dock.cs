@@ -196,7 +196,7 @@ namespace Infragistics.Win.UltraWinDock
     public class DockableWindow : DockPanelBase
     {
         internal Label Caption;
-        internal Button PinButton, CloseButton;
+        internal Label PinButton, CloseButton;
         internal DockableControlPane Pane;
     }
 
@@ -221,13 +221,16 @@ namespace Infragistics.Win.UltraWinDock
         {
             base.OnPaint(e);
             e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
-            using (StringFormat format = new StringFormat())
+            using (Brush brush = new SolidBrush(ForeColor))
             {
-                if (Vertical) format.FormatFlags = StringFormatFlags.DirectionVertical;
-                format.Alignment = StringAlignment.Center;
-                format.LineAlignment = StringAlignment.Center;
-                using (Brush brush = new SolidBrush(ForeColor))
-                    e.Graphics.DrawString(Text, Font, brush, new RectangleF(0, 0, Width, Height), format);
+                if (Vertical)
+                {
+                    // Text runs top to bottom along the strip.
+                    e.Graphics.TranslateTransform(Width, 0);
+                    e.Graphics.RotateTransform(90);
+                    e.Graphics.DrawString(Text, Font, brush, 8, (Width - Font.Height) / 2);
+                }
+                else e.Graphics.DrawString(Text, Font, brush, 8, (Height - Font.Height) / 2);
             }
         }
     }
@@ -426,8 +429,8 @@ namespace Infragistics.Win.UltraWinDock
             if (window.Caption == null)
             {
                 window.Caption = new Label { Dock = DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
-                window.PinButton = new Button { Dock = DockStyle.Right, Width = 20, FlatStyle = FlatStyle.Flat, BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText };
-                window.CloseButton = new Button { Dock = DockStyle.Right, Width = 20, FlatStyle = FlatStyle.Flat, BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText, Text = "x" };
+                window.PinButton = new Label { Dock = DockStyle.Right, Width = 18, TextAlign = ContentAlignment.MiddleCenter, BorderStyle = BorderStyle.FixedSingle, BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText };
+                window.CloseButton = new Label { Dock = DockStyle.Right, Width = 18, TextAlign = ContentAlignment.MiddleCenter, BorderStyle = BorderStyle.FixedSingle, BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText, Text = "x" };
                 window.Caption.Controls.Add(window.PinButton);
                 window.Caption.Controls.Add(window.CloseButton);
                 window.PinButton.Click += delegate

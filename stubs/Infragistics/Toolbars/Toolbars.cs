@@ -677,12 +677,7 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             // Docked controls lay out from the last one added, so add them bottom row first.
             for (int i = strips.Count - 1; i >= 0; i--) host.Controls.Add(strips[i]);
-            if (top != null)
-            {
-                int height = 0;
-                foreach (ToolStrip strip in strips) if (strip.Visible) height += strip.PreferredSize.Height;
-                top.Height = height;
-            }
+            FitDockArea(top);
             if (mergedInto != null) mergedInto.OnStructureChanged();
         }
 
@@ -862,13 +857,17 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             mergedInto = parent;
             foreach (ToolStrip strip in strips) strip.Visible = parent == null;
-            UltraToolbarsDockArea top = dockAreas.Find(a => a.DockedPosition == DockedPosition.Top);
-            if (top != null)
-            {
-                int height = 0;
-                foreach (ToolStrip strip in strips) if (strip.Visible) height += strip.PreferredSize.Height;
-                top.Height = height;
-            }
+            FitDockArea(dockAreas.Find(a => a.DockedPosition == DockedPosition.Top));
+        }
+
+        /// <summary>The top dock area is as high as its strips (none while merged into the MDI parent).</summary>
+        private void FitDockArea(UltraToolbarsDockArea top)
+        {
+            if (top == null) return;
+            int height = 0;
+            if (mergedInto == null)
+                foreach (ToolStrip strip in strips) height += strip.PreferredSize.Height;
+            top.Height = height;
         }
 
         protected override void Dispose(bool disposing)

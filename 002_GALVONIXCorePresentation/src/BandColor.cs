@@ -14,6 +14,19 @@ namespace GALVONIX.Core.Presentation
         SoftSetAmarillo = 6,
         SoftSetVioleta = 7,
         SoftSetVerde = 8,
-        SoftSetNaranja = 9
+        SoftSetNaranja = 9,
+        // Nombres usados por las ventanas de Moduelo.
+        Blue = Azul,
+        Blues = Azul,
+        Azure = Azul,
+        Cyan = Azul,
+        Yellow = Amarillo,
+        Yellows = Amarillo,
+        Greens = Verde,
+        Purple = Purpura,
+        Purples = Purpura,
+        Brown = SoftSetMarron,
+        Red = SoftSetRosa,
+        Orange = SoftSetNaranja
     }
 }

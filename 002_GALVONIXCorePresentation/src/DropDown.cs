@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using GALVONIX.Core.Data;
 using GALVONIX.Core.Exceptions;
 using GALVONIX.Core.Language;
 using GALVONIX.Core.Resources;

@@ -8,6 +8,13 @@ namespace GALVONIX.Core.Presentation
         None = 0,
         Azul = 1,
         Amarillo = 2,
-        Verde = 3
+        Verde = 3,
+        // Nombres usados por los desplegables y ventanas de Moduelo.
+        Gold = Amarillo,
+        Khaki = Amarillo,
+        Yellow = Amarillo,
+        Cream = Amarillo,
+        Iceland = Azul,
+        Moduelo = Azul
     }
 }

@@ -11,6 +11,11 @@ namespace GALVONIX.Core.Presentation
         /// </summary>
         AllData = 0,
         DirectQuery = 1,
-        AdvancedQuery = 2
+        AdvancedQuery = 2,
+        // Nombres usados por las ventanas que arrancan en modo consulta.
+        QueryObject = DirectQuery,
+        Method = DirectQuery,
+        CustomService = DirectQuery,
+        View = DirectQuery
     }
 }

@@ -28,5 +28,12 @@ namespace GALVONIX.Core.Presentation.Automation
         GridForm = 4096,
         PropertiesForm = 8192,
         DataSetMapping = 16384,
+        // Nombres usados por CodeGeneratorLogic.
+        DataSet = BusinessEntity,
+        Interface = DataAccessorInterface,
+        RegisterInDataAccessors = RegisterDataAccessors,
+        RegisterInConfigFile = RegisterConfigFile,
+        Service = BusinessService,
+        RegisterInDataSetMappings = DataSetMapping,
     }
 }

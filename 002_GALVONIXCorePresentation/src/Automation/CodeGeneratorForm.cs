@@ -110,7 +110,7 @@ namespace GALVONIX.Core.Presentation.Automation
         private Infragistics.Win.UltraWinEditors.UltraCheckEditor uceDataSetMapping;
         private Infragistics.Win.UltraWinEditors.UltraCheckEditor ucePropertiesForm;
         private Infragistics.Win.UltraWinEditors.UltraCheckEditor uceSelectByIDProcedure;
-        private UltraCheckEditor uceDeleteByIDProcedure;
+        private Infragistics.Win.UltraWinEditors.UltraCheckEditor uceDeleteByIDProcedure;
 		private System.ComponentModel.IContainer components;
 
         #endregion

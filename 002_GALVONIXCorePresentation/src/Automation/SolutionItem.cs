@@ -8,6 +8,7 @@ using EnvDTE;
 using System.Runtime.InteropServices;
 
 using GALVONIX.Core.Configuration;
+using ConfigurationManager = GALVONIX.Core.Configuration.ConfigurationManager;
 
 namespace GALVONIX.Core.Presentation.Automation
 {

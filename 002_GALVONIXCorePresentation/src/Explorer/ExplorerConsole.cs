@@ -14,6 +14,7 @@ namespace GALVONIX.Core.Presentation.Explorer
     using GALVONIX.Core.Language;
     using GALVONIX.Core.Presentation.Properties;
     using GALVONIX.Core.Resources;
+    using ResourceLocation = GALVONIX.Core.Resources.ResourceLocation;
     using GALVONIX.Core.Security;
     using GALVONIX.Core.Security.Data;
 

@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinStatusBar;
 using GALVONIX.Core.Explorer;
 using GALVONIX.Core.Language;
 using GALVONIX.Core.Resources;
+using ResourceLocation = GALVONIX.Core.Resources.ResourceLocation;
 using GALVONIX.Core.Security;
 using GALVONIX.Core.Security.Data;
 

@@ -82,7 +82,7 @@ namespace GALVONIX.Core.Presentation.Explorer
 		{
       Infragistics.Win.UltraWinTabControl.UltraTab ultraTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
       this.ultraTabPageControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-      this.smartPanel = new GALVONIX.Core.Presentation.Explorer.SmartPanel();
+      this.smartPanel = new GALVONIX.Core.Presentation.SmartPanel();
       this.panelButtons = new System.Windows.Forms.Panel();
       this.ubAplicar = new Infragistics.Win.Misc.UltraButton();
       this.ubCancelar = new Infragistics.Win.Misc.UltraButton();

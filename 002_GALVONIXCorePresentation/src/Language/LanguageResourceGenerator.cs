@@ -464,9 +464,9 @@ namespace GALVONIX.Core.Presentation.Language
 					SaveResources();
 
 				}
-				else if(entidadInstance is DropDown) // Los DropDown
+				else if(entidadInstance is GALVONIX.Core.Presentation.DropDown) // Los DropDown
 				{
-					DropDown dropDown = (DropDown) entidadInstance;
+					GALVONIX.Core.Presentation.DropDown dropDown = (GALVONIX.Core.Presentation.DropDown) entidadInstance;
 
 					foreach (UltraGridBand band in dropDown.UltraDropDown.DisplayLayout.Bands)
 					{

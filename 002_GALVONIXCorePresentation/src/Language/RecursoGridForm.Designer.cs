@@ -163,7 +163,7 @@ namespace GALVONIX.Core.Presentation.Language
 				"l, PublicKeyToken=null";
 			this.FormIcon = "Recurso";
 			this.LoadMethod = "GetRecursoData";
-			this.LoadQueryType = GALVONIX.Core.Data.QueryType.DirectQuery;
+			this.LoadQueryType = QueryType.DirectQuery;
 			this.MainDataSet = this.recursoData;
 			this.MainDataTable = this.recursoData.Recursos;
 			this.Name = "RecursoGridForm";
@@ -192,7 +192,7 @@ namespace GALVONIX.Core.Presentation.Language
 
 		private void gridPrincipal_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e) {
 			this.gridPrincipal.DisplayLayout.Bands[0].Columns["EntidadID"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
-			this.gridPrincipal.DisplayLayout.Bands[0].Columns["EntidadID"].ValueList = DropDowns.EntidadDD;
+			this.gridPrincipal.DisplayLayout.Bands[0].Columns["EntidadID"].ValueList = Security.DropDowns.EntidadDD;
 		}
 
 		#endregion

@@ -10,7 +10,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using GALVONIX.Core.Security.Data;
 using GALVONIX.Core.Security.Data.DataSets;
-using DropDowns = GALVONIX.Core.Presentation.DropDowns;
+using DropDowns = GALVONIX.Core.Presentation.Security.DropDowns;
 
 namespace GALVONIX.Core.Presentation.Security
 {

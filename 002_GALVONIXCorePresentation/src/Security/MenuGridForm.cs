@@ -5,7 +5,6 @@ namespace GALVONIX.Core.Presentation.Security
 	using System.Drawing;
 	using System.Data;
 	using System.Windows.Forms;
-	using GALVONIX.Core.Utilities;
 
 	/// <summary>
 	/// Grid screen for the menu catalogue. The parent menu and entity columns are bound to shared

@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
-using GALVONIX.Core.Data;
-using GALVONIX.Core.Data.SynchronousQuery;
 using GALVONIX.Core.Security.Data.DataSets;
-using GALVONIX.Core.Security.Data.SelectQueries;
 
 
 

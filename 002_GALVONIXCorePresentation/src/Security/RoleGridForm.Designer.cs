@@ -8,12 +8,11 @@ namespace GALVONIX.Core.Presentation.Security
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.UltraWinToolbars;
-    using GALVONIX.Controls;
     using GALVONIX.Core.Configuration;
     using GALVONIX.Core.Security;
     using GALVONIX.Core.Security.Data.DataSets;
 
-    public class RoleGridForm : GALVONIX.Controls.GridForm
+    public class RoleGridForm : GridForm
     {
         #region Private Fields
 
@@ -237,7 +236,7 @@ namespace GALVONIX.Core.Presentation.Security
                 "l, PublicKeyToken=null";
             this.FormIcon = "Role";
             this.LoadMethod = "GetRoleData";
-            this.LoadQueryType = GALVONIX.Controls.QueryType.DirectQuery;
+            this.LoadQueryType = QueryType.DirectQuery;
             this.MainDataSet = this.roleData;
             this.MainDataTable = this.roleData.Roles;
             this.Name = "RoleGridForm";

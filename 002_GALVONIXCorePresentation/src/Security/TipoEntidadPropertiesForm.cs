@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GALVONIX.Core.Security.Server.Runtime;
 using GALVONIX.Core.Security.Data;
 using GALVONIX.Core.Security.Data.DataSets;
 using GALVONIX.Core.Explorer;
-using GALVONIX.Core.Data;
-using GALVONIX.Core.Data.Constants;
 
 namespace GALVONIX.Core.Presentation.Security
 {

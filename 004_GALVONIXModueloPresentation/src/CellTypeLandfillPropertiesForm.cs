@@ -11,6 +11,7 @@ using GALVONIX.Moduelo.Services;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.Win.UltraWinEditors;
 using GALVONIX.Moduelo.Simulation;
+using GALVONIX.Modelling;
 
 namespace GALVONIX.Moduelo.Presentation
 {

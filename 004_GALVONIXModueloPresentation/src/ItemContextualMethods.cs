@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using GALVONIX.Core.Explorer;
 using GALVONIX.Core.Presentation;
 using GALVONIX.Moduelo.Common.DataSets;
-using GALVONIX.Moduelo.Presentation.LeachateStorageModelForms;
 using GALVONIX.Moduelo.Services;
 using GALVONIX.Moduelo.Simulation;
-using GALVONIX.Moduelo.Simulation.Leachate;
-using GALVONIX.Moduelo.Simulation.Settings;
 
 namespace GALVONIX.Moduelo.Presentation
 {

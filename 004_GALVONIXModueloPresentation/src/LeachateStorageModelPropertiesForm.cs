@@ -271,6 +271,23 @@ namespace GALVONIX.Moduelo.Presentation
                 e.Effect = DragDropEffects.None;
         }
 
+        // Drop: the dropped LCS type feeds this storage model
+        private void LeachateStorageModelPropertiesForm_DragDrop(object sender, DragEventArgs e)
+        {
+            Item item = null;
+            if (e.Data.GetDataPresent(typeof(ItemLCSTypeGravel)))
+                item = (Item)e.Data.GetData(typeof(ItemLCSTypeGravel));
+            else if (e.Data.GetDataPresent(typeof(ItemLCSTypePipe)))
+                item = (Item)e.Data.GetData(typeof(ItemLCSTypePipe));
+            else if (e.Data.GetDataPresent(typeof(ItemLCSTypeSump)))
+                item = (Item)e.Data.GetData(typeof(ItemLCSTypeSump));
+
+            if (item != null)
+            {
+                AddLCSType(Convert.ToInt32(item.Columns["LCSTypeID"].Data));
+            }
+        }
+
         #endregion
 
         #region Methods

@@ -5,7 +5,6 @@ namespace GALVONIX.Moduelo.Presentation
     using System.ComponentModel;
     using System.Collections.Generic;
     using GALVONIX.Core.Presentation;
-    using GALVONIX.Core.Common;
     using GALVONIX.Moduelo.Common.DataSets;
     using GALVONIX.Moduelo.Services;
     using System.Data;

@@ -2046,11 +2046,11 @@ namespace GALVONIX.Moduelo.Presentation
         // below then fails, because no column has that key.
         switch (Convert.ToInt32(elementRow["WasteElementID"]))
         {
-          case (int)WasteMass_ElementType.C: elementName = "C"; break;
-          case (int)WasteMass_ElementType.H: elementName = "H"; break;
-          case (int)WasteMass_ElementType.O: elementName = "O"; break;
-          case (int)WasteMass_ElementType.N: elementName = "N"; break;
-          case (int)WasteMass_ElementType.S: elementName = "S"; break;
+          case (int)Elements.Carbon: elementName = "C"; break;
+          case (int)Elements.Hydrogen: elementName = "H"; break;
+          case (int)Elements.Oxygen: elementName = "O"; break;
+          case (int)Elements.Nitrogen: elementName = "N"; break;
+          case (int)Elements.Sulphur: elementName = "S"; break;
         }
         row.Cells[elementName + "na"].Value = Convert.ToDouble(elementRow["NonAccesible"]);
         row.Cells[elementName + "rb"].Value = Convert.ToDouble(elementRow["ReadilyBiodegradable"]);
@@ -2069,22 +2069,22 @@ namespace GALVONIX.Moduelo.Presentation
         // throws.
         switch (Convert.ToInt32(componentRow["LeachateComponentID"]))
         {
-          case (int)LeachateComponentType.IntermediateCarbon: componentName = "DCcho"; break;
-          case (int)LeachateComponentType.IntermediateHydrogen: componentName = "DHcho"; break;
-          case (int)LeachateComponentType.IntermediateOxygen: componentName = "DOcho"; break;
-          case (int)LeachateComponentType.Acetate: componentName = "DAC"; break;
-          case (int)LeachateComponentType.AmmoniaNitrogen: componentName = "DNH3"; break;
-          case (int)LeachateComponentType.HydrogenSulphide: componentName = "DSH2"; break;
-          case (int)LeachateComponentType.CarbonDioxide: componentName = "DCO2"; break;
-          case (int)LeachateComponentType.Hydrogen: componentName = "DH2"; break;
-          case (int)LeachateComponentType.Methane: componentName = "DCH4"; break;
-          case (int)LeachateComponentType.Nitrogen: componentName = "DN2"; break;
-          case (int)LeachateComponentType.Oxygen: componentName = "DO2"; break;
-          case (int)LeachateComponentType.NonBiodegradableCarbon: componentName = "DCnb"; break;
-          case (int)LeachateComponentType.NonBiodegradableHydrogen: componentName = "DHnb"; break;
-          case (int)LeachateComponentType.NonBiodegradableOxygen: componentName = "DOnb"; break;
-          case (int)LeachateComponentType.NonBiodegradableNitrogen: componentName = "DNnb"; break;
-          case (int)LeachateComponentType.NonBiodegradableSulphur: componentName = "DSnb"; break;
+          case (int)Components.DCcho: componentName = "DCcho"; break;
+          case (int)Components.DHcho: componentName = "DHcho"; break;
+          case (int)Components.DOcho: componentName = "DOcho"; break;
+          case (int)Components.DAC: componentName = "DAC"; break;
+          case (int)Components.DNH3: componentName = "DNH3"; break;
+          case (int)Components.DSH2: componentName = "DSH2"; break;
+          case (int)Components.DCO2: componentName = "DCO2"; break;
+          case (int)Components.DH2: componentName = "DH2"; break;
+          case (int)Components.DCH4: componentName = "DCH4"; break;
+          case (int)Components.DN2: componentName = "DN2"; break;
+          case (int)Components.DO2: componentName = "DO2"; break;
+          case (int)Components.DCnb: componentName = "DCnb"; break;
+          case (int)Components.DHnb: componentName = "DHnb"; break;
+          case (int)Components.DOnb: componentName = "DOnb"; break;
+          case (int)Components.DNnb: componentName = "DNnb"; break;
+          case (int)Components.DSnb: componentName = "DSnb"; break;
         }
         row.Cells[componentName].Value = Convert.ToDouble(componentRow["Value"]);
       }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinTree;
 using GALVONIX.Core.Explorer;
-using GALVONIX.Core.Services;
 using GALVONIX.Moduelo.Simulation;
 using GALVONIX.Moduelo.Services;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using GALVONIX.Core.Explorer;
 using GALVONIX.Core.Presentation;
 using GALVONIX.Core.Presentation.Explorer;
-using GALVONIX.Moduelo.Common.DataModel;
 using GALVONIX.Moduelo.Services;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;

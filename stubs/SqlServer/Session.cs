@@ -477,6 +477,13 @@ namespace SqlServerStandIn
             {
                 if (procId == 10 || proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase)) return ExecuteSql(ps, rp);
                 if (proc.StartsWith("sp_procedure_params", StringComparison.OrdinalIgnoreCase)) return ProcedureParams(ps, rp);
+                if (proc.Equals("sp_setapprole", StringComparison.OrdinalIgnoreCase)) // application role -> MariaDB role
+                {
+                    Exec("SET ROLE " + Quote(Convert.ToString(ps.First(p => p.Name.Equals("@rolename", StringComparison.OrdinalIgnoreCase)).Value)));
+                    rp.ReturnStatus(0);
+                    rp.Done(0xFE, 0, Tds.CmdExec, 0);
+                    return true;
+                }
                 return Call(proc, ps, rp);
             }
             catch (Exception e) when (!(e is IOException)) { return Fail(rp, e, proc, 0xFE); }

@@ -1,6 +1,7 @@
 // Stand-in for SQL Server that forwards to MariaDB: rewrites the few T-SQL forms the program itself sends as text
 // into MariaDB's. Only these: [bracketed] names, QueryBuilder's newline-separated SELECTs and its 'M-D-YYYY' date
-// literals. Everything else (the MariaDB scripts and patches) runs as sent.
+// literals, SqlDataAccessor's CONTEXT_INFO statements (kept in the session variable @context_info).
+// Everything else (the MariaDB scripts and patches) runs as sent.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -13,6 +14,8 @@ namespace SqlServerStandIn
         static readonly Regex UsDate = new Regex(@"(>=|<=|<>|<|>|=)(\s*)'(\d{1,2})-(\d{1,2})-(\d{4})'");
         static readonly Regex StartsWithSelect = new Regex(@"^\s*SELECT\b", RegexOptions.IgnoreCase);
         static readonly Regex SelectAhead = new Regex(@"\G[ \t\r]*SELECT\b", RegexOptions.IgnoreCase);
+        static readonly Regex ReadContextInfo = new Regex(@"^\s*SELECT\s+CONVERT\s*\(\s*varchar\s*\(\s*128\s*\)\s*,\s*context_info\s*\)\s+FROM\s+master\.dbo\.sysprocesses\s+WHERE\s+spid\s*=\s*@@SPID\s*;?\s*$", RegexOptions.IgnoreCase);
+        static readonly Regex SetContextInfo = new Regex(@"^\s*DECLARE\s+(@\w+)\s+varbinary\s*\(\s*128\s*\)\s*;\s*SET\s+\1\s*=\s*CONVERT\s*\(\s*varbinary\s*\(\s*128\s*\)\s*,\s*(@\w+)\s*\)\s*;\s*SET\s+CONTEXT_INFO\s+\1\s*;?\s*$", RegexOptions.IgnoreCase);
         static readonly Regex Joiner = new Regex(@"(\(|,|\bUNION|\bALL|\bEXCEPT|\bINTERSECT)\s*$", RegexOptions.IgnoreCase);
 
         /// <summary>Splits text into code and quoted/comment parts: (start, length, isCode).</summary>
@@ -55,6 +58,9 @@ namespace SqlServerStandIn
 
         public static string Translate(string sql)
         {
+            if (ReadContextInfo.IsMatch(sql)) return "SELECT CAST(@context_info AS CHAR(128))";
+            var ci = SetContextInfo.Match(sql);
+            if (ci.Success) return "SET @context_info = " + ci.Groups[2].Value;
             var parts = new List<(int, int, bool)>(Scan(sql));
             bool noSemicolon = true;
             foreach (var (st, len, isCode) in parts) if (isCode && sql.IndexOf(';', st, len) >= 0) noSemicolon = false;

@@ -18,6 +18,19 @@ namespace GALVONIX.Moduelo.Presentation
             this.aboutFormLocation = "";
             this.Load += new EventHandler(this.ModueloFrameForm_Load);
 
+            // The panes hold WPF-typed fields; where WPF is missing (Mono) their types can't load,
+            // and the window opens without them, as there is no 3-D view to serve either.
+            try
+            {
+                AddModelViewPanes();
+            }
+            catch (TypeLoadException)
+            {
+            }
+        }
+
+        private void AddModelViewPanes()
+        {
             DockAreaPane modelViewArea = new DockAreaPane(DockedLocation.DockedRight);
             modelViewArea.Size = new System.Drawing.Size(260, 400);
             modelViewArea.Panes.AddRange(new DockablePaneBase[] {

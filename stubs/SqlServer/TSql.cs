@@ -90,6 +90,7 @@ namespace SqlServerStandIn
                     sb.Append(c);
                 }
             }
+            if (!StartsWithSelect.IsMatch(sql)) return sb.ToString();
             return UsDate.Replace(sb.ToString(), m => m.Groups[1].Value + m.Groups[2].Value + "'" + m.Groups[5].Value + "-" +
                 int.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture).ToString("00") + "-" +
                 int.Parse(m.Groups[4].Value, CultureInfo.InvariantCulture).ToString("00") + "'");

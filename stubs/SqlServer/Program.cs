@@ -55,6 +55,7 @@ namespace SqlServerStandIn
             }.ConnectionString;
 
             var listener = new TcpListener(IPAddress.Loopback, cfg.Port);
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true); // restart over TIME_WAIT
             listener.Start(100);
             Console.WriteLine("SQL Server stand-in listening on 127.0.0.1:" + cfg.Port + ", forwarding to MariaDB");
             while (true)

@@ -152,10 +152,10 @@ namespace SqlServerStandIn
         bool Handle(Message m)
         {
             var rp = new Reply();
-            if ((m.Status & 0x08) != 0 && tranId != 0) { Exec("ROLLBACK"); tranId = 0; } // RESETCONNECTION
             bool keep = true;
             try
             {
+                if ((m.Status & 0x18) == 0x08 && tranId != 0) { Exec("ROLLBACK"); tranId = 0; } // RESETCONNECTION
                 switch (m.Type)
                 {
                     case Tds.Attention: rp.Done(0xFD, Tds.Attn, 0, 0); break;

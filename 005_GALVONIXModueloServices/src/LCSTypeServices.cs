@@ -215,7 +215,7 @@ namespace GALVONIX.Moduelo.Services
         /// </summary>
         public void CreateLCSTypeCopy(int lcsTypeID)
         {
-            var data = this.GetLCSTypeDataByID(lcsTypeID); //Gets the lcs type data by lcs type id
+            var data = this.GetLCSTypeFullDataByID(lcsTypeID); //Gets the lcs type data by lcs type id
             var lcsTypeNewID = this.GetNextLCSTypeID(); //Gets the next lcs type id
             var lcsTypeName = data.LCSType.Rows[0]["Name"].ToString(); //Gets the name of lcs type
             data.LCSType.Rows[0]["LCSTypeID"] = lcsTypeNewID; //Sets the column data with the lcstypeID variable

@@ -4,7 +4,8 @@
 //   --mariadb CS    (env SQLSTANDIN_MARIADB)   MySqlConnector connection string of the MariaDB server (no database);
 //                                              default root on /run/mysqld/mysqld.sock, else 127.0.0.1:3306
 //   --database DB   (env SQLSTANDIN_DATABASE)  database when the login names none, default Moduelo
-//   --verbose       (env SQLSTANDIN_VERBOSE=1) log every request on stderr
+//   --verbose       (env SQLSTANDIN_VERBOSE=1) log every request on stderr (SQLSTANDIN_DUMP=1: also each reply in hex)
+// Ready when it prints "SQL Server stand-in listening on 127.0.0.1:<port>".
 using System;
 using System.IO;
 using System.Net;
@@ -51,7 +52,7 @@ namespace SqlServerStandIn
             cfg.MariaDb = new MySqlConnectionStringBuilder(cfg.MariaDb)
             {
                 UseAffectedRows = false, AllowUserVariables = true, DefaultCommandTimeout = 0,
-                GuidFormat = MySqlGuidFormat.None, ConvertZeroDateTime = true, CharacterSet = "utf8mb4",
+                GuidFormat = MySqlGuidFormat.None, ConvertZeroDateTime = true, MaximumPoolSize = 500,
             }.ConnectionString;
 
             var listener = new TcpListener(IPAddress.Loopback, cfg.Port);

@@ -14,19 +14,33 @@ namespace GALVONIX.Core.Security
 		public static void Authenticate (string userLogin, string userPassword)
 		{
 			Thread.CurrentPrincipal = new CustomPrincipal (new CustomIdentity (userLogin, userPassword));
-			AppDomain.CurrentDomain.SetThreadPrincipal (Thread.CurrentPrincipal);
+			SetThreadPrincipal (Thread.CurrentPrincipal);
 		}
 
 		public static void Authenticate (string userLoginWindows)
 		{
 			Thread.CurrentPrincipal = new CustomPrincipal (new CustomIdentity (userLoginWindows));
-			AppDomain.CurrentDomain.SetThreadPrincipal (Thread.CurrentPrincipal);
+			SetThreadPrincipal (Thread.CurrentPrincipal);
 		}
  
 		public static void Authenticate ()
 		{
 			Thread.CurrentPrincipal = new CustomPrincipal (new CustomIdentity ());
-			AppDomain.CurrentDomain.SetThreadPrincipal (Thread.CurrentPrincipal);
+			SetThreadPrincipal (Thread.CurrentPrincipal);
+		}
+
+		// Mono fixes the domain's default principal the first time Thread.CurrentPrincipal is read
+		// (SystemManager reads it before the login), and SetThreadPrincipal then refuses; the
+		// principal of this thread is already the authenticated one.
+		private static void SetThreadPrincipal (IPrincipal principal)
+		{
+			try
+			{
+				AppDomain.CurrentDomain.SetThreadPrincipal (principal);
+			}
+			catch (System.Security.Policy.PolicyException)
+			{
+			}
 		}
 
 		public static CustomPrincipal CurrentPrinpipal

@@ -19,7 +19,7 @@ namespace SqlServerStandIn
         static readonly Regex Joiner = new Regex(@"(\(|,|\bUNION|\bALL|\bEXCEPT|\bINTERSECT)\s*$", RegexOptions.IgnoreCase);
 
         /// <summary>Splits text into code and quoted/comment parts: (start, length, isCode).</summary>
-        static IEnumerable<(int, int, bool)> Scan(string s)
+        static IEnumerable<(int, int, bool)> Scan(string s, bool tsql)
         {
             int i = 0, code = 0;
             while (i < s.Length)
@@ -32,7 +32,7 @@ namespace SqlServerStandIn
                     while (end < s.Length)
                     {
                         char d = s[end];
-                        if (d == '\\' && c != '`') { end += 2; continue; }
+                        if (d == '\\' && c != '`' && !tsql) { end += 2; continue; }
                         end++;
                         if (d != c) continue;
                         if (end < s.Length && s[end] == c) { end++; continue; } // doubled quote
@@ -61,14 +61,15 @@ namespace SqlServerStandIn
             if (ReadContextInfo.IsMatch(sql)) return "SELECT CAST(@context_info AS CHAR(128))";
             var ci = SetContextInfo.Match(sql);
             if (ci.Success) return "SET @context_info = " + ci.Groups[2].Value;
-            var parts = new List<(int, int, bool)>(Scan(sql));
+            bool select = StartsWithSelect.IsMatch(sql); // QueryBuilder's text: T-SQL literals, where '\' is an ordinary character
+            var parts = new List<(int, int, bool)>(Scan(sql, select));
             bool noSemicolon = true;
             foreach (var (st, len, isCode) in parts) if (isCode && sql.IndexOf(';', st, len) >= 0) noSemicolon = false;
-            bool split = noSemicolon && StartsWithSelect.IsMatch(sql);
+            bool split = noSemicolon && select;
             var sb = new StringBuilder(sql.Length + 16);
             foreach (var (st, len, isCode) in parts)
             {
-                if (!isCode) { sb.Append(sql, st, len); continue; }
+                if (!isCode) { sb.Append(select && sql[st] == '\'' ? sql.Substring(st, len).Replace("\\", "\\\\") : sql.Substring(st, len)); continue; }
                 for (int i = st; i < st + len; i++)
                 {
                     char c = sql[i];
@@ -90,7 +91,7 @@ namespace SqlServerStandIn
                     sb.Append(c);
                 }
             }
-            if (!StartsWithSelect.IsMatch(sql)) return sb.ToString();
+            if (!select) return sb.ToString();
             return UsDate.Replace(sb.ToString(), m => m.Groups[1].Value + m.Groups[2].Value + "'" + m.Groups[5].Value + "-" +
                 int.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture).ToString("00") + "-" +
                 int.Parse(m.Groups[4].Value, CultureInfo.InvariantCulture).ToString("00") + "'");

@@ -382,9 +382,9 @@ namespace GALVONIX.Moduelo.Presentation
             double gapX = cellSizeX * separatorPercentage / 200;
             double gapY = cellSizeY * separatorPercentage / 200;
             double gapZ = (element.Top - element.Bottom) * scaleFactorZ * separatorPercentage / 200;
-            // Positions are numbered from 1.
-            double x = (element.X - 1) * cellSizeX;
-            double y = (element.Y - 1) * cellSizeY;
+            // Positions are numbered from 0.
+            double x = element.X * cellSizeX;
+            double y = element.Y * cellSizeY;
 
             GeometryModel3D geometry = CreateBox(x + gapX, y + gapY, element.Bottom * scaleFactorZ + gapZ,
                 x + cellSizeX - gapX, y + cellSizeY - gapY, element.Top * scaleFactorZ - gapZ, brush,

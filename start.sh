@@ -8,7 +8,7 @@ cd "$(dirname "$0")"
 PORT="${MODUELO_SQL_PORT:-14330}"
 export MONO_IOMAP=all
 
-[ -f 007_HardwareLicensing/bin/Debug/net48/Moduelo.exe ] && [ "${1:-}" != services ] || dotnet build Moduelo.sln -v q -nologo
+[ -f 007_HardwareLicensing/bin/Debug/net48/Moduelo.exe ] || dotnet build Moduelo.sln -v q -nologo -clp:ErrorsOnly
 
 # MariaDB, with the Moduelo database loaded once.
 if ! mariadb -uroot -e 'SELECT 1' >/dev/null 2>&1; then

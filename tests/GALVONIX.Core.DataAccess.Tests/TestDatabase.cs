@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using System.Security.Policy;
 using System.Threading;
 using GALVONIX.Core.Configuration;
 using GALVONIX.Core.Security;
@@ -26,15 +25,7 @@ namespace GALVONIX.Core.DataAccess.Tests
                 {
                     string name = new SqlConnectionStringBuilder(ConfigurationManager.GetDataSource().ConnectionString).InitialCatalog;
                     Mariadb("-e \"DROP DATABASE IF EXISTS `" + name + "`; CREATE DATABASE `" + name + "` CHARACTER SET utf8mb4\"");
-                    try
-                    {
-                        SecurityManager.Authenticate("admin", "admin");
-                    }
-                    catch (PolicyException)
-                    {
-                        // Mono fixes the domain's default principal on the first read of Thread.CurrentPrincipal
-                        // (the test host has read it), so SetThreadPrincipal refuses; the thread's principal is set.
-                    }
+                    SecurityManager.Authenticate("admin", "admin");
                     principal = (CustomPrincipal)Thread.CurrentPrincipal;
                 }
                 return principal;

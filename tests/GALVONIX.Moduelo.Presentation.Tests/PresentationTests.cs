@@ -67,7 +67,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             Add(cellTypes.CellType, "CellTypeID", id, "CellBaseType", "landfill", "Name", "MSW " + id,
                 "InitialMoistureContent", 30.0, "InitialDensity", 0.8, "InitialResidualMoisture", 10.0,
                 "InitialCapacityMoisture", 30.0, "InitialSaturationMoisture", 50.0, "HHydraulicConductivity", 0.001,
-                "VHydraulicConductivity", 0.001, "MaximumInfiltrationRate", 10.0, "MinimumInfiltrationRate", 1.0,
+                "VHydraulicConductivity", 0.001, "VHydraulicConductivityCover", 0.0001, "HydraulicConductivityRatio", 10, "PreferentialChanelsFraction", 5, "MaximumInfiltrationRate", 10.0, "MinimumInfiltrationRate", 1.0,
                 "HortonParameter", 1.0, "EvaporationDepth", 0.2, "CompressionRatio", 0.1, "MassLossRatio", 0.1,
                 "ReadilyHydrolisisRate", 0.01, "SlowlyHydrolisisRate", 0.001, "AcetogenesisRate", 0.01,
                 "AMethanogenesisRate", 0.01, "HMethanogenesisRate", 0.01);

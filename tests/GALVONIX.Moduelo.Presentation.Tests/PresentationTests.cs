@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 using GALVONIX.Moduelo.Common.DataSets;
 using GALVONIX.Moduelo.Services;
 using Xunit;
@@ -144,6 +147,62 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             new ModelSimulator(11, 1).ClearModelSimulation();
             Assert.False(services.IsSimulated(11, 1));
             Assert.Empty(services.GetModelSimulationDayBySimulationID(11, 1).ModelSimulationDay.Rows);
+        }
+
+        /// <summary>
+        /// Writes tables in the layout the result import reads: two header lines, the row counts,
+        /// then per table a name line, a column line and its rows.
+        /// </summary>
+        private static void WriteResults(string fileName, params DataTable[] tables)
+        {
+            using (StreamWriter writer = File.CreateText(fileName))
+            {
+                writer.WriteLine("12|1");
+                writer.WriteLine(string.Join("|", tables.Select(t => t.TableName)));
+                writer.WriteLine(string.Join("|", tables.Select(t => t.Rows.Count.ToString())));
+                foreach (DataTable table in tables)
+                {
+                    writer.WriteLine("Table " + table.TableName);
+                    writer.WriteLine(string.Join("|", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
+                    foreach (DataRow row in table.Rows)
+                        writer.WriteLine(string.Join("|", row.ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyyMMddHHmmss")
+                            : Convert.ToString(v, CultureInfo.GetCultureInfo("en-US")))));
+                }
+            }
+        }
+
+        [Fact]
+        public void SimulationDataIsExportedAndResultsImported()
+        {
+            CreateTinyModel(12);
+            TestDatabase.RunOnUiThread(() => new WasteModelSimulator(12, 1).SimulateModel());
+            string dir = Path.Combine(Path.GetTempPath(), "moduelo-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var services = new ModelSimulationServices();
+
+            services.ExportModelSimulationData(12, 1, dir);
+            string[] exported = File.ReadAllLines(dir + "\\SIM_12_1.txt");
+            Assert.Equal("12|1|Tiny 12|First days", exported[0]);
+            Assert.Contains("Table ModelCell", exported);
+
+            var results = new ModelSimulationData();
+            results.EnforceConstraints = false;
+            Add(results.ModelSimulationDay, "ModelID", 12, "SimulationID", 1, "DayID", new DateTime(2010, 1, 1), "Infiltration", 1.5);
+            Add(results.ModelSimulationDay, "ModelID", 12, "SimulationID", 1, "DayID", new DateTime(2010, 1, 2), "Infiltration", 2.5);
+            WriteResults(dir + "\\RES_12_1_DailyData_1.txt", results.ModelSimulationDay, results.ModelSimulationDayCell,
+                results.ModelSimulationDayCellElement, results.ModelSimulationDayCellComponent, results.ModelSimulationDayCellStream,
+                results.ModelSimulationDayCellStreamComponent, results.ModelSimulationDayLCSType, results.ModelSimulationDayLCSTypeComponent,
+                results.ModelSimulationDayStream, results.ModelSimulationDayStreamComponent);
+
+            services.ImportSimulationResultsData(12, 1, dir);
+            Assert.True(services.IsSimulated(12, 1));
+            DataRow[] days = services.GetModelSimulationDayBySimulationID(12, 1).ModelSimulationDay.Select("", "DayID");
+            Assert.Equal(new[] { 1.5, 2.5 }, days.Select(d => Convert.ToDouble(d["Infiltration"])));
+
+            // The service joins folder and file with a backslash, whatever the platform.
+            File.Delete(dir + "\\SIM_12_1.txt");
+            File.Delete(dir + "\\RES_12_1_DailyData_1.txt");
+            Directory.Delete(dir);
         }
     }
 }

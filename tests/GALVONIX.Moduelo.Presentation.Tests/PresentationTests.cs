@@ -30,6 +30,23 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             }
         }
 
+        /// <summary>
+        /// The palette dialog without the core session; Accept clicks its OK button.
+        /// </summary>
+        private class StandalonePalettePropertiesForm : PalettePropertiesForm
+        {
+            public StandalonePalettePropertiesForm(GALVONIX.Core.Explorer.Item item)
+                : base(item)
+            {
+                SetStandaloneMode();
+            }
+
+            public void Accept()
+            {
+                ubAceptar.PerformClick();
+            }
+        }
+
         private static DataRow Add(DataTable table, params object[] values)
         {
             DataRow row = table.NewRow();
@@ -58,6 +75,31 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             });
 
             Assert.Single(new PaletteServices().GetPaletteData().Palette.Select("PaletteID = 901 AND Name = 'Greys'"));
+        }
+
+        /// <summary>
+        /// Creating a palette from the dialog stores it; adding the new node to the explorer tree
+        /// afterwards needs the core session's permissions, so here the dialog edits a stored one.
+        /// </summary>
+        [Fact]
+        public void PalettePropertiesFormSavesThePalette()
+        {
+            var palettes = new PaletteData();
+            Add(palettes.Palette, "PaletteID", 910, "Name", "Reds");
+            new PaletteServices().UpdatePaletteData(palettes);
+
+            TestDatabase.RunOnUiThread(() =>
+            {
+                var item = new GALVONIX.Moduelo.Common.ItemPalette();
+                item.Columns["PaletteID"].Data = "910";
+                var form = new StandalonePalettePropertiesForm(item);
+                form.Show();
+                form.Controls.Find("uteName", true)[0].Text = "Dark reds";
+                form.ValidateChildren();
+                form.Accept();
+            });
+
+            Assert.Equal("Dark reds", new PaletteServices().GetPaletteData().Palette.Select("PaletteID = 910")[0]["Name"]);
         }
 
         /// <summary>

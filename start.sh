@@ -12,18 +12,21 @@ export MONO_IOMAP=all
 
 # MariaDB, with the Moduelo database loaded once.
 if ! mariadb -uroot -e 'SELECT 1' >/dev/null 2>&1; then
-  service mariadb start >/dev/null 2>&1 || { (mysqld_safe --user=mysql >/dev/null 2>&1 &); }
+  mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
+  (setsid nohup mysqld_safe --user=mysql >/dev/null 2>&1 < /dev/null &)
   for i in $(seq 60); do mariadb -uroot -e 'SELECT 1' >/dev/null 2>&1 && break; sleep 1; done
 fi
 if ! mariadb -uroot -e 'USE Moduelo' >/dev/null 2>&1; then
   mariadb -uroot -e 'CREATE DATABASE Moduelo CHARACTER SET utf8mb4'
-  if [ -f 003_Sql/Database/Moduelo.sql ]; then mariadb -uroot Moduelo < 003_Sql/Database/Moduelo.sql; fi
+  mariadb -uroot Moduelo < 003_Sql/Database/Moduelo.sql
+  # The direct-query mappings (DataQueryCreate): only the code generator creates them through the program.
+  (echo 'DELIMITER $$'; cat 001_GALVONIX/Scripts/DataQueryCreate.sql; echo '$$') | mariadb -uroot Moduelo
 fi
 
 # The SQL Server stand-in on 127.0.0.1:$PORT.
 if ! (exec 3<>/dev/tcp/127.0.0.1/"$PORT") 2>/dev/null; then
   dotnet build stubs/SqlServer -c Release -v q -nologo >/dev/null
-  (nohup dotnet run --no-build -c Release --project stubs/SqlServer -- --port "$PORT" >/tmp/moduelo-sqlserver.log 2>&1 &)
+  (setsid nohup dotnet stubs/SqlServer/bin/Release/net10.0/SqlServerStandIn.dll --port "$PORT" >/tmp/moduelo-sqlserver.log 2>&1 < /dev/null &)
   for i in $(seq 60); do (exec 3<>/dev/tcp/127.0.0.1/"$PORT") 2>/dev/null && break; sleep 1; done
 fi
 

@@ -497,7 +497,8 @@ namespace SqlServerStandIn
                 "AND p.ROUTINE_TYPE = 'PROCEDURE' WHERE r.ROUTINE_SCHEMA = DATABASE() AND r.ROUTINE_NAME = @n " +
                 "AND r.ROUTINE_TYPE = 'PROCEDURE' ORDER BY p.ORDINAL_POSITION";
             using var cmd = new MySqlCommand(sql, db);
-            cmd.Parameters.AddWithValue("@n", proc);
+            // MariaDB keeps a routine name to 64 characters; a longer name is created under its first 64.
+            cmd.Parameters.AddWithValue("@n", proc.Length > 64 ? proc.Substring(0, 64) : proc);
             using var reader = cmd.ExecuteReader();
             realName = null;
             var list = new List<ProcParam>();

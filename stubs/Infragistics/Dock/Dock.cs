@@ -276,7 +276,7 @@ namespace Infragistics.Win.UltraWinDock
 
         public DockablePaneBase PaneFromKey(string key)
         {
-            foreach (DockableControlPane pane in AllPanes()) if (pane.Key == key) return pane;
+            foreach (DockableControlPane pane in AllPanes()) if (string.Equals(pane.Key, key, StringComparison.OrdinalIgnoreCase)) return pane;
             return null;
         }
 

@@ -110,7 +110,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
             return item;
         }
 
-        public int IndexOf(string key) { return items.FindIndex(i => i.Key == key); }
+        public int IndexOf(string key) { return items.FindIndex(i => string.Equals(i.Key, key, StringComparison.OrdinalIgnoreCase)); }
         public int IndexOf(UltraExplorerBarItem item) { return items.IndexOf(item); }
 
         public void RemoveAt(int index)

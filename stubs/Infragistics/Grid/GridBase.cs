@@ -20,6 +20,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly UltraGridLayout layout;
         private readonly HashSet<UltraGridRow> initializingRows = new HashSet<UltraGridRow>();
         private readonly List<KeyValuePair<BindingSource, ListChangedEventHandler>> sources = new List<KeyValuePair<BindingSource, ListChangedEventHandler>>();
+        private readonly List<Action> unhooks = new List<Action>();
         private object dataSource;
         private string dataMember;
         private int initCount;
@@ -222,13 +223,53 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (PropertyDescriptor property in properties)
             {
                 if (!typeof(IList).IsAssignableFrom(property.PropertyType)) continue;
-                DataTable childTable = table != null && table.ChildRelations.Contains(property.Name) ? table.ChildRelations[property.Name].ChildTable : null;
-                AddBand(bands, old, band, new BindingSource(source, property.Name), property.Name, childTable, depth + 1);
+                DataRelation relation = table != null && table.ChildRelations.Contains(property.Name) ? table.ChildRelations[property.Name] : null;
+                BindingSource child = relation != null ? ChildSource(source, relation) : new BindingSource(source, property.Name);
+                AddBand(bands, old, band, child, property.Name, relation != null ? relation.ChildTable : null, depth + 1);
             }
+        }
+
+        /// <summary>
+        /// The child rows of the parent's current row (DataRowView.CreateChildView), followed as the parent moves: a
+        /// BindingSource chained by relation name has no columns and no child lists on some runtimes when the parent is empty.
+        /// </summary>
+        private BindingSource ChildSource(BindingSource parent, DataRelation relation)
+        {
+            DataRowView shown = ParentRow(parent);
+            BindingSource child = new BindingSource(ChildView(shown, relation), string.Empty);
+            EventHandler follow = (sender, e) =>
+            {
+                DataRowView current = ParentRow(parent);
+                if (current == shown || current != null && shown != null && current.Row == shown.Row) return;
+                shown = current;
+                child.DataSource = ChildView(current, relation);
+            };
+            ListChangedEventHandler reset = (sender, e) => follow(sender, EventArgs.Empty);
+            parent.CurrentChanged += follow;
+            parent.ListChanged += reset;
+            unhooks.Add(() => { parent.CurrentChanged -= follow; parent.ListChanged -= reset; });
+            return child;
+        }
+
+        /// <summary>The parent's current row, when it is a row of its table (not a new, removed or deleted one).</summary>
+        private static DataRowView ParentRow(BindingSource parent)
+        {
+            DataRowView current = parent.Position >= 0 && parent.Position < parent.Count ? parent.Current as DataRowView : null;
+            if (current == null || current.IsNew || (current.Row.RowState & (DataRowState.Detached | DataRowState.Deleted)) != 0) return null;
+            return current;
+        }
+
+        private static DataView ChildView(DataRowView parentRow, DataRelation relation)
+        {
+            // Without a parent row there are no child rows, and none can be added.
+            if (parentRow == null) return new DataView(relation.ChildTable, null, null, DataViewRowState.None) { AllowNew = false };
+            return parentRow.CreateChildView(relation);
         }
 
         private void DetachSources()
         {
+            foreach (Action unhook in unhooks) unhook();
+            unhooks.Clear();
             foreach (KeyValuePair<BindingSource, ListChangedEventHandler> pair in sources)
             {
                 pair.Key.ListChanged -= pair.Value;

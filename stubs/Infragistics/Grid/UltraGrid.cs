@@ -89,7 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
                 BandView view = views.FirstOrDefault(v => v.Band == value.Band);
                 int index = value.Band.IndexOf(value);
                 if (view == null || index < 0 || index >= view.Grid.Rows.Count) return;
-                DataGridViewColumn column = view.Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                DataGridViewColumn column = VisibleColumns(view.Grid).FirstOrDefault();
                 if (column != null) view.Grid.CurrentCell = view.Grid.Rows[index].Cells[column.Index];
                 activeView = view;
             }
@@ -135,6 +135,9 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (BandView view in views)
             {
                 view.Grid.EndEdit();
+                // A current row already removed from its table (the data set was cleared) has no edit to end.
+                DataRowView current = view.Band.Source == null ? null : view.Band.Source.Current as DataRowView;
+                if (current != null && !current.IsNew && current.Row.RowState == DataRowState.Detached) continue;
                 if (view.Band.Source != null) view.Band.Source.EndEdit();
             }
         }
@@ -173,15 +176,14 @@ namespace Infragistics.Win.UltraWinGrid
                 case UltraGridAction.PrevCell:
                 case UltraGridAction.PrevCellByTab:
                     bool forward = action == UltraGridAction.NextCell || action == UltraGridAction.NextCellByTab;
-                    DataGridViewColumn next = forward
-                        ? grid.Columns.GetNextColumn(grid.Columns[column], DataGridViewElementStates.Visible, DataGridViewElementStates.None)
-                        : grid.Columns.GetPreviousColumn(grid.Columns[column], DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-                    if (next == null)
+                    List<DataGridViewColumn> visible = VisibleColumns(grid);
+                    int position = column < 0 ? -1 : visible.IndexOf(grid.Columns[column]) + (forward ? 1 : -1);
+                    if (position < 0 || position >= visible.Count)
                     {
                         row += forward ? 1 : -1;
-                        next = forward ? grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible) : grid.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                        position = forward ? 0 : visible.Count - 1;
                     }
-                    column = next.Index;
+                    column = position < 0 || position >= visible.Count ? -1 : visible[position].Index;
                     break;
             }
             if (row < 0 || row >= grid.Rows.Count || column < 0) return false;
@@ -191,8 +193,14 @@ namespace Infragistics.Win.UltraWinGrid
 
         private static int FirstVisibleColumn(DataGridView grid)
         {
-            DataGridViewColumn column = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            DataGridViewColumn column = VisibleColumns(grid).FirstOrDefault();
             return column == null ? -1 : column.Index;
+        }
+
+        /// <summary>The visible columns in display order (some runtimes' GetFirstColumn/GetNextColumn find none).</summary>
+        private static List<DataGridViewColumn> VisibleColumns(DataGridView grid)
+        {
+            return grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
         }
 
         public override void Refresh()

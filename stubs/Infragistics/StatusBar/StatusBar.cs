@@ -61,7 +61,7 @@ namespace Infragistics.Win.UltraWinStatusBar
         {
             get
             {
-                UltraStatusPanel panel = panels.Find(p => p.Key == key);
+                UltraStatusPanel panel = panels.Find(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase));
                 if (panel == null) throw new KeyNotFoundException("Panel '" + key + "' not found.");
                 return panel;
             }

@@ -95,7 +95,7 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             get
             {
-                UltraTab tab = tabs.Find(t => t.Key == key);
+                UltraTab tab = tabs.Find(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase));
                 if (tab == null) throw new KeyNotFoundException("Tab '" + key + "' not found.");
                 return tab;
             }

@@ -174,7 +174,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 UltraToolbarsManager manager = Manager;
                 if (manager == null) return null;
                 foreach (OptionSet set in manager.OptionSets)
-                    if (set.Key == OptionSetKey || set.Tools.IndexOf(Key) >= 0) return set;
+                    if (string.Equals(set.Key, OptionSetKey, StringComparison.OrdinalIgnoreCase) || set.Tools.IndexOf(Key) >= 0) return set;
                 return null;
             }
         }
@@ -271,7 +271,7 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
-        public int IndexOf(string key) { return tools.FindIndex(t => t.Key == key); }
+        public int IndexOf(string key) { return tools.FindIndex(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase)); }
 
         public void AddRange(ToolBase[] range)
         {
@@ -305,7 +305,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal void RemoveKey(string key)
         {
-            if (tools.RemoveAll(t => t.Key == key) > 0) Changed();
+            if (tools.RemoveAll(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase)) > 0) Changed();
         }
 
         public IEnumerator GetEnumerator() { return tools.ToArray().GetEnumerator(); }
@@ -337,7 +337,7 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
-        internal ToolBase Find(string key) { return tools.Find(t => t.Key == key); }
+        internal ToolBase Find(string key) { return tools.Find(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase)); }
 
         public bool Exists(string key) { return Find(key) != null; }
 
@@ -412,7 +412,7 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             get
             {
-                UltraToolbar toolbar = toolbars.Find(t => t.Key == key);
+                UltraToolbar toolbar = toolbars.Find(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase));
                 if (toolbar == null) throw new KeyNotFoundException("Toolbar '" + key + "' not found.");
                 return toolbar;
             }
@@ -694,7 +694,7 @@ namespace Infragistics.Win.UltraWinToolbars
             List<List<ToolRef>> merged = new List<List<ToolRef>>();
             foreach (ToolRef r in refs)
             {
-                List<ToolRef> same = r.Tool is PopupMenuTool ? merged.Find(g => g[0].Tool is PopupMenuTool && g[0].Tool.Key == r.Tool.Key && g[0].Manager != r.Manager) : null;
+                List<ToolRef> same = r.Tool is PopupMenuTool ? merged.Find(g => g[0].Tool is PopupMenuTool && string.Equals(g[0].Tool.Key, r.Tool.Key, StringComparison.OrdinalIgnoreCase) && g[0].Manager != r.Manager) : null;
                 if (same != null) same.Add(r);
                 else merged.Add(new List<ToolRef> { r });
             }

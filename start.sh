@@ -3,6 +3,7 @@
 # under Mono (under Xvfb when there is no display).
 #   bash start.sh             build, start the services, run the program
 #   bash start.sh services    build, start the services only (used by .ci/run)
+# MODUELO_NEW_DATABASE=1 loads the Moduelo database anew; MODUELO_SQL_PORT is the stand-in's port (14330).
 set -euo pipefail
 cd "$(dirname "$0")"
 PORT="${MODUELO_SQL_PORT:-14330}"
@@ -16,6 +17,7 @@ if ! mariadb -uroot -e 'SELECT 1' >/dev/null 2>&1; then
   (setsid nohup mysqld_safe --user=mysql >/dev/null 2>&1 < /dev/null &)
   for i in $(seq 60); do mariadb -uroot -e 'SELECT 1' >/dev/null 2>&1 && break; sleep 1; done
 fi
+[ -n "${MODUELO_NEW_DATABASE:-}" ] && mariadb -uroot -e 'DROP DATABASE IF EXISTS Moduelo'
 if ! mariadb -uroot -e 'USE Moduelo' >/dev/null 2>&1; then
   mariadb -uroot -e 'CREATE DATABASE Moduelo CHARACTER SET utf8mb4'
   mariadb -uroot Moduelo < 003_Sql/Database/Moduelo.sql

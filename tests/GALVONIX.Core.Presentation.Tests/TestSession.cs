@@ -22,6 +22,10 @@ namespace GALVONIX.Core.Presentation.Tests
     {
         public readonly List<string> Messages = new List<string>();
         public readonly List<bool> AuthenticatedWhenLoginShown = new List<bool>();
+        /// <summary>The buttons the user presses in the next message boxes; with none left a message box is closed.</summary>
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        /// <summary>What the user does in another visible window (set by a test; returns true once it is done with it).</summary>
+        public Func<Form, bool> User;
         public FrameForm Frame;
 
         private readonly Thread ui;
@@ -39,6 +43,12 @@ namespace GALVONIX.Core.Presentation.Tests
             ui.Start();
             if (!frameShown.WaitOne(TimeSpan.FromMinutes(1)))
                 throw new TimeoutException("The main window did not open. Logins: " + AuthenticatedWhenLoginShown.Count + ", open: " + lastOpen + ", messages: " + string.Join(" | ", Messages));
+
+            // The direct-query mappings, loaded as start.sh loads them once the first login made the schema.
+            string script = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(script, "001_GALVONIX/Scripts/DataQueryCreate.sql")))
+                script = System.IO.Path.GetDirectoryName(script.TrimEnd('/'));
+            Mariadb(name, "DELIMITER $$\n" + System.IO.File.ReadAllText(System.IO.Path.Combine(script, "001_GALVONIX/Scripts/DataQueryCreate.sql")) + "\n$$\n");
         }
 
         private void Run()
@@ -85,7 +95,12 @@ namespace GALVONIX.Core.Presentation.Tests
                 {
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Messages.Add(text != null ? Convert.ToString(text.GetValue(form)) : form.Text);
-                    form.Close();
+                    if (Answers.Count > 0) form.DialogResult = Answers.Dequeue();
+                    else form.Close();
+                }
+                else if (User != null && form.Visible && form != Frame && User(form))
+                {
+                    User = null;
                 }
             }
         }
@@ -113,11 +128,12 @@ namespace GALVONIX.Core.Presentation.Tests
             ui.Join(TimeSpan.FromSeconds(30));
         }
 
-        private static void Mariadb(string arguments)
+        private static void Mariadb(string arguments, string input = null)
         {
-            var info = new ProcessStartInfo("mariadb", "-uroot " + arguments) { UseShellExecute = false, RedirectStandardError = true };
+            var info = new ProcessStartInfo("mariadb", "-uroot " + arguments) { UseShellExecute = false, RedirectStandardError = true, RedirectStandardInput = input != null };
             using (Process process = Process.Start(info))
             {
+                if (input != null) { process.StandardInput.Write(input); process.StandardInput.Close(); }
                 string error = process.StandardError.ReadToEnd();
                 process.WaitForExit();
                 if (process.ExitCode != 0)

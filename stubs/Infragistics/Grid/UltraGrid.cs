@@ -138,6 +138,13 @@ namespace Infragistics.Win.UltraWinGrid
                 // A current row already removed from its table (the data set was cleared) has no edit to end.
                 DataRowView current = view.Band.Source == null ? null : view.Band.Source.Current as DataRowView;
                 if (current != null && !current.IsNew && current.Row.RowState == DataRowState.Detached) continue;
+                // The add-row placeholder of an empty band, pending but never typed in, is dropped rather than committed.
+                if (current != null && current.IsNew && !view.Grid.IsCurrentRowDirty
+                    && current.Row.Table.Columns.Cast<DataColumn>().All(c => c.AutoIncrement || Equals(current.Row[c], c.DefaultValue)))
+                {
+                    view.Band.Source.CancelEdit();
+                    continue;
+                }
                 if (view.Band.Source != null) view.Band.Source.EndEdit();
             }
         }

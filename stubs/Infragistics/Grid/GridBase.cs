@@ -222,7 +222,8 @@ namespace Infragistics.Win.UltraWinGrid
             if (depth >= MaxBandDepth) return;
             foreach (PropertyDescriptor property in properties)
             {
-                if (!typeof(IList).IsAssignableFrom(property.PropertyType)) continue;
+                // A binary (byte[]) column is a value, not a child list.
+                if (!typeof(IList).IsAssignableFrom(property.PropertyType) || property.PropertyType == typeof(byte[])) continue;
                 DataRelation relation = table != null && table.ChildRelations.Contains(property.Name) ? table.ChildRelations[property.Name] : null;
                 BindingSource child = relation != null ? ChildSource(source, relation) : new BindingSource(source, property.Name);
                 AddBand(bands, old, band, child, property.Name, relation != null ? relation.ChildTable : null, depth + 1);

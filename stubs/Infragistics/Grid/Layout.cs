@@ -328,7 +328,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool IsBound { get { return Property != null; } }
         internal bool DeclaredUnbound { get { return unboundIndex >= 0; } }
         internal object ValueListKey { get { return valueListKey; } }
-        public bool IsChaptered { get { return Property != null && typeof(IList).IsAssignableFrom(Property.PropertyType); } }
+        public bool IsChaptered { get { return Property != null && typeof(IList).IsAssignableFrom(Property.PropertyType) && Property.PropertyType != typeof(byte[]); } }
 
         private Type dataType;
         public Type DataType

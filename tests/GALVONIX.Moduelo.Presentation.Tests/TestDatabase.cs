@@ -42,8 +42,17 @@ namespace GALVONIX.Moduelo.Presentation.Tests
 
         public static void RunOnUiThread(Action action)
         {
+            RunOnUiThread(action, null, null);
+        }
+
+        /// <summary>
+        /// As above; user also plays in every other visible window at each tick (dialogs the code opens),
+        /// and when shown is given the message boxes' texts go there instead of failing the test.
+        /// </summary>
+        public static void RunOnUiThread(Action action, Action<Form> user, List<string> shown)
+        {
             Exception error = null;
-            List<string> messages = new List<string>();
+            List<string> messages = shown ?? new List<string>();
             Thread thread = new Thread(() =>
             {
                 // Closes the message boxes (Mono's MessageBoxForm), keeping their text.
@@ -58,6 +67,8 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                             messages.Add(text != null ? Convert.ToString(text.GetValue(form)) : form.Text);
                             form.Close();
                         }
+                        else if (user != null && form.Visible)
+                            user(form);
                     }
                 };
                 closer.Start();
@@ -72,7 +83,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 throw new TimeoutException("The test did not finish. Messages: " + string.Join(" | ", messages));
             if (error != null)
                 throw new Exception(error.Message + " Messages: " + string.Join(" | ", messages), error);
-            if (messages.Count > 0)
+            if (messages.Count > 0 && shown == null)
                 throw new Exception("Messages: " + string.Join(" | ", messages));
         }
 

@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Principal;
+using System.Threading;
+using System.Windows.Forms;
+using GALVONIX.Core.Explorer;
+using GALVONIX.Core.Presentation;
+using GALVONIX.Core.Security;
+using GALVONIX.Moduelo.Common;
+using GALVONIX.Moduelo.Common.DataSets;
+using GALVONIX.Moduelo.Services;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace GALVONIX.Moduelo.Presentation.Tests
+{
+    /// <summary>
+    /// The model, terrain and simulation jobs (S1..S13) as the explorer starts them: the context methods
+    /// of ItemContextualMethods and the edit windows the item classes name, run by the administrator
+    /// (the windows check his permissions) under a main window; a timer plays the user in the windows
+    /// and dialogs they open.
+    /// </summary>
+    public class ModelJobTests
+    {
+        private static IPrincipal administrator;
+
+        public ModelJobTests()
+        {
+            TestDatabase.Create();
+            if (administrator == null)
+            {
+                SecurityManager.Authenticate("admin", "admin");
+                administrator = Thread.CurrentPrincipal;
+            }
+        }
+
+        /// <summary>
+        /// Runs the job on a UI thread of its own with the administrator's session and an MDI main window;
+        /// user plays in the open windows, and the message boxes' texts are returned.
+        /// </summary>
+        private static List<string> Run(Action job, Action<Form> user = null)
+        {
+            var messages = new List<string>();
+            TestDatabase.RunOnUiThread(() =>
+            {
+                Thread.CurrentPrincipal = administrator;
+                using (Form main = new Form { IsMdiContainer = true })
+                {
+                    typeof(SystemManager).GetField("applicationForm", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, main);
+                    main.Show();
+                    job();
+                }
+            }, user, messages);
+            return messages;
+        }
+
+        private static T With<T>(T item, params object[] columns) where T : Item
+        {
+            for (int i = 0; i < columns.Length; i += 2)
+                item.Columns[(string)columns[i]].Data = Convert.ToString(columns[i + 1]);
+            return item;
+        }
+
+        private static T Opened<T>() where T : Form
+        {
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        private static IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                    yield return (T)child;
+                foreach (T inner in All<T>(child))
+                    yield return inner;
+            }
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                if (item is ToolStripDropDownItem)
+                    foreach (ToolStripItem inner in Items(((ToolStripDropDownItem)item).DropDownItems))
+                        yield return inner;
+            }
+        }
+
+        /// <summary>Clicks the window's toolbar or menu entry for the tool.</summary>
+        private static void Click(Form form, string toolKey)
+        {
+            Application.DoEvents();
+            ToolStripItem entry = All<ToolStrip>(form).SelectMany(s => Items(s.Items)).First(i => i.Tag != null
+                && toolKey == ((ToolBase)i.Tag.GetType().GetField("Tool").GetValue(i.Tag)).Key);
+            Assert.True(entry.Enabled, toolKey + " is disabled");
+            entry.PerformClick();
+        }
+
+        private static void Set(Control form, string control, object value)
+        {
+            Control target = form.Controls.Find(control, true)[0];
+            PropertyInfo property = target.GetType().GetProperty("Value");
+            if (property != null && !(value is string))
+                property.SetValue(target, value, null);
+            else
+                target.Text = Convert.ToString(value);
+        }
+
+        /// <summary>The view of the grid showing the band (the stand-in shows each band in a grid of its own).</summary>
+        private static DataGridView BandView(UltraGrid grid, int band)
+        {
+            return All<DataGridView>(grid).First(v => v.Columns.Count > 0 && ((UltraGridColumn)v.Columns[0].Tag).Band.Index == band);
+        }
+
+        private static UltraGrid Grid(Form form)
+        {
+            return All<UltraGrid>(form).First();
+        }
+
+        /// <summary>The user's part in a file dialog: types the file name and presses Open or Save.</summary>
+        private static Action<Form> ChooseFile(string path)
+        {
+            return form =>
+            {
+                if (form.GetType().Name != "DialogForm")
+                    return;
+                object dialog = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Select(f => f.GetValue(form)).OfType<FileDialog>().FirstOrDefault();
+                if (dialog == null)
+                    return;
+                FieldInfo name = typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic);
+                FieldInfo button = typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic);
+                ((Control)name.GetValue(dialog)).Text = path;
+                ((Button)button.GetValue(dialog)).PerformClick();
+            };
+        }
+
+        private static string TempDirectory()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "moduelo-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>
+        /// S1: the model grid opened from the model node shows the model with its layers, terrain and
+        /// cells; Change Filling Order moves the selected cell first and Save stores the new order.
+        /// </summary>
+        [Fact]
+        public void ModelGridChangesTheFillingOrderOfTheSelectedCells()
+        {
+            PresentationTests.CreateTinyModel(31);
+
+            List<string> messages = Run(() =>
+            {
+                ItemContextualMethods.OpenModelGridForm(With(new ItemModel(), "ModelID", 31, "Name", "Tiny 31"));
+                ModelGridForm form = Opened<ModelGridForm>();
+                var model = (ModelData)form.MainDataSet;
+                Assert.Equal(new[] { 1, 3, 1, 2 }, new[] { model.Model.Rows.Count, model.ModelLayer.Rows.Count, model.ModelTerrain.Rows.Count, model.ModelCell.Rows.Count });
+
+                UltraGrid grid = Grid(form);
+                grid.DisplayLayout.Bands[3].SortedColumns.Add("FillingOrder", false);
+                DataGridView cells = BandView(grid, 3);
+                cells.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem is DataRowView && 2.Equals(((DataRowView)r.DataBoundItem)["CellID"])).Selected = true;
+                Click(form, "ChangeFillingOrder");
+                Click(form, "Guardar");
+                form.Close();
+            }, user: form =>
+            {
+                if (form is NewFillingOrderForm)
+                {
+                    Set(form, "nudFillingOrder", 1m);
+                    ((Button)form.Controls.Find("btnOK", true)[0]).PerformClick();
+                }
+            });
+
+            Assert.Empty(messages);
+            DataTable stored = new ModelServices().GetModelFullDataByID(31).ModelCell;
+            Assert.Equal(new[] { 2, 1 }, stored.Select("", "CellID").Select(r => Convert.ToInt32(r["FillingOrder"])));
+        }
+    }
+}

@@ -138,9 +138,11 @@ namespace Infragistics.Win.UltraWinGrid
                 // A current row already removed from its table (the data set was cleared) has no edit to end.
                 DataRowView current = view.Band.Source == null ? null : view.Band.Source.Current as DataRowView;
                 if (current != null && !current.IsNew && current.Row.RowState == DataRowState.Detached) continue;
-                // The add-row placeholder of an empty band, pending but never typed in, is dropped rather than committed.
+                // The add-row placeholder of an empty band, pending but never typed in (defaults, keys from its parent row),
+                // is dropped rather than committed.
+                DataColumn[] filled = current == null ? null : current.Row.Table.ParentRelations.Cast<DataRelation>().SelectMany(r => r.ChildColumns).ToArray();
                 if (current != null && current.IsNew && !view.Grid.IsCurrentRowDirty
-                    && current.Row.Table.Columns.Cast<DataColumn>().All(c => c.AutoIncrement || Equals(current.Row[c], c.DefaultValue)))
+                    && current.Row.Table.Columns.Cast<DataColumn>().All(c => c.AutoIncrement || filled.Contains(c) || Equals(current.Row[c], c.DefaultValue)))
                 {
                     view.Band.Source.CancelEdit();
                     continue;

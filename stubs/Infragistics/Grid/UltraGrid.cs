@@ -343,6 +343,9 @@ namespace Infragistics.Win.UltraWinGrid
         private void BuildColumns(BandView view)
         {
             DataGridView grid = view.Grid;
+            // Columns are rebuilt unbound, so the rows are bound once with all of them.
+            object source = grid.DataSource;
+            grid.DataSource = null;
             grid.Columns.Clear();
             IEnumerable<UltraGridColumn> columns = view.Band.Columns.ToList().Where(c => !c.IsChaptered)
                 .OrderBy(c => c.Header.VisiblePosition < 0 ? int.MaxValue : c.Header.VisiblePosition);
@@ -355,6 +358,7 @@ namespace Infragistics.Win.UltraWinGrid
                 grid.Columns.Add(viewColumn);
                 ApplyColumn(view, viewColumn, column);
             }
+            grid.DataSource = source;
         }
 
         private static DataGridViewColumn CreateViewColumn(UltraGridColumn column)

@@ -78,14 +78,20 @@ namespace GALVONIX.Core.Presentation.Tests
             return node;
         }
 
-        public static void Type(Control form, string control, string text)
+        /// <summary>Puts the cursor in the control and types the text.</summary>
+        public static void Type(Form form, string control, string text)
         {
-            form.Controls.Find(control, true)[0].Text = text;
+            Control box = form.Controls.Find(control, true)[0];
+            form.ActiveControl = box;
+            box.Text = text;
         }
 
-        public static void Press(Control form, string button)
+        /// <summary>Moves the focus to the button (the control left is validated) and clicks it.</summary>
+        public static void Press(Form form, string button)
         {
-            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+            Button pressed = (Button)form.Controls.Find(button, true)[0];
+            form.ActiveControl = pressed;
+            pressed.PerformClick();
         }
 
         public static DataTable Query(string sql, params object[] values)

@@ -14,6 +14,7 @@ using GALVONIX.Moduelo.Common;
 using GALVONIX.Moduelo.Common.DataSets;
 using GALVONIX.Moduelo.Services;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
@@ -108,7 +109,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
         {
             Control target = form.Controls.Find(control, true)[0];
             PropertyInfo property = target.GetType().GetProperty("Value");
-            if (property != null && !(value is string))
+            if (property != null)
                 property.SetValue(target, value, null);
             else
                 target.Text = Convert.ToString(value);
@@ -125,20 +126,21 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             return All<UltraGrid>(form).First();
         }
 
-        /// <summary>The user's part in a file dialog: types the file name and presses Open or Save.</summary>
-        private static Action<Form> ChooseFile(string path)
+        /// <summary>The user's part in the file dialogs, one file each: types the file name and presses Open or Save.</summary>
+        private static Action<Form> ChooseFiles(params string[] paths)
         {
+            var files = new Queue<string>(paths);
             return form =>
             {
                 if (form.GetType().Name != "DialogForm")
                     return;
                 object dialog = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                     .Select(f => f.GetValue(form)).OfType<FileDialog>().FirstOrDefault();
-                if (dialog == null)
+                if (dialog == null || files.Count == 0)
                     return;
                 FieldInfo name = typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic);
                 FieldInfo button = typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic);
-                ((Control)name.GetValue(dialog)).Text = path;
+                ((Control)name.GetValue(dialog)).Text = files.Dequeue();
                 ((Button)button.GetValue(dialog)).PerformClick();
             };
         }
@@ -185,6 +187,64 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             Assert.Empty(messages);
             DataTable stored = new ModelServices().GetModelFullDataByID(31).ModelCell;
             Assert.Equal(new[] { 2, 1 }, stored.Select("", "CellID").Select(r => Convert.ToInt32(r["FillingOrder"])));
+        }
+
+        /// <summary>
+        /// S2 and S3: the terrain tool opened from the Moduelo root loads surveyed points, discretises them,
+        /// interpolates the cell heights and saves the terrain model; Import terrain on the models node
+        /// turns that file into a new model with its layers and terrain columns.
+        /// </summary>
+        [Fact]
+        public void TerrainToolDiscretisesPointsIntoAFileThatBecomesAModel()
+        {
+            string dir = TempDirectory();
+            var points = new PuntosTerrenoData();
+            foreach (double[] p in new[] { new[] { 0, 0, 100.0 }, new[] { 20, 0, 104.0 }, new[] { 0, 20, 102.0 }, new[] { 20, 20, 106.0 },
+                new[] { 4, 6, 101.0 }, new[] { 16, 14, 105.0 }, new[] { 6, 16, 103.0 }, new[] { 14, 4, 103.0 } })
+                points.Punto.AddPuntoRow(p[0], p[1], p[2]);
+            points.WriteXml(Path.Combine(dir, "points.xml"));
+            string terrain = Path.Combine(dir, "terrain.xml");
+            int modelID = new ModelServices().GetNextModelID();
+
+            List<string> messages = Run(() =>
+            {
+                ItemContextualMethods.OpenTerrenoForm(new ItemRootModuelo());
+                TerrenoForm form = Opened<TerrenoForm>();
+                UltraTabControl tabs = (UltraTabControl)form.Controls.Find("ultraTabControl", true)[0];
+                tabs.Tabs["Datos"].Selected = true;
+                Click(form, "Abrir");
+                Click(form, "Discretizar");
+                Assert.Equal(new object[] { 2, 2, 7 }, new[] { "uneNumeroCeldasX", "uneNumeroCeldasY", "uneNumeroCeldasZ" }
+                    .Select(n => Convert.ToInt32(form.Controls.Find(n, true)[0].GetType().GetProperty("Value").GetValue(form.Controls.Find(n, true)[0], null))).Cast<object>());
+                Click(form, "Interpolar");
+                tabs.Tabs["Datos"].Selected = true;
+                Set(form, "uceSeleccionarDatos", "CotasModelo");
+                Assert.Equal(4, Grid(form).Rows.Count);
+                Click(form, "Guardar");
+                form.Close();
+
+                ItemContextualMethods.ImportTerrain(new ItemModels());
+            }, user: ChooseFiles(Path.Combine(dir, "points.xml"), terrain, terrain));
+
+            Assert.Empty(messages);
+            ModelData model = new ModelServices().GetModelFullDataByID(modelID);
+            Assert.Equal("New model", model.Model[0]["Name"]);
+            Assert.Equal(new object[] { 2, 2, 7 }, new[] { "CellsNumberX", "CellsNumberY", "CellsNumberZ" }.Select(c => model.Model[0][c]));
+            Assert.Equal(Enumerable.Range(1, 7), model.ModelLayer.Select("", "LayerID").Select(r => Convert.ToInt32(r["LayerID"])));
+            Assert.Equal(4, model.ModelTerrain.Rows.Count);
+        }
+
+        /// <summary>S13: a patch file chosen from the Moduelo root runs as one batch on the database.</summary>
+        [Fact]
+        public void DatabasePatchRunsTheChosenScript()
+        {
+            string patch = Path.Combine(TempDirectory(), "patch.sql");
+            File.WriteAllText(patch, "INSERT INTO Palette (PaletteID, Name) VALUES (932, 'Patched');\nUPDATE Palette SET Name = 'Patched twice' WHERE PaletteID = 932;\n");
+
+            List<string> messages = Run(() => ItemContextualMethods.ApplyDatabasePatch(new ItemRootModuelo()), user: ChooseFiles(patch));
+
+            Assert.Equal(new[] { "Patch successfully applied." }, messages);
+            Assert.Equal("Patched twice", new PaletteServices().GetPaletteData().Palette.Select("PaletteID = 932")[0]["Name"]);
         }
     }
 }

@@ -337,7 +337,8 @@ namespace Infragistics.Win.UltraWinGrid
             set { dataType = value; }
         }
 
-        public bool Hidden { get { return hidden; } set { hidden = value; Changed(); } }
+        /// <summary>Chaptered columns are always hidden.</summary>
+        public bool Hidden { get { return hidden || IsChaptered; } set { hidden = value; Changed(); } }
         public int Width { get { return width; } set { width = value; Changed(); } }
         public int MinWidth { get { return minWidth; } set { minWidth = value; Changed(); } }
         public Activation CellActivation { get { return cellActivation; } set { cellActivation = value; Changed(); } }

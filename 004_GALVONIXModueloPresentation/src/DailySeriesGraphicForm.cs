@@ -50,8 +50,10 @@ namespace GALVONIX.Moduelo.Presentation
 
         private void clbSeries_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            // ItemCheck fires before the checked state changes, so the repaint is queued.
-            panelChart.BeginInvoke(new MethodInvoker(panelChart.Invalidate));
+            // ItemCheck fires before the checked state changes, so the repaint is queued; the series
+            // added by the constructor fire it before the panel has a window, and it paints them anyway.
+            if (panelChart.IsHandleCreated)
+                panelChart.BeginInvoke(new MethodInvoker(panelChart.Invalidate));
         }
 
         private void panelChart_Paint(object sender, PaintEventArgs e)

@@ -9,6 +9,9 @@ using System.Threading;
 using System.Windows.Forms;
 using GALVONIX.Core.Explorer;
 using GALVONIX.Core.Presentation;
+using GALVONIX.Core.Presentation.Explorer;
+using GALVONIX.Core.Resources;
+using ResourceLocation = GALVONIX.Core.Resources.ResourceLocation;
 using GALVONIX.Core.Security;
 using GALVONIX.Moduelo.Common;
 using GALVONIX.Moduelo.Common.DataSets;
@@ -109,7 +112,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
         {
             Control target = form.Controls.Find(control, true)[0];
             PropertyInfo property = target.GetType().GetProperty("Value");
-            if (property != null)
+            if (property != null && !(value is string))
                 property.SetValue(target, value, null);
             else
                 target.Text = Convert.ToString(value);
@@ -218,7 +221,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                     .Select(n => Convert.ToInt32(form.Controls.Find(n, true)[0].GetType().GetProperty("Value").GetValue(form.Controls.Find(n, true)[0], null))).Cast<object>());
                 Click(form, "Interpolar");
                 tabs.Tabs["Datos"].Selected = true;
-                Set(form, "uceSeleccionarDatos", "CotasModelo");
+                ((Infragistics.Win.UltraWinEditors.UltraComboEditor)form.Controls.Find("uceSeleccionarDatos", true)[0]).Value = "CotasModelo";
                 Assert.Equal(4, Grid(form).Rows.Count);
                 Click(form, "Guardar");
                 form.Close();
@@ -245,6 +248,81 @@ namespace GALVONIX.Moduelo.Presentation.Tests
 
             Assert.Equal(new[] { "Patch successfully applied." }, messages);
             Assert.Equal("Patched twice", new PaletteServices().GetPaletteData().Palette.Select("PaletteID = 932")[0]["Name"]);
+        }
+
+        /// <summary>
+        /// S8: a new simulation defined in the edit window the simulation item names, its weather model and
+        /// waste simulation dropped from the explorer and a traced cell added; Accept stores it under the
+        /// model and the window takes the new simulation's name.
+        /// </summary>
+        [Fact]
+        public void NewModelSimulationTakesDroppedSourcesAndTracedCell()
+        {
+            PresentationTests.CreateTinyModel(33);
+
+            string title = null;
+            List<string> messages = Run(() =>
+            {
+                Item parent = With(new ItemModelSimulations(), "ModelID", 33);
+                var form = (PropertiesForm)new ResourceManager().LoadType(new ResourceLocation(Item.GetItemAttributes(new ItemModelSimulation()).EditForm),
+                    new object[] { new ItemModelSimulation(), parent });
+                form.Show();
+                Set(form, "uteName", "Second run");
+                Set(form, "udteInitialDate", new DateTime(2010, 1, 1));
+                Set(form, "udteFinalDate", new DateTime(2010, 1, 3));
+                form.ValidateChildren();
+                MethodInfo drop = typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (Item source in new Item[] { With(new ItemMeteorologicalModel(), "MeteorologicalModelID", 33),
+                    With(new ItemWasteSimulation(), "WasteModelID", 33, "WasteSimulationID", 1) })
+                    drop.Invoke(form, new object[] { new DragEventArgs(new DataObject(source), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                Assert.Equal("Weather 33", form.Controls.Find("uteMeteorologicalModelID", true)[0].Text);
+                ((UltraTabControl)form.Controls.Find("ultraTabControl", true)[0]).Tabs["TraceCells"].Selected = true;
+                Set(form, "uneAddCell", 2);
+                ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("ubAddCell", true)[0]).PerformClick();
+                form.ValidateChildren();
+                ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("ubAceptar", true)[0]).PerformClick();
+                title = form.Text;
+            });
+
+            Assert.Empty(messages);
+            ModelSimulationData stored = new ModelSimulationServices().GetModelSimulationFullDataByID(33, 2);
+            DataRow simulation = stored.ModelSimulation.Rows[0];
+            Assert.Equal(new object[] { "Second run", 33, 33, 1, new DateTime(2010, 1, 3) },
+                new[] { "Name", "MeteorologicalModelID", "WasteModelID", "WasteSimulationID", "FinalDate" }.Select(c => simulation[c]));
+            Assert.Equal(new[] { 2 }, stored.ModelSimulationCellTrace.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["CellID"])));
+            Assert.Equal("Second run", title);
+        }
+
+        /// <summary>
+        /// S7 and S10: after the waste and model simulations ran, the waste results grid opened from the
+        /// simulation node shows the simulated months, and the model's daily grid shows the days and draws
+        /// them in the daily series graph.
+        /// </summary>
+        [Fact]
+        public void ResultGridsShowTheStoredResultsAndTheDailyGraph()
+        {
+            PresentationTests.CreateTinyModel(34);
+            TestDatabase.RunOnUiThread(() => new WasteModelSimulator(34, 1).SimulateModel());
+            TestDatabase.RunOnUiThread(() => new ModelSimulator(34, 1).SimulateModel());
+
+            List<string> messages = Run(() =>
+            {
+                ItemContextualMethods.OpenWasteSimulationGridForm(With(new ItemWasteSimulation(), "WasteModelID", 34, "WasteSimulationID", 1, "Name", "January"));
+                var waste = (WasteSimulationData)Opened<WasteSimulationGridForm>().MainDataSet;
+                Assert.Equal(new[] { 1, 1 }, new[] { waste.WasteSimulation.Rows.Count, waste.WasteSimulationMonth.Rows.Count });
+                Assert.Equal(3100.0, Convert.ToDouble(waste.WasteSimulationMonth.Rows[0]["LandfilledWaste"]), 6);
+
+                ItemContextualMethods.OpenModelSimulationDayGridForm(With(new ItemModelSimulation(), "ModelID", 34, "SimulationID", 1, "Name", "First days"));
+                ModelSimulationDayGridForm days = Opened<ModelSimulationDayGridForm>();
+                Assert.Equal(5, Grid(days).Rows.Count);
+                Click(days, "VerGrafica");
+                DailySeriesGraphicForm graph = Opened<DailySeriesGraphicForm>();
+                var series = (CheckedListBox)graph.Controls.Find("clbSeries", true)[0];
+                Assert.Equal(Grid(days).DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().Count(c => !c.Hidden && c.Key != "DayID"), series.Items.Count);
+                Assert.Equal(5, ((DataView)typeof(DailySeriesGraphicForm).GetField("dataView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(graph)).Count);
+            });
+
+            Assert.Empty(messages);
         }
     }
 }

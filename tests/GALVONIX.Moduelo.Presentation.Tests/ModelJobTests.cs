@@ -118,6 +118,22 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 target.Text = Convert.ToString(value);
         }
 
+        /// <summary>The edit window the item class names, opened for a new item under parent as the explorer does.</summary>
+        private static PropertiesForm New(Item item, Item parent)
+        {
+            var form = (PropertiesForm)new ResourceManager().LoadType(new ResourceLocation(Item.GetItemAttributes(item).EditForm), new object[] { item, parent });
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Accept: saves, closes the window and gives its last title.</summary>
+        private static string Accept(PropertiesForm form)
+        {
+            form.ValidateChildren();
+            ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("ubAceptar", true)[0]).PerformClick();
+            return form.Text;
+        }
+
         /// <summary>The view of the grid showing the band (the stand-in shows each band in a grid of its own).</summary>
         private static DataGridView BandView(UltraGrid grid, int band)
         {
@@ -193,6 +209,40 @@ namespace GALVONIX.Moduelo.Presentation.Tests
         }
 
         /// <summary>
+        /// S1: a model from the model edit window under the models node (next free ID), then a cell of it
+        /// from the cell edit window, its type picked from the cell types list.
+        /// </summary>
+        [Fact]
+        public void ModelAndCellAreCreatedFromTheirEditWindows()
+        {
+            PresentationTests.CreateTinyModel(35);
+            int modelID = 0;
+            string title = null;
+
+            List<string> messages = Run(() =>
+            {
+                PropertiesForm form = New(new ItemModel(), new ItemModels());
+                modelID = Convert.ToInt32(form.MainDataTable.Rows[0]["ModelID"]);
+                Set(form, "uteName", "Pit");
+                foreach (string size in new[] { "uneCellSizeX", "uneCellSizeY", "uneCellsNumberX", "uneCellsNumberY" })
+                    Set(form, size, 10);
+                title = Accept(form);
+
+                form = New(new ItemModelCell(), With(new ItemModelCells(), "ModelID", modelID));
+                foreach (string position in new[] { "uneCellID", "unePositionX", "unePositionY", "unePositionZ", "uneFillingOrder" })
+                    Set(form, position, 1);
+                Set(form, "ucCellTypeID", 35);
+                Accept(form);
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal("Pit", title);
+            ModelData model = new ModelServices().GetModelFullDataByID(modelID);
+            Assert.Equal(new object[] { "Pit", 10, 10 }, new[] { "Name", "CellSizeX", "CellsNumberY" }.Select(c => model.Model[0][c]));
+            Assert.Equal(new object[] { 1, 1, 35, 1 }, new[] { "CellID", "PositionZ", "CellTypeID", "FillingOrder" }.Select(c => model.ModelCell[0][c]));
+        }
+
+        /// <summary>
         /// S2 and S3: the terrain tool opened from the Moduelo root loads surveyed points, discretises them,
         /// interpolates the cell heights and saves the terrain model; Import terrain on the models node
         /// turns that file into a new model with its layers and terrain columns.
@@ -263,10 +313,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             string title = null;
             List<string> messages = Run(() =>
             {
-                Item parent = With(new ItemModelSimulations(), "ModelID", 33);
-                var form = (PropertiesForm)new ResourceManager().LoadType(new ResourceLocation(Item.GetItemAttributes(new ItemModelSimulation()).EditForm),
-                    new object[] { new ItemModelSimulation(), parent });
-                form.Show();
+                PropertiesForm form = New(new ItemModelSimulation(), With(new ItemModelSimulations(), "ModelID", 33));
                 Set(form, "uteName", "Second run");
                 Set(form, "udteInitialDate", new DateTime(2010, 1, 1));
                 Set(form, "udteFinalDate", new DateTime(2010, 1, 3));
@@ -279,9 +326,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 ((UltraTabControl)form.Controls.Find("ultraTabControl", true)[0]).Tabs["TraceCells"].Selected = true;
                 Set(form, "uneAddCell", 2);
                 ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("ubAddCell", true)[0]).PerformClick();
-                form.ValidateChildren();
-                ((Infragistics.Win.Misc.UltraButton)form.Controls.Find("ubAceptar", true)[0]).PerformClick();
-                title = form.Text;
+                title = Accept(form);
             });
 
             Assert.Empty(messages);

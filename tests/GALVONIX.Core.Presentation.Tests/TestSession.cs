@@ -16,7 +16,8 @@ namespace GALVONIX.Core.Presentation.Tests
     /// One program session for all the tests (a process can authenticate only once): empties the database of
     /// App.config, then runs SystemManager.Load(new FrameForm()) on a UI thread of its own. A timer plays the
     /// user: it types a wrong password in the first LoginForm, the right one (admin / admin) in the next, and
-    /// closes every message box, keeping its text. MariaDB and the SQL Server stand-in must be running.
+    /// answers every message box (Answers, else closes it), keeping its text, and does a test's User moves in other
+    /// windows. The direct-query mappings are loaded as start.sh loads them. MariaDB and the SQL Server stand-in must be running.
     /// </summary>
     public sealed class TestSession : IDisposable
     {

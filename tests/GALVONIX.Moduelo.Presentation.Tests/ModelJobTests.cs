@@ -40,6 +40,9 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             {
                 SecurityManager.Authenticate("admin", "admin");
                 administrator = Thread.CurrentPrincipal;
+                // The tests' tiny models, made before any test takes the next free model ID.
+                foreach (int id in new[] { 31, 33, 34, 35 })
+                    PresentationTests.CreateTinyModel(id);
             }
         }
 
@@ -178,8 +181,6 @@ namespace GALVONIX.Moduelo.Presentation.Tests
         [Fact]
         public void ModelGridChangesTheFillingOrderOfTheSelectedCells()
         {
-            PresentationTests.CreateTinyModel(31);
-
             List<string> messages = Run(() =>
             {
                 ItemContextualMethods.OpenModelGridForm(With(new ItemModel(), "ModelID", 31, "Name", "Tiny 31"));
@@ -215,7 +216,6 @@ namespace GALVONIX.Moduelo.Presentation.Tests
         [Fact]
         public void ModelAndCellAreCreatedFromTheirEditWindows()
         {
-            PresentationTests.CreateTinyModel(35);
             int modelID = 0;
             string title = null;
 
@@ -308,8 +308,6 @@ namespace GALVONIX.Moduelo.Presentation.Tests
         [Fact]
         public void NewModelSimulationTakesDroppedSourcesAndTracedCell()
         {
-            PresentationTests.CreateTinyModel(33);
-
             string title = null;
             List<string> messages = Run(() =>
             {
@@ -346,7 +344,6 @@ namespace GALVONIX.Moduelo.Presentation.Tests
         [Fact]
         public void ResultGridsShowTheStoredResultsAndTheDailyGraph()
         {
-            PresentationTests.CreateTinyModel(34);
             TestDatabase.RunOnUiThread(() => new WasteModelSimulator(34, 1).SimulateModel());
             TestDatabase.RunOnUiThread(() => new ModelSimulator(34, 1).SimulateModel());
 

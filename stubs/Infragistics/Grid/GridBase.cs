@@ -237,19 +237,50 @@ namespace Infragistics.Win.UltraWinGrid
         private BindingSource ChildSource(BindingSource parent, DataRelation relation)
         {
             DataRowView shown = ParentRow(parent);
-            BindingSource child = new BindingSource(ChildView(shown, relation), string.Empty);
+            ChildBindingSource child = new ChildBindingSource(ChildView(shown, relation));
             EventHandler follow = (sender, e) =>
             {
                 DataRowView current = ParentRow(parent);
                 if (current == shown || current != null && shown != null && current.Row == shown.Row) return;
                 shown = current;
-                child.DataSource = ChildView(current, relation);
+                child.Swap(ChildView(current, relation));
             };
             ListChangedEventHandler reset = (sender, e) => follow(sender, EventArgs.Empty);
             parent.CurrentChanged += follow;
             parent.ListChanged += reset;
             unhooks.Add(() => { parent.CurrentChanged -= follow; parent.ListChanged -= reset; });
             return child;
+        }
+
+        /// <summary>
+        /// A child band's source. Its list is swapped for each parent row's child view with a reset only: the columns
+        /// stay those of the child table, and on some runtimes a metadata change reaches the bound grid while the
+        /// currency manager still holds the old list's position ("list position" when the new list is shorter).
+        /// </summary>
+        private class ChildBindingSource : BindingSource
+        {
+            private bool swapping;
+
+            public ChildBindingSource(DataView view) : base(view, string.Empty) { }
+
+            public void Swap(DataView view)
+            {
+                swapping = true;
+                try
+                {
+                    DataSource = view;
+                }
+                finally
+                {
+                    swapping = false;
+                }
+            }
+
+            protected override void OnListChanged(ListChangedEventArgs e)
+            {
+                if (swapping && e.ListChangedType == ListChangedType.PropertyDescriptorChanged) return;
+                base.OnListChanged(e);
+            }
         }
 
         /// <summary>The parent's current row, when it is a row of its table (not a new, removed or deleted one).</summary>

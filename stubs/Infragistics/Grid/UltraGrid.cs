@@ -26,6 +26,21 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>
+        /// A band's view. Some runtimes move the current cell onto the add row while a row that code added to the
+        /// list is not shown yet, and take that for the user starting a new row (an empty pending row, which a later
+        /// move commits); only the add row below all the list's rows starts one.
+        /// </summary>
+        private class BandGrid : DataGridView
+        {
+            protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+            {
+                BindingSource source = DataSource as BindingSource;
+                if (source != null && Rows.Count - 1 < source.Count) return;
+                base.OnUserAddedRow(e);
+            }
+        }
+
         private class BandView
         {
             public UltraGridBand Band;
@@ -276,7 +291,7 @@ namespace Infragistics.Win.UltraWinGrid
         private BandView CreateView(UltraGridBand band)
         {
             BandView view = new BandView { Band = band };
-            DataGridView grid = new DataGridView
+            DataGridView grid = new BandGrid
             {
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,

@@ -426,6 +426,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraCombo()
         {
+            Infragistics.Win.UltraWinEditors.BoundRow.Follow(this);
             comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox.Dock = DockStyle.Fill;
             comboBox.SelectedIndexChanged += ComboBox_SelectedIndexChanged;

@@ -362,6 +362,18 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 var series = (CheckedListBox)graph.Controls.Find("clbSeries", true)[0];
                 Assert.Equal(Grid(days).DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().Count(c => !c.Hidden && c.Key != "DayID"), series.Items.Count);
                 Assert.Equal(5, ((DataView)typeof(DailySeriesGraphicForm).GetField("dataView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(graph)).Count);
+
+                // S10: the final cells grid shows each cell at its model position; with Position Z shown
+                // (the column chooser's part) its graph draws the cells along Z.
+                ItemContextualMethods.OpenModelSimulationFinalCellGridForm(With(new ItemModelSimulation(), "ModelID", 34, "SimulationID", 1, "Name", "First days"));
+                ModelSimulationFinalCellGridForm cells = Opened<ModelSimulationFinalCellGridForm>();
+                Assert.Equal(new[] { 2, 3 }, Grid(cells).Rows.Cast<UltraGridRow>().Select(r => Convert.ToInt32(r.Cells["PositionZ"].Value)));
+                Grid(cells).DisplayLayout.Bands[0].Columns["PositionZ"].Hidden = false;
+                Click(cells, "VerGrafica");
+                CellSeriesGraphicForm cellGraph = Opened<CellSeriesGraphicForm>();
+                Assert.Equal("Data by cells PositionZ [PositionX = 0; PositionY = 0]", cellGraph.Text);
+                DataView cellSeries = (DataView)typeof(DailySeriesGraphicForm).GetField("dataView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cellGraph);
+                Assert.Equal(new[] { 2, 3 }, cellSeries.Cast<DataRowView>().Select(r => (int)r["PositionZ"]));
             });
 
             Assert.Empty(messages);

@@ -1319,6 +1319,10 @@ namespace GALVONIX.Moduelo.Presentation
                 "ModelCell.RunOffDirection");
             this.ucRunOffManagement.DataBindings.Add("Value", this.MainDataSet,
                 "ModelCell.RunOffManagement");
+            this.ucLRSOperationTypeID.DataBindings.Add("Value", this.MainDataSet,
+                "ModelCell.LRSOperationTypeID");
+            this.ucLRSClosureTypeID.DataBindings.Add("Value", this.MainDataSet,
+                "ModelCell.LRSClosureTypeID");
         }
 
         /// <summary>

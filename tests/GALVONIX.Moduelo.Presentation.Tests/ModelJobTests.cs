@@ -211,13 +211,21 @@ namespace GALVONIX.Moduelo.Presentation.Tests
 
         /// <summary>
         /// S1: a model from the model edit window under the models node (next free ID), then a cell of it
-        /// from the cell edit window, its type picked from the cell types list.
+        /// from the cell edit window, its type and its LRS operation type picked from their lists.
         /// </summary>
         [Fact]
         public void ModelAndCellAreCreatedFromTheirEditWindows()
         {
             int modelID = 0;
             string title = null;
+            var lrsTypes = new LRSTypeData();
+            int lrsTypeID = new LRSTypeServices().GetNextLRSTypeID();
+            DataRow lrsType = lrsTypes.LRSType.NewRow();
+            lrsType["LRSTypeID"] = lrsTypeID;
+            lrsType["LRSBaseTypeID"] = "OPSS";
+            lrsType["Name"] = "Spraying " + lrsTypeID;
+            lrsTypes.LRSType.Rows.Add(lrsType);
+            new LRSTypeServices().UpdateLRSTypeData(lrsTypes);
 
             List<string> messages = Run(() =>
             {
@@ -232,6 +240,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 foreach (string position in new[] { "uneCellID", "unePositionX", "unePositionY", "unePositionZ", "uneFillingOrder" })
                     Set(form, position, 1);
                 Set(form, "ucCellTypeID", 35);
+                Set(form, "ucLRSOperationTypeID", lrsTypeID);
                 Accept(form);
             });
 
@@ -239,7 +248,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             Assert.Equal("Pit", title);
             ModelData model = new ModelServices().GetModelFullDataByID(modelID);
             Assert.Equal(new object[] { "Pit", 10, 10 }, new[] { "Name", "CellSizeX", "CellsNumberY" }.Select(c => model.Model[0][c]));
-            Assert.Equal(new object[] { 1, 1, 35, 1 }, new[] { "CellID", "PositionZ", "CellTypeID", "FillingOrder" }.Select(c => model.ModelCell[0][c]));
+            Assert.Equal(new object[] { 1, 1, 35, 1, lrsTypeID }, new[] { "CellID", "PositionZ", "CellTypeID", "FillingOrder", "LRSOperationTypeID" }.Select(c => model.ModelCell[0][c]));
         }
 
         /// <summary>

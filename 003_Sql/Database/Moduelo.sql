@@ -3841,6 +3841,13 @@ BEGIN
     WHERE d.`MeteorologicalModelID` = MeteorologicalModelID
     ORDER BY 2;
 END$$
+DROP PROCEDURE IF EXISTS GALVONIX_Moduelo_MeteorologicalYear_delete_ByID$$
+CREATE PROCEDURE GALVONIX_Moduelo_MeteorologicalYear_delete_ByID(IN MeteorologicalModelID INT, IN MeteorologicalYearID INT)
+BEGIN
+    -- A year is its days: deleting them deletes the year, and their hours cascade.
+    DELETE t FROM `MeteorologicalDay` t
+    WHERE t.`MeteorologicalModelID` = MeteorologicalModelID AND YEAR(t.`MeteorologicalDayID`) = MeteorologicalYearID;
+END$$
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------

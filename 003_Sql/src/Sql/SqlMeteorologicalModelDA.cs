@@ -148,6 +148,9 @@ namespace Sql
 
         public void DeleteMeteorologicalYearByID(int modelID, int yearID)
         {
+            ExecuteNonQuery("GALVONIX_Moduelo_MeteorologicalYear_delete_ByID", CommandType.StoredProcedure,
+                new SqlParameter("@MeteorologicalModelID", SqlDbType.Int) { Value = modelID },
+                new SqlParameter("@MeteorologicalYearID", SqlDbType.Int) { Value = yearID });
         }
 
         //MeteorologicalModelDay

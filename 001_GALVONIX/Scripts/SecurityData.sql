@@ -133,6 +133,7 @@ INSERT IGNORE INTO Entidades (EntidadID, TipoEntidadID, EntidadNombre, Localizac
   (169, 4, 'NamePickerForm', 'GALVONIX.Moduelo.Presentation.NamePickerForm, GALVONIX.Moduelo.Presentation'),
   (170, 4, 'NewFillingOrderForm', 'GALVONIX.Moduelo.Presentation.NewFillingOrderForm, GALVONIX.Moduelo.Presentation'),
   (171, 4, 'ProgressForm', 'GALVONIX.Moduelo.Presentation.ProgressForm, GALVONIX.Moduelo.Presentation'),
+  (172, 4, 'WasteSimulationPropertiesForm', 'GALVONIX.Moduelo.Presentation.WasteSimulationPropertiesForm, GALVONIX.Moduelo.Presentation'),
   (200, 5, 'ItemRoot', 'GALVONIX.Core.Explorer.ItemRoot, GALVONIX.Core'),
   (201, 5, 'ItemClassesMetadata', 'GALVONIX.Core.Explorer.ItemClassesMetadata, GALVONIX.Core'),
   (202, 5, 'ItemClassMetadata', 'GALVONIX.Core.Explorer.ItemClassMetadata, GALVONIX.Core'),

@@ -155,7 +155,9 @@ namespace GALVONIX.Moduelo.Common
 		DeleteMethod = "DeleteWasteSimulationByItem",
 		UpdateMethod = "UpdateWasteSimulationData",
 		MainDataTable = "WasteSimulation",
-		SortOrder = "WasteSimulationID ASC")]
+		SortOrder = "WasteSimulationID ASC",
+		NewName = "New waste simulation...",
+		EditForm = "GALVONIX.Moduelo.Presentation.WasteSimulationPropertiesForm, GALVONIX.Moduelo.Presentation")]
 	public class ItemWasteSimulation: Item
 	{
 		public ItemWasteSimulation ()

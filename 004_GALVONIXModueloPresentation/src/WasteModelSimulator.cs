@@ -182,6 +182,7 @@ namespace GALVONIX.Moduelo.Presentation
 			wasteSimulation["GeneratedWaste"] = 0;
 			wasteSimulation["RecycledWaste"] = 0;
 			wasteSimulation["LandfilledWaste"] = 0;
+			wasteSimulation["LandfilledDryWaste"] = 0;
 			wasteSimulation["MoistureContent"] = DBNull.Value;
 			wasteSimulation["Density"] = DBNull.Value;
 			wasteSimulation["CalorificPower"] = DBNull.Value;

@@ -217,6 +217,12 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             Assert.Equal(1, Convert.ToInt32(waste.WasteSimulation.Rows[0]["IsSimulated"]));
             Assert.Equal(3100.0, Convert.ToDouble(waste.WasteSimulationMonth.Select("YearID = 2010 AND MonthID = 1")[0]["LandfilledWaste"]), 6);
 
+            // Run again, as after "Do you want to repeat the simulation?": the totals stay those of the first run.
+            new WasteSimulationServices().ClearWasteSimulationDataByID(11, 1);
+            TestDatabase.RunOnUiThread(() => new WasteModelSimulator(11, 1).SimulateModel());
+            DataRow totals = new WasteSimulationServices().GetWasteSimulationDataByID(11, 1).WasteSimulation.Rows[0];
+            Assert.Equal(new[] { 2170.0, 10.0 }, new[] { "LandfilledDryWaste", "CalorificPower" }.Select(c => Math.Round(Convert.ToDouble(totals[c]), 6)));
+
             TestDatabase.RunOnUiThread(() => new ModelSimulator(11, 1).SimulateModel());
             var services = new ModelSimulationServices();
             Assert.True(services.IsSimulated(11, 1));

@@ -474,6 +474,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         private Form mdiParent;
         private bool enabled = true;
         private ToolStrip tabStrip;
+        private bool refreshing;
 
         public UltraTabbedMdiManager() { }
 
@@ -505,7 +506,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 
         private void RefreshTabs()
         {
-            if (mdiParent == null) return;
+            if (mdiParent == null || refreshing) return;
             if (tabStrip == null)
             {
                 tabStrip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
@@ -516,13 +517,23 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             tabStrip.Visible = enabled;
             tabStrip.Items.Clear();
             if (!enabled) return;
+            Form active = mdiParent.ActiveMdiChild;
             foreach (Form child in mdiParent.MdiChildren)
             {
                 Form target = child;
-                ToolStripButton tab = new ToolStripButton(child.Text) { Checked = child == mdiParent.ActiveMdiChild };
+                ToolStripButton tab = new ToolStripButton(child.Text) { Checked = child == active };
                 tab.Click += delegate { target.Activate(); };
                 tabStrip.Items.Add(tab);
-                if (child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized;
+            }
+            // Only the active window is maximized: maximizing a window also activates it.
+            refreshing = true;
+            try
+            {
+                if (active != null && active.WindowState != FormWindowState.Maximized) active.WindowState = FormWindowState.Maximized;
+            }
+            finally
+            {
+                refreshing = false;
             }
         }
     }

@@ -115,7 +115,9 @@ namespace GALVONIX.Moduelo.Presentation.Tests
         {
             Control target = form.Controls.Find(control, true)[0];
             PropertyInfo property = target.GetType().GetProperty("Value");
-            if (property != null && !(value is string))
+            if (value is DateTime)
+                CatalogueJobTests.TypeDate(target, (DateTime)value);
+            else if (property != null && !(value is string))
                 property.SetValue(target, value, null);
             else
                 target.Text = Convert.ToString(value);

@@ -33,14 +33,22 @@ namespace Infragistics.Win.UltraWinGrid
 
         public int Index { get { return band.IndexOf(this); } }
 
-        /// <summary>True while the row has edits not yet committed to its data source.</summary>
+        /// <summary>
+        /// True while the row has edits not yet committed to its data source. Some runtimes put the current row in edit
+        /// mode when it only becomes current: proposed values equal to the row's own are no edit.
+        /// </summary>
         public bool DataChanged
         {
             get
             {
                 DataRowView view = ListObject as DataRowView;
-                if (view != null) return view.IsEdit || view.IsNew;
-                return DataRow != null && DataRow.HasVersion(DataRowVersion.Proposed);
+                if (view != null && view.IsNew) return true;
+                DataRow row = DataRow;
+                if (row == null || !row.HasVersion(DataRowVersion.Proposed)) return false;
+                if (!row.HasVersion(DataRowVersion.Current)) return true;
+                foreach (DataColumn column in row.Table.Columns)
+                    if (!Equals(row[column, DataRowVersion.Proposed], row[column, DataRowVersion.Current])) return true;
+                return false;
             }
         }
 

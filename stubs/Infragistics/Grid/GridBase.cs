@@ -336,10 +336,15 @@ namespace Infragistics.Win.UltraWinGrid
                     FireInitializeRow(row);
         }
 
-        /// <summary>Raises InitializeRow, once at a time per row (a handler that writes the row does not re-enter).</summary>
+        /// <summary>
+        /// Raises InitializeRow, once at a time per row (a handler that writes the row does not re-enter); rows of a
+        /// hidden band (or one below it) are never shown, so never initialized.
+        /// </summary>
         internal void FireInitializeRow(UltraGridRow row)
         {
             if (row == null || initializingRows.Contains(row)) return;
+            for (UltraGridBand band = row.Band; band != null; band = band.ParentBand)
+                if (band.Hidden) return;
             initializingRows.Add(row);
             try
             {

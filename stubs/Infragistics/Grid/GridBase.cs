@@ -144,7 +144,7 @@ namespace Infragistics.Win.UltraWinGrid
                 member = string.Empty;
             try
             {
-                return new BindingSource(dataSource, member);
+                return new BandSource(dataSource, member);
             }
             catch (ArgumentException)
             {
@@ -225,7 +225,7 @@ namespace Infragistics.Win.UltraWinGrid
                 // A binary (byte[]) column is a value, not a child list.
                 if (!typeof(IList).IsAssignableFrom(property.PropertyType) || property.PropertyType == typeof(byte[])) continue;
                 DataRelation relation = table != null && table.ChildRelations.Contains(property.Name) ? table.ChildRelations[property.Name] : null;
-                BindingSource child = relation != null ? ChildSource(source, relation) : new BindingSource(source, property.Name);
+                BindingSource child = relation != null ? ChildSource(source, relation) : new BandSource(source, property.Name);
                 AddBand(bands, old, band, child, property.Name, relation != null ? relation.ChildTable : null, depth + 1);
             }
         }
@@ -253,11 +253,38 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>
+        /// A band's source. Some runtimes report a new row (added pending, then committed) as added twice; the second
+        /// report, which adds no item to the list, is passed on as a reset so the views show each row once.
+        /// </summary>
+        internal class BandSource : BindingSource
+        {
+            private int count;
+
+            public BandSource(object dataSource, string dataMember) : base(dataSource, dataMember)
+            {
+                count = Count;
+            }
+
+            /// <summary>Raised (true) before and (false) after a change after which views show the list again (a reset or a move).</summary>
+            internal event Action<bool> Reshown;
+
+            protected override void OnListChanged(ListChangedEventArgs e)
+            {
+                if (e.ListChangedType == ListChangedType.ItemAdded && Count == count) e = new ListChangedEventArgs(ListChangedType.Reset, -1);
+                count = Count;
+                bool reshown = e.ListChangedType != ListChangedType.ItemAdded && e.ListChangedType != ListChangedType.ItemDeleted && e.ListChangedType != ListChangedType.ItemChanged;
+                if (reshown && Reshown != null) Reshown(true);
+                base.OnListChanged(e);
+                if (reshown && Reshown != null) Reshown(false);
+            }
+        }
+
+        /// <summary>
         /// A child band's source. Its list is swapped for each parent row's child view with a reset only: the columns
         /// stay those of the child table, and on some runtimes a metadata change reaches the bound grid while the
         /// currency manager still holds the old list's position ("list position" when the new list is shorter).
         /// </summary>
-        private class ChildBindingSource : BindingSource
+        private class ChildBindingSource : BandSource
         {
             private bool swapping;
 

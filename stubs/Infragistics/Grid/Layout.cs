@@ -525,7 +525,8 @@ namespace Infragistics.Win.UltraWinGrid
             if (ParentBand != null && Table != null)
             {
                 DataView view = new DataView(Table, null, Source != null ? Source.Sort : null, DataViewRowState.CurrentRows);
-                foreach (DataRowView rowView in view) yield return GetRow(rowView);
+                // In the order they had when the enumeration started, whatever the caller changes in them.
+                foreach (DataRowView rowView in view.Cast<DataRowView>().ToList()) yield return GetRow(rowView);
             }
             else
                 foreach (UltraGridRow row in ListRows()) yield return row;

@@ -27,24 +27,209 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>
-        /// A band's view. Some runtimes move the current cell onto the add row while a row that code added to the
-        /// list is not shown yet, and take that for the user starting a new row (an empty pending row, which a later
-        /// move commits); only the add row below all the list's rows starts one.
+        /// A band's view. Its add row (the view's new row) is a template: editing a cell of it adds a row to the band's
+        /// list (keys of a child band from its parent row), pending until the user leaves it; a row typed in is then
+        /// committed to its table, one left untouched is dropped. Some runtimes start a row of their own each time the
+        /// current cell reaches the add row, even while code adds rows, and cancel the typed one at the next cell;
+        /// their new-row handling is not used.
         /// </summary>
         private class BandGrid : DataGridView
         {
+            /// <summary>Raised with the grid index of a row added from the add row.</summary>
+            public event Action<int> RowAdded;
+            /// <summary>Raised for the view's own sort (a header click), which sorts the band instead.</summary>
+            public event Action<DataGridViewColumn> SortRequested;
+            /// <summary>The pending row's values when it was added (after AfterRowInsert).</summary>
+            private object[] added;
+            private bool busy;
+            private BandSource shown;
+            private List<DataRow> kept;
+            private int reshowing;
+
+            private BindingSource Source { get { return DataSource as BindingSource; } }
+
+            /// <summary>The current row when it is a row added from the add row and not committed yet.</summary>
+            public DataRowView Pending
+            {
+                get
+                {
+                    DataGridViewRow row = CurrentCell == null || CurrentCell.RowIndex < 0 ? null : Rows[CurrentCell.RowIndex];
+                    DataRowView item = row == null || row.IsNewRow ? null : row.DataBoundItem as DataRowView;
+                    return item != null && item.IsNew ? item : null;
+                }
+            }
+
+            /// <summary>True when the user entered a value in the pending row.</summary>
+            private bool Typed
+            {
+                get { return added == null || !Pending.Row.ItemArray.SequenceEqual(added); }
+            }
+
             protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
             {
-                BindingSource source = DataSource as BindingSource;
-                if (source != null && Rows.Count - 1 < source.Count) return;
-                base.OnUserAddedRow(e);
+            }
+
+            protected override void OnDataSourceChanged(EventArgs e)
+            {
+                if (shown != null) shown.Reshown -= Reshown;
+                shown = DataSource as BandSource;
+                if (shown != null) shown.Reshown += Reshown;
+                base.OnDataSourceChanged(e);
+            }
+
+            /// <summary>
+            /// The rows selected stay selected when the list is shown again (re-sorted): some runtimes rebuild the rows
+            /// unselected, and find a row's item by its position only.
+            /// </summary>
+            private void Reshown(bool before)
+            {
+                if (before)
+                {
+                    reshowing++;
+                    return;
+                }
+                if (--reshowing > 0 || kept == null) return;
+                foreach (DataGridViewRow row in Rows)
+                {
+                    DataRowView item = row.IsNewRow ? null : row.DataBoundItem as DataRowView;
+                    if (item != null && kept.Contains(item.Row) && !row.Selected) row.Selected = true;
+                }
+            }
+
+            protected override void OnSelectionChanged(EventArgs e)
+            {
+                if (reshowing == 0) kept = SelectedRows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem as DataRowView).Where(v => v != null).Select(v => v.Row).ToList();
+                base.OnSelectionChanged(e);
+            }
+
+            /// <summary>A click takes the focus (some runtimes lose it when another view's cell editor closes).</summary>
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                if (!ContainsFocus) Focus();
+                if (Pending != null && !EndCellEdit()) return;
+                base.OnMouseDown(e);
+            }
+
+            /// <summary>Leaving the view commits the pending row, as the original updates a row when it loses the focus.</summary>
+            protected override void OnLeave(EventArgs e)
+            {
+                if (Pending != null && !CommitPending() && IsCurrentCellInEditMode) CancelEdit();
+                base.OnLeave(e);
+            }
+
+            /// <summary>
+            /// Ends the cell edit. In the pending row an editor holding a text its column refuses stays open, after the
+            /// data error: some runtimes would commit the row as it is.
+            /// </summary>
+            public bool EndCellEdit()
+            {
+                if (Pending != null && IsCurrentCellInEditMode)
+                    try
+                    {
+                        CurrentCell.ParseFormattedValue(CurrentCell.EditedFormattedValue, CurrentCell.InheritedStyle, null, null);
+                    }
+                    catch (Exception ex)
+                    {
+                        OnDataError(false, new DataGridViewDataErrorEventArgs(ex, CurrentCell.ColumnIndex, CurrentCell.RowIndex, DataGridViewDataErrorContexts.Parsing));
+                        if (EditingControl != null) EditingControl.Focus();
+                        return false;
+                    }
+                return EndEdit();
+            }
+
+            /// <summary>Editing a cell of the add row adds the row first.</summary>
+            public override bool BeginEdit(bool selectAll)
+            {
+                BindingSource source = Source;
+                if (CurrentCell != null && CurrentCell.RowIndex >= 0 && Rows[CurrentCell.RowIndex].IsNewRow && !CurrentCell.ReadOnly && source != null && source.AllowNew)
+                {
+                    int column = CurrentCell.ColumnIndex, index = source.Count;
+                    busy = true;
+                    try
+                    {
+                        source.CurrencyManager.AddNew();
+                    }
+                    finally
+                    {
+                        busy = false;
+                    }
+                    if (index >= Rows.Count || Rows[index].IsNewRow) return false;
+                    if (CurrentCell.RowIndex != index) CurrentCell = Rows[index].Cells[column];
+                    if (RowAdded != null) RowAdded(index);
+                    added = Pending == null ? null : Pending.Row.ItemArray;
+                }
+                return base.BeginEdit(selectAll);
+            }
+
+            /// <summary>A click on a list cell opens its list, as the drop-down button of the original does.</summary>
+            protected override void OnCellClick(DataGridViewCellEventArgs e)
+            {
+                base.OnCellClick(e);
+                if (CurrentCell is DataGridViewComboBoxCell && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex
+                    && !IsCurrentCellInEditMode && BeginEdit(false) && EditingControl is ComboBox)
+                    ((ComboBox)EditingControl).DroppedDown = true;
+            }
+
+            protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+            {
+                if (!busy && Pending != null)
+                {
+                    if (!EndCellEdit()) return false;
+                    if (rowIndex != CurrentCell.RowIndex && !Typed && rowIndex >= 0 && Rows[rowIndex].IsNewRow) return false;
+                    if (rowIndex != CurrentCell.RowIndex && !CommitPending()) return false;
+                }
+                if (!base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick)) return false;
+                // The add row has no list position: the list's last row, made current in its place, leaves the cell there.
+                if (rowIndex >= 0 && rowIndex < Rows.Count && Rows[rowIndex].IsNewRow && CurrentCell != null && CurrentCell.RowIndex != rowIndex)
+                    return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                return true;
+            }
+
+            public override void Sort(DataGridViewColumn dataGridViewColumn, ListSortDirection direction)
+            {
+                if (Pending != null ? !CommitPending() : !EndEdit()) return;
+                if (SortRequested != null) SortRequested(dataGridViewColumn);
+            }
+
+            /// <summary>Commits the pending row to its table, or drops it when nothing was entered; false if its values are refused.</summary>
+            public bool CommitPending()
+            {
+                BindingSource source = Source;
+                if (Pending == null) return true;
+                if (!EndCellEdit()) return false;
+                busy = true;
+                try
+                {
+                    if (Typed) source.EndEdit();
+                    else source.CancelEdit();
+                    return true;
+                }
+                catch (Exception ex)
+                {
+                    OnDataError(false, new DataGridViewDataErrorEventArgs(ex, CurrentCell.ColumnIndex, CurrentCell.RowIndex, DataGridViewDataErrorContexts.Commit));
+                    return false;
+                }
+                finally
+                {
+                    busy = false;
+                }
+            }
+        }
+
+        /// <summary>A text cell whose empty text stores no value, as the data source's null (some runtimes refuse it for numbers).</summary>
+        private class TextCell : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                if (formattedValue as string == string.Empty) return cellStyle.DataSourceNullValue;
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
         }
 
         private class BandView
         {
             public UltraGridBand Band;
-            public DataGridView Grid;
+            public BandGrid Grid;
             public Label Caption;
             public Control Host;
         }
@@ -149,19 +334,16 @@ namespace Infragistics.Win.UltraWinGrid
         {
             foreach (BandView view in views)
             {
+                // A row added from the add row is committed, or dropped when nothing was typed in it.
+                if (view.Grid.Pending != null)
+                {
+                    view.Grid.CommitPending();
+                    continue;
+                }
                 view.Grid.EndEdit();
                 // A current row already removed from its table (the data set was cleared) has no edit to end.
                 DataRowView current = view.Band.Source == null ? null : view.Band.Source.Current as DataRowView;
                 if (current != null && !current.IsNew && current.Row.RowState == DataRowState.Detached) continue;
-                // The add-row placeholder of an empty band, pending but never typed in (defaults, keys from its parent row),
-                // is dropped rather than committed.
-                DataColumn[] filled = current == null ? null : current.Row.Table.ParentRelations.Cast<DataRelation>().SelectMany(r => r.ChildColumns).ToArray();
-                if (current != null && current.IsNew && !view.Grid.IsCurrentRowDirty
-                    && current.Row.Table.Columns.Cast<DataColumn>().All(c => c.AutoIncrement || filled.Contains(c) || Equals(current.Row[c], c.DefaultValue)))
-                {
-                    view.Band.Source.CancelEdit();
-                    continue;
-                }
                 if (view.Band.Source != null) view.Band.Source.EndEdit();
             }
         }
@@ -180,7 +362,7 @@ namespace Infragistics.Win.UltraWinGrid
             switch (action)
             {
                 case UltraGridAction.ExitEditMode:
-                    return grid.EndEdit();
+                    return view.Grid.EndCellEdit();
                 case UltraGridAction.EnterEditMode:
                     return cell != null && grid.BeginEdit(true);
             }
@@ -291,7 +473,7 @@ namespace Infragistics.Win.UltraWinGrid
         private BandView CreateView(UltraGridBand band)
         {
             BandView view = new BandView { Band = band };
-            DataGridView grid = new BandGrid
+            BandGrid grid = new BandGrid
             {
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,
@@ -315,13 +497,15 @@ namespace Infragistics.Win.UltraWinGrid
             grid.CellFormatting += (s, e) => FormatCell(view, e);
             grid.CellPainting += (s, e) => PaintCellImage(view, e);
             grid.CellValueChanged += (s, e) => ViewCellValueChanged(view, e);
-            grid.CellContentClick += (s, e) => ViewCellContentClick(view, e);
+            grid.CellContentClick += (s, e) => ViewCellClick(view, e, true);
+            grid.CellClick += (s, e) => ViewCellClick(view, e, false);
             grid.CellBeginEdit += (s, e) => UpdateComboCell(view, e.RowIndex, e.ColumnIndex);
             grid.CellEnter += (s, e) => ViewCellEnter(view, e);
             grid.CellDoubleClick += (s, e) => ViewRowDoubleClick(view, e.RowIndex);
             grid.RowHeaderMouseDoubleClick += (s, e) => ViewRowDoubleClick(view, e.RowIndex);
             grid.CurrentCellChanged += (s, e) => ViewCurrentCellChanged(view);
-            grid.UserAddedRow += (s, e) => ViewUserAddedRow(view, e);
+            grid.RowAdded += index => ViewRowAdded(view, index);
+            grid.SortRequested += column => ViewSortRequested(view, column);
             grid.DataError += (s, e) => ViewDataError(view, e);
             grid.CurrentCellDirtyStateChanged += (s, e) =>
             {
@@ -398,7 +582,7 @@ namespace Infragistics.Win.UltraWinGrid
                 return new DataGridViewCheckBoxColumn();
             if (type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type))
                 return new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
-            return new DataGridViewTextBoxColumn();
+            return new DataGridViewTextBoxColumn { CellTemplate = new TextCell() };
         }
 
         /// <summary>The value list's pairs, data values converted to the column's type so the cells find them.</summary>
@@ -426,13 +610,20 @@ namespace Infragistics.Win.UltraWinGrid
             viewColumn.Visible = !column.Hidden;
             if (column.MinWidth > 2) viewColumn.MinimumWidth = column.MinWidth;
             if (column.Width > 0) viewColumn.Width = Math.Max(column.Width, viewColumn.MinimumWidth);
-            viewColumn.ReadOnly = column.CellActivation != Activation.AllowEdit && !(viewColumn is DataGridViewButtonColumn);
+            // A colour is picked in the colour dialog, not typed.
+            viewColumn.ReadOnly = column.CellActivation != Activation.AllowEdit && !(viewColumn is DataGridViewButtonColumn) || IsColor(column);
             viewColumn.SortMode = column.IsBound && !(viewColumn is DataGridViewImageColumn) ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
             viewColumn.DefaultCellStyle = new DataGridViewCellStyle();
             if (column.PeekCellAppearance != null) column.PeekCellAppearance.ApplyTo(viewColumn.DefaultCellStyle, Font);
             if (column.CellActivation == Activation.Disabled) viewColumn.DefaultCellStyle.ForeColor = SystemColors.GrayText;
-            if (column.SortIndicator == SortIndicator.Ascending) viewColumn.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
-            else if (column.SortIndicator == SortIndicator.Descending) viewColumn.HeaderCell.SortGlyphDirection = SortOrder.Descending;
+            viewColumn.HeaderCell.SortGlyphDirection = column.SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending
+                : column.SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
+        }
+
+        /// <summary>A colour column: the colour style, or colour values (whose editor is the colour picker).</summary>
+        private static bool IsColor(UltraGridColumn column)
+        {
+            return column.Style == ColumnStyle.Color || column.DataType == typeof(Color);
         }
 
         private T Resolve<T>(UltraGridBand band, Func<UltraGridOverride, T> setting, T unset)
@@ -453,7 +644,8 @@ namespace Infragistics.Win.UltraWinGrid
             AllowAddNew addNew = Resolve(band, o => o.AllowAddNew, AllowAddNew.Default);
             bool rowSelect = Resolve(band, o => o.CellClickAction, CellClickAction.Default) == CellClickAction.RowSelect;
             grid.ReadOnly = Resolve(band, o => o.AllowUpdate, DefaultableBoolean.Default) == DefaultableBoolean.False || rowSelect;
-            grid.AllowUserToAddRows = addNew != AllowAddNew.Default && addNew != AllowAddNew.No && !grid.ReadOnly;
+            // Yes adds rows from code (or an add-new box), with no add row.
+            grid.AllowUserToAddRows = addNew != AllowAddNew.Default && addNew != AllowAddNew.No && addNew != AllowAddNew.Yes && !grid.ReadOnly;
             grid.SelectionMode = rowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
             grid.MultiSelect = Resolve(band, o => o.SelectTypeRow, SelectType.Default) != SelectType.Single;
             grid.RowHeadersVisible = Resolve(band, o => o.RowSelectors, DefaultableBoolean.Default) != DefaultableBoolean.False;
@@ -621,15 +813,16 @@ namespace Infragistics.Win.UltraWinGrid
             FireInitializeRow(cell.Row);
         }
 
-        private void ViewCellContentClick(BandView view, DataGridViewCellEventArgs e)
+        /// <summary>A click on a cell button (its content), or on a colour cell (empty ones too), which opens the colour dialog.</summary>
+        private void ViewCellClick(BandView view, DataGridViewCellEventArgs e, bool content)
         {
             UltraGridCell cell = CellAt(view, e.RowIndex, e.ColumnIndex);
             if (cell == null) return;
             if (view.Grid.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
             {
-                if (ClickCellButton != null) ClickCellButton(this, new CellEventArgs(cell));
+                if (content && ClickCellButton != null) ClickCellButton(this, new CellEventArgs(cell));
             }
-            else if (cell.Column.Style == ColumnStyle.Color && cell.Column.CellActivation == Activation.AllowEdit)
+            else if (!content && IsColor(cell.Column) && cell.Column.CellActivation == Activation.AllowEdit)
             {
                 using (ColorDialog dialog = new ColorDialog())
                 {
@@ -686,12 +879,21 @@ namespace Infragistics.Win.UltraWinGrid
             if (row != null && AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
         }
 
-        private void ViewUserAddedRow(BandView view, DataGridViewRowEventArgs e)
+        private void ViewRowAdded(BandView view, int rowIndex)
         {
-            UltraGridRow row = RowAt(view, e.Row.Index - 1);
+            UltraGridRow row = RowAt(view, rowIndex);
             if (row == null) return;
             FireInitializeRow(row);
             if (AfterRowInsert != null) AfterRowInsert(this, new RowEventArgs(row));
+        }
+
+        /// <summary>A header click sorts the band by the column alone, ascending, or descending when it already was.</summary>
+        private void ViewSortRequested(BandView view, DataGridViewColumn viewColumn)
+        {
+            UltraGridColumn column = (UltraGridColumn)viewColumn.Tag;
+            bool descending = column.SortIndicator == SortIndicator.Ascending;
+            view.Band.SortedColumns.Clear();
+            view.Band.SortedColumns.Add(column.Key, descending);
         }
 
         private void ViewDataError(BandView view, DataGridViewDataErrorEventArgs e)

@@ -237,6 +237,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly List<BandView> views = new List<BandView>();
         private BandView activeView;
         private UltraGridRow lastActiveRow;
+        private Panel childPanel;
         private bool syncing;
 
         public UltraGrid()
@@ -438,6 +439,12 @@ namespace Infragistics.Win.UltraWinGrid
                 Controls.Remove(splitter);
                 splitter.Dispose();
             }
+            if (childPanel != null)
+            {
+                Controls.Remove(childPanel);
+                childPanel.Dispose();
+                childPanel = null;
+            }
             views.Clear();
             activeView = null;
             lastActiveRow = null;
@@ -449,7 +456,6 @@ namespace Infragistics.Win.UltraWinGrid
             SuspendLayout();
             List<UltraGridBand> bands = DisplayLayout.Bands.Cast<UltraGridBand>()
                 .Where(b => b.Source != null && !b.Hidden && (b.ParentBand == null || DisplayLayout.ViewStyle != ViewStyle.SingleBand)).ToList();
-            int children = bands.Count - 1;
             foreach (UltraGridBand band in bands)
             {
                 BandView view = CreateView(band);
@@ -461,13 +467,45 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 else
                 {
-                    Controls.Add(new Splitter { Dock = DockStyle.Bottom });
-                    view.Host.Dock = DockStyle.Bottom;
-                    view.Host.Height = Math.Max(80, Height * 2 / 5 / Math.Max(1, children));
-                    Controls.Add(view.Host);
+                    if (childPanel == null)
+                    {
+                        childPanel = new Panel { Dock = DockStyle.Bottom, AutoScroll = true };
+                        childPanel.Resize += (s, e) => LayOutChildViews();
+                        Controls.Add(new Splitter { Dock = DockStyle.Bottom });
+                        Controls.Add(childPanel);
+                    }
+                    childPanel.Controls.Add(view.Host);
                 }
             }
+            SizeChildViews();
             ResumeLayout();
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            SizeChildViews();
+        }
+
+        /// <summary>
+        /// Child bands are stacked in a scrolling panel below the parent band, which takes 2/5 of the height and no more
+        /// than half; each child at least 80 px (smaller grids fail to scroll to their current row).
+        /// </summary>
+        private void SizeChildViews()
+        {
+            if (childPanel == null) return;
+            int children = views.Count(v => v.Band.ParentBand != null);
+            childPanel.Height = Math.Min(children * Math.Max(80, Height * 2 / 5 / children), Height / 2);
+            LayOutChildViews();
+        }
+
+        private void LayOutChildViews()
+        {
+            List<BandView> children = views.Where(v => v.Band.ParentBand != null).ToList();
+            int height = Math.Max(80, childPanel.Height / children.Count);
+            int width = childPanel.Width - (children.Count * height > childPanel.Height ? SystemInformation.VerticalScrollBarWidth : 0);
+            for (int i = 0; i < children.Count; i++)
+                children[i].Host.SetBounds(0, i * height + childPanel.AutoScrollPosition.Y, width, height);
         }
 
         private BandView CreateView(UltraGridBand band)

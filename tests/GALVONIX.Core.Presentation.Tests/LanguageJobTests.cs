@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GALVONIX.Core.Presentation.Explorer;
 using GALVONIX.Core.Presentation.Language;
+using GALVONIX.Tests;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
@@ -65,7 +66,8 @@ namespace GALVONIX.Core.Presentation.Tests
                 Ui.Click(Toolbars, "COMRECURSOS");
                 RecursoGridForm resources = (RecursoGridForm)session.Frame.MdiChildren.Last();
                 SecurityJobTests.Consult(resources);
-                resources.MainDataTable.Rows.Add(17, "MessageProcessInfo");
+                GridInput.TypeRow(GridInput.View(Ui.Field<UltraGrid>(resources, "gridPrincipal"), 0),
+                    "EntidadID", "ProcessInfoViewForm", "RecursoID", "MessageProcessInfo");
                 Ui.Click(Ui.Field<UltraToolbarsManager>(resources, "gridFormToolbarsManager"), "Guardar");
 
                 // A new language saved in the languages window, selected, and "Crear Recursos".
@@ -73,10 +75,10 @@ namespace GALVONIX.Core.Presentation.Tests
                 IdiomaGridForm languages = (IdiomaGridForm)session.Frame.MdiChildren.Last();
                 UltraToolbarsManager tools = Ui.Field<UltraToolbarsManager>(languages, "gridFormToolbarsManager");
                 SecurityJobTests.Consult(languages);
-                languages.MainDataTable.Rows.Add(null, "Galego");
-                Ui.Click(tools, "Guardar");
                 UltraGrid grid = Ui.Field<UltraGrid>(languages, "gridPrincipal");
-                DataGridView view = Controls(grid).OfType<DataGridView>().First();
+                DataGridView view = GridInput.View(grid, 0);
+                GridInput.TypeRow(view, "Nombre", "Galego");
+                Ui.Click(tools, "Guardar");
                 view.ClearSelection();
                 view.Rows[grid.Rows.Cast<UltraGridRow>().Single(r => "Galego".Equals(r.Cells["Nombre"].Value)).Index].Selected = true;
                 Ui.Click(tools, "CrearRecursos");
@@ -87,15 +89,6 @@ namespace GALVONIX.Core.Presentation.Tests
             DataTable rows = Ui.Query("SELECT ri.RecursoID, ri.Valor FROM RecursosIdioma ri JOIN Idiomas i ON i.IdiomaID = ri.IdiomaID WHERE i.Nombre = @p0", "Galego");
             Assert.Equal(Ui.Query("SELECT COUNT(*) FROM Recursos").Rows[0][0], (long)rows.Rows.Count);
             Assert.Contains(rows.Rows.Cast<DataRow>(), r => "MessageProcessInfo".Equals(r["RecursoID"]) && r["Valor"] is System.DBNull);
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control inner in Controls(child)) yield return inner;
-            }
         }
     }
 }

@@ -16,6 +16,7 @@ using GALVONIX.Core.Security;
 using GALVONIX.Moduelo.Common;
 using GALVONIX.Moduelo.Common.DataSets;
 using GALVONIX.Moduelo.Services;
+using GALVONIX.Tests;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
@@ -176,7 +177,8 @@ namespace GALVONIX.Moduelo.Presentation.Tests
 
         /// <summary>
         /// S1: the model grid opened from the model node shows the model with its layers, terrain and
-        /// cells; Change Filling Order moves the selected cell first and Save stores the new order.
+        /// cells; a cell typed in the cells' add row joins them; the cells sorted by a click on the filling order
+        /// header, Change Filling Order moves the selected cell first and Save stores the new order.
         /// </summary>
         [Fact]
         public void ModelGridChangesTheFillingOrderOfTheSelectedCells()
@@ -189,8 +191,9 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 Assert.Equal(new[] { 1, 3, 1, 2 }, new[] { model.Model.Rows.Count, model.ModelLayer.Rows.Count, model.ModelTerrain.Rows.Count, model.ModelCell.Rows.Count });
 
                 UltraGrid grid = Grid(form);
-                grid.DisplayLayout.Bands[3].SortedColumns.Add("FillingOrder", false);
                 DataGridView cells = BandView(grid, 3);
+                GridInput.TypeRow(cells, "CellID", "3", "PositionX", "0", "PositionY", "0", "PositionZ", "1", "CellTypeID", "MSW 31", "FillingOrder", "3");
+                GridInput.Click(cells, -1, "FillingOrder");
                 cells.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem is DataRowView && 2.Equals(((DataRowView)r.DataBoundItem)["CellID"])).Selected = true;
                 Click(form, "ChangeFillingOrder");
                 Click(form, "Guardar");
@@ -206,7 +209,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
 
             Assert.Empty(messages);
             DataTable stored = new ModelServices().GetModelFullDataByID(31).ModelCell;
-            Assert.Equal(new[] { 2, 1 }, stored.Select("", "CellID").Select(r => Convert.ToInt32(r["FillingOrder"])));
+            Assert.Equal(new[] { 2, 1, 3 }, stored.Select("", "CellID").Select(r => Convert.ToInt32(r["FillingOrder"])));
         }
 
         /// <summary>

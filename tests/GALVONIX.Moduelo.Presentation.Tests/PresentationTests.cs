@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using GALVONIX.Moduelo.Common.DataSets;
 using GALVONIX.Moduelo.Services;
+using GALVONIX.Tests;
 using Xunit;
 
 namespace GALVONIX.Moduelo.Presentation.Tests
@@ -64,7 +65,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 using (var form = new StandalonePaletteGridForm())
                 {
                     form.Show();
-                    Add(form.MainDataTable, "PaletteID", 901, "Name", "Greys");
+                    GridInput.TypeRow(GridInput.View(form.Controls.Find("gridPrincipal", true)[0], 0), "PaletteID", "901", "Name", "Greys");
                     Assert.True(form.UpdateData());
                     form.Close();
                 }

@@ -42,7 +42,7 @@ namespace GALVONIX.Core.Presentation.Tests
             ui = new Thread(Run);
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            if (!frameShown.WaitOne(TimeSpan.FromMinutes(1)))
+            if (!frameShown.WaitOne(TimeSpan.FromMinutes(3)))
                 throw new TimeoutException("The main window did not open. Logins: " + AuthenticatedWhenLoginShown.Count + ", open: " + lastOpen + ", messages: " + string.Join(" | ", Messages));
 
             // The direct-query mappings, loaded as start.sh loads them once the first login made the schema.

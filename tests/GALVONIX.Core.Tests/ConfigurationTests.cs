@@ -4,6 +4,9 @@ using GALVONIX.Core.Exceptions;
 using GALVONIX.Core.Resources;
 using Xunit;
 
+// One test at a time: Mono's class loader once crashed this test host with the classes' tests run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GALVONIX.Core.Tests
 {
     public class ConfigurationTests

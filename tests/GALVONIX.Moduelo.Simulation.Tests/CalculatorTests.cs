@@ -2,6 +2,9 @@ using System;
 using GALVONIX.Moduelo.Simulation;
 using Xunit;
 
+// One test at a time: Mono's class loader once crashed this test host with the classes' tests run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GALVONIX.Moduelo.Simulation.Tests
 {
     public class CalculatorTests

@@ -33,6 +33,7 @@ namespace GALVONIX.Core.Presentation.Tests
         private readonly ManualResetEvent frameShown = new ManualResetEvent(false);
         private Thread user;
         private volatile bool closing;
+        private Exception startError;
 
         public TestSession()
         {
@@ -42,8 +43,8 @@ namespace GALVONIX.Core.Presentation.Tests
             ui = new Thread(Run);
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            if (!frameShown.WaitOne(TimeSpan.FromMinutes(3)))
-                throw new TimeoutException("The main window did not open. Logins: " + AuthenticatedWhenLoginShown.Count + ", open: " + lastOpen + ", messages: " + string.Join(" | ", Messages));
+            if (!frameShown.WaitOne(TimeSpan.FromMinutes(3)) || startError != null)
+                throw new TimeoutException("The main window did not open. Logins: " + AuthenticatedWhenLoginShown.Count + ", open: " + lastOpen + ", messages: " + string.Join(" | ", Messages), startError);
 
             // The direct-query mappings, loaded as start.sh loads them once the first login made the schema.
             string script = AppDomain.CurrentDomain.BaseDirectory;
@@ -67,9 +68,14 @@ namespace GALVONIX.Core.Presentation.Tests
                 }
             }) { IsBackground = true };
             user.Start();
-            Frame = new FrameForm();
-            Frame.Shown += (s, e) => frameShown.Set();
-            SystemManager.Load(Frame);
+            // The test host drops an exception that ends another thread, so the start's own is kept.
+            try
+            {
+                Frame = new FrameForm();
+                Frame.Shown += (s, e) => frameShown.Set();
+                SystemManager.Load(Frame);
+            }
+            catch (Exception e) { startError = e; frameShown.Set(); }
         }
 
         private string lastOpen = "";

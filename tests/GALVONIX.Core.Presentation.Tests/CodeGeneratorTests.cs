@@ -1,8 +1,11 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Windows.Forms;
 using GALVONIX.Core.Automation;
 using GALVONIX.Core.Configuration;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
 namespace GALVONIX.Core.Presentation.Tests
@@ -10,6 +13,39 @@ namespace GALVONIX.Core.Presentation.Tests
     [Collection("Session")]
     public class CodeGeneratorTests
     {
+        private readonly TestSession session;
+
+        public CodeGeneratorTests(TestSession session)
+        {
+            this.session = session;
+        }
+
+        [Fact]
+        public void ClickedTableShowsItsColumns()
+        {
+            string[] shown = session.OnUi(() =>
+            {
+                Ui.Click(Ui.Field<UltraToolbarsManager>(session.Frame, "frameFormToolbarsManager"), "COMGENERADORCODIGO");
+                Form generator = session.Frame.MdiChildren.Last();
+                DataGridView tables = View(generator, "ugSchemaTables");
+                return new[] { "Idiomas", "Roles" }.Select(table =>
+                {
+                    // A click on the table's row.
+                    tables.CurrentCell = tables.Rows.Cast<DataGridViewRow>().First(r => table.Equals(r.Cells["TableID"].Value)).Cells["EntityName"];
+                    Application.DoEvents();
+                    return string.Join(",", View(generator, "ugSchemaColumns").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["BaseColumnName"].Value));
+                }).ToArray();
+            });
+
+            Assert.Equal(new[] { "IdiomaID,Nombre", "RoleID,RoleNombre,Descripcion" }, shown);
+        }
+
+        /// <summary>The view showing the grid's first band.</summary>
+        private static DataGridView View(Form form, string grid)
+        {
+            return Ui.Field<UltraGrid>(form, grid).Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<DataGridView>()).First();
+        }
+
         [Fact]
         public void GeneratedProceduresInsertReadAndDeleteRowsOfTheTable()
         {

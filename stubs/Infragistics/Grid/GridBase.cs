@@ -100,6 +100,7 @@ namespace Infragistics.Win.UltraWinGrid
                 List<UltraGridBand> bands = new List<UltraGridBand>();
                 BindingSource root = CreateRootSource();
                 if (root == null) return;
+                Share(root);
                 AddBand(bands, old, null, root, BandKey(root), RootTable(), 0);
                 layout.Bands.Replace(bands);
                 foreach (UltraGridBand band in bands)
@@ -138,7 +139,10 @@ namespace Infragistics.Win.UltraWinGrid
                     if (dataSet.Tables.Count == 0) return null;
                     member = dataSet.Tables[0].TableName;
                 }
-                else if (!dataSet.Tables.Contains(member.Split('.')[0])) return null;
+                string[] path = member.Split('.');
+                if (!dataSet.Tables.Contains(path[0])) return null;
+                if (path.Length == 2 && dataSet.Tables[path[0]].ChildRelations.Contains(path[1]))
+                    return BindingContext == null ? null : ChildSource(Master(path[0]), dataSet.Tables[path[0]].ChildRelations[path[1]]);
             }
             else if (dataSource is DataTable || dataSource is DataView)
                 member = string.Empty;
@@ -150,6 +154,39 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 return null;
             }
+        }
+
+        /// <summary>
+        /// The rows of the table, at the position of the table's currency manager in the BindingContext, which the grid
+        /// bound to the table on the same data source moves (Share): a "Table.Relation" member follows that grid's current
+        /// row, as .NET's master/detail binding does (some runtimes' related currency manager fails on an empty table).
+        /// </summary>
+        private BindingSource Master(string table)
+        {
+            BindingManagerBase manager = BindingContext[dataSource, table];
+            BindingSource master = new BindingSource(dataSource, table);
+            EventHandler follow = (sender, e) => master.Position = manager.Position;
+            follow(this, EventArgs.Empty);
+            manager.PositionChanged += follow;
+            unhooks.Add(() => { manager.PositionChanged -= follow; master.Dispose(); });
+            return master;
+        }
+
+        /// <summary>Moves the table's currency manager in the BindingContext, when one is kept, to the grid's current row.</summary>
+        private void Share(BindingSource root)
+        {
+            DataTable table = RootTable();
+            if (table == null) return;
+            EventHandler share = (sender, e) =>
+            {
+                DataRowView current = ParentRow(root);
+                if (current == null || BindingContext == null || !BindingContext.Contains(dataSource, table.TableName)) return;
+                CurrencyManager manager = (CurrencyManager)BindingContext[dataSource, table.TableName];
+                for (int i = 0; i < manager.Count; i++)
+                    if (((DataRowView)manager.List[i]).Row == current.Row) manager.Position = i;
+            };
+            root.CurrentChanged += share;
+            unhooks.Add(() => root.CurrentChanged -= share);
         }
 
         private DataTable RootTable()
@@ -167,11 +204,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         private string BandKey(BindingSource root)
         {
-            if (!string.IsNullOrEmpty(dataMember) && dataSource is DataSet)
-            {
-                string[] path = dataMember.Split('.');
-                return path[path.Length - 1];
-            }
             DataTable table = RootTable();
             if (table != null) return table.TableName;
             return root.List == null ? string.Empty : root.List.GetType().Name;

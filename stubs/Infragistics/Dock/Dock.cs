@@ -504,7 +504,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public void BeginInit() { }
         public void EndInit() { RefreshTabs(); }
 
-        private void RefreshTabs()
+        /// <summary>Rebuilds the tabs, leaving out a child being closed (it may still be listed among the MDI children).</summary>
+        private void RefreshTabs(Form closed = null)
         {
             if (mdiParent == null || refreshing) return;
             if (tabStrip == null)
@@ -520,7 +521,10 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             Form active = mdiParent.ActiveMdiChild;
             foreach (Form child in mdiParent.MdiChildren)
             {
+                if (child == closed) continue;
                 Form target = child;
+                child.FormClosed -= ChildClosed;
+                child.FormClosed += ChildClosed;
                 ToolStripButton tab = new ToolStripButton(child.Text) { Checked = child == active };
                 tab.Click += delegate { target.Activate(); };
                 tabStrip.Items.Add(tab);
@@ -529,12 +533,17 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             refreshing = true;
             try
             {
-                if (active != null && active.WindowState != FormWindowState.Maximized) active.WindowState = FormWindowState.Maximized;
+                if (active != null && active != closed && active.WindowState != FormWindowState.Maximized) active.WindowState = FormWindowState.Maximized;
             }
             finally
             {
                 refreshing = false;
             }
+        }
+
+        private void ChildClosed(object sender, FormClosedEventArgs e)
+        {
+            RefreshTabs((Form)sender);
         }
     }
 }

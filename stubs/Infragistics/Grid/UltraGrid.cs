@@ -118,6 +118,16 @@ namespace Infragistics.Win.UltraWinGrid
             }
 
             /// <summary>
+            /// Validating commits the open cell to its row, as the original does when its window closes (some runtimes
+            /// validate the form's controls before its closing handlers ask for the row's changes, and leave the editor open).
+            /// </summary>
+            protected override void OnValidating(CancelEventArgs e)
+            {
+                if (IsCurrentCellInEditMode) EndCellEdit();
+                base.OnValidating(e);
+            }
+
+            /// <summary>
             /// Ends the cell edit. In the pending row an editor holding a text its column refuses stays open, after the
             /// data error: some runtimes would commit the row as it is.
             /// </summary>

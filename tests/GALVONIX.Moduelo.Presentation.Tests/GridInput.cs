@@ -26,10 +26,10 @@ namespace GALVONIX.Tests
             }
         }
 
-        /// <summary>A mouse click in the middle of a cell, or of a column header (row -1).</summary>
+        /// <summary>A mouse click in the middle of a cell, of a column header (row -1), or of the corner above the row headers (row -1, no column).</summary>
         public static void Click(DataGridView view, int row, string column)
         {
-            Rectangle bounds = view.GetCellDisplayRectangle(view.Columns[column].Index, row, false);
+            Rectangle bounds = view.GetCellDisplayRectangle(column == null ? -1 : view.Columns[column].Index, row, false);
             var e = new MouseEventArgs(MouseButtons.Left, 1, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0);
             foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
                 typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { e });

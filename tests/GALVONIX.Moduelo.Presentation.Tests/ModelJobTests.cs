@@ -371,10 +371,14 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 ItemContextualMethods.OpenModelSimulationDayGridForm(With(new ItemModelSimulation(), "ModelID", 34, "SimulationID", 1, "Name", "First days"));
                 ModelSimulationDayGridForm days = Opened<ModelSimulationDayGridForm>();
                 Assert.Equal(5, Grid(days).Rows.Count);
+                // The graph charts the columns shown, chosen in the column chooser of the grid's corner button.
+                GridInput.Click(BandView(Grid(days), 0), -1, null);
                 Click(days, "VerGrafica");
                 DailySeriesGraphicForm graph = Opened<DailySeriesGraphicForm>();
                 var series = (CheckedListBox)graph.Controls.Find("clbSeries", true)[0];
                 Assert.Equal(Grid(days).DisplayLayout.Bands[0].Columns.Cast<UltraGridColumn>().Count(c => !c.Hidden && c.Key != "DayID"), series.Items.Count);
+                foreach (string chosen in new[] { "Total Precipitation Height (Total precipitation (mm))", "Infiltrated Volume (Infiltration (m3))" })
+                    Assert.Contains(chosen, series.Items.Cast<string>());
                 Assert.Equal(5, ((DataView)typeof(DailySeriesGraphicForm).GetField("dataView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(graph)).Count);
 
                 // S10: the final cells grid shows each cell at its model position; with Position Z shown
@@ -388,6 +392,14 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 Assert.Equal("Data by cells PositionZ [PositionX = 0; PositionY = 0]", cellGraph.Text);
                 DataView cellSeries = (DataView)typeof(DailySeriesGraphicForm).GetField("dataView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cellGraph);
                 Assert.Equal(new[] { 2, 3 }, cellSeries.Cast<DataRowView>().Select(r => (int)r["PositionZ"]));
+            }, user: form =>
+            {
+                if (form.Text != "Column Chooser")
+                    return;
+                var columns = All<CheckedListBox>(form).Single();
+                foreach (string caption in new[] { "Total Precipitation Height", "Infiltrated Volume" })
+                    columns.SetItemChecked(columns.FindStringExact(caption), true);
+                All<Button>(form).Single().PerformClick();
             });
 
             Assert.Empty(messages);

@@ -534,6 +534,12 @@ namespace Infragistics.Win.UltraWinGrid
 
             grid.CellFormatting += (s, e) => FormatCell(view, e);
             grid.CellPainting += (s, e) => PaintCellImage(view, e);
+            grid.CellPainting += (s, e) => PaintChooserButton(view, e);
+            grid.MouseClick += (s, e) =>
+            {
+                if (e.Button == MouseButtons.Left && grid.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.TopLeftHeader && HasChooserButton(view.Band))
+                    ShowColumnChooser(view.Band);
+            };
             grid.CellValueChanged += (s, e) => ViewCellValueChanged(view, e);
             grid.CellContentClick += (s, e) => ViewCellClick(view, e, true);
             grid.CellClick += (s, e) => ViewCellClick(view, e, false);
@@ -835,6 +841,47 @@ namespace Infragistics.Win.UltraWinGrid
             TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, text, e.CellStyle.ForeColor,
                 TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
             e.Handled = true;
+        }
+
+        /// <summary>The ColumnChooserButton styles give the corner above the row selectors a column chooser button.</summary>
+        private bool HasChooserButton(UltraGridBand band)
+        {
+            RowSelectorHeaderStyle style = Resolve(band, o => o.RowSelectorHeaderStyle, RowSelectorHeaderStyle.Default);
+            return style == RowSelectorHeaderStyle.ColumnChooserButton || style == RowSelectorHeaderStyle.ColumnChooserButtonFixedSize;
+        }
+
+        private void PaintChooserButton(BandView view, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex >= 0 || e.ColumnIndex >= 0 || !HasChooserButton(view.Band)) return;
+            ControlPaint.DrawButton(e.Graphics, e.CellBounds, ButtonState.Normal);
+            TextRenderer.DrawText(e.Graphics, "...", Font, e.CellBounds, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            e.Handled = true;
+        }
+
+        /// <summary>
+        /// Raises BeforeColumnChooserDisplayed, then (unless cancelled) lists the band's columns not excluded from the
+        /// chooser, in the order the handler asks, checked when shown: checking one shows it, unchecking hides it.
+        /// </summary>
+        private void ShowColumnChooser(UltraGridBand band)
+        {
+            BeforeColumnChooserDisplayedEventArgs args = new BeforeColumnChooserDisplayedEventArgs(new ColumnChooserDialog());
+            if (BeforeColumnChooserDisplayed != null) BeforeColumnChooserDisplayed(this, args);
+            if (args.Cancel) return;
+            IEnumerable<UltraGridColumn> chosen = band.Columns.ToList().Where(c => !c.IsChaptered && c.ExcludeFromColumnChooser != ExcludeFromColumnChooser.True);
+            List<UltraGridColumn> columns = (args.Dialog.ColumnChooserControl.ColumnDisplayOrder == ColumnDisplayOrder.SameAsGrid
+                ? chosen.OrderBy(c => c.Header.VisiblePosition < 0 ? int.MaxValue : c.Header.VisiblePosition)
+                : chosen.OrderBy(c => c.Header.Caption, StringComparer.CurrentCulture)).ToList();
+            using (Form dialog = new Form { Text = "Column Chooser", Size = new Size(260, 360), StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false })
+            {
+                CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+                foreach (UltraGridColumn column in columns) list.Items.Add(column.Header.Caption, !column.Hidden);
+                list.ItemCheck += (s, e) => columns[e.Index].Hidden = e.NewValue != CheckState.Checked;
+                Button close = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                dialog.Controls.Add(list);
+                dialog.Controls.Add(close);
+                dialog.AcceptButton = dialog.CancelButton = close;
+                dialog.ShowDialog(FindForm());
+            }
         }
 
         private void ViewCellValueChanged(BandView view, DataGridViewCellEventArgs e)

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GALVONIX.Core.Automation;
 using GALVONIX.Core.Configuration;
+using GALVONIX.Tests;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
@@ -27,23 +28,20 @@ namespace GALVONIX.Core.Presentation.Tests
             {
                 Ui.Click(Ui.Field<UltraToolbarsManager>(session.Frame, "frameFormToolbarsManager"), "COMGENERADORCODIGO");
                 Form generator = session.Frame.MdiChildren.Last();
-                DataGridView tables = View(generator, "ugSchemaTables");
+                DataGridView tables = GridInput.View(Ui.Field<UltraGrid>(generator, "ugSchemaTables"), 0);
                 return new[] { "Idiomas", "Roles" }.Select(table =>
                 {
-                    // A click on the table's row.
-                    tables.CurrentCell = tables.Rows.Cast<DataGridViewRow>().First(r => table.Equals(r.Cells["TableID"].Value)).Cells["EntityName"];
+                    // The table's row scrolled into view and clicked.
+                    int row = tables.Rows.Cast<DataGridViewRow>().First(r => table.Equals(r.Cells["TableID"].Value)).Index;
+                    tables.FirstDisplayedScrollingRowIndex = row;
+                    GridInput.Click(tables, row, "EntityName");
                     Application.DoEvents();
-                    return string.Join(",", View(generator, "ugSchemaColumns").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["BaseColumnName"].Value));
+                    DataGridView columns = GridInput.View(Ui.Field<UltraGrid>(generator, "ugSchemaColumns"), 0);
+                    return string.Join(",", columns.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["BaseColumnName"].Value));
                 }).ToArray();
             });
 
             Assert.Equal(new[] { "IdiomaID,Nombre", "RoleID,RoleNombre,Descripcion" }, shown);
-        }
-
-        /// <summary>The view showing the grid's first band.</summary>
-        private static DataGridView View(Form form, string grid)
-        {
-            return Ui.Field<UltraGrid>(form, grid).Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<DataGridView>()).First();
         }
 
         [Fact]

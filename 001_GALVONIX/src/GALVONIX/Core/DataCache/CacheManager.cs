@@ -5,8 +5,8 @@ using GALVONIX.Core.Configuration;
 namespace GALVONIX.Core.DataCache
 {
 	/// <summary>
-	/// Process-wide cache shared by every caller; writes take a lock on the dictionary, reads and
-	/// key listing do not.
+	/// Process-wide cache shared by every caller; writes and key listing take a lock on the
+	/// dictionary, reads do not.
 	/// </summary>
 	public class CacheManager
 	{
@@ -67,15 +67,18 @@ namespace GALVONIX.Core.DataCache
 		public static string[] GetKeys()
 		{
 			int i=0;
-			// Sized from Count before the loop, so an Add from another thread during enumeration
-			// can overrun the array or break the enumeration.
-			string[] arrayKeys = new string[cache.Count];
-			foreach(string key in cache.Keys)
+			// Sized from Count before the loop; the lock keeps other threads from changing the
+			// dictionary during enumeration.
+			lock(cache)
 			{
-				arrayKeys[i] = key;
-				i++;
+				string[] arrayKeys = new string[cache.Count];
+				foreach(string key in cache.Keys)
+				{
+					arrayKeys[i] = key;
+					i++;
+				}
+				return arrayKeys;
 			}
-			return arrayKeys;
 		}
 
 		public static void Remove(string key)

@@ -159,10 +159,12 @@ namespace GALVONIX.Core.DataQuery
 
 		private DataTable GetCommonParentTable(DataTable table1, DataTable table2)
 		{
-			// Climbs table1's first-parent chain until it reaches an ancestor of table2. Requires
-			// table1 to have a parent and both chains to meet.
+			// Climbs table1's first-parent chain until it reaches an ancestor of table2. Returns
+			// null when the chains never meet.
 			do
 			{
+				if (table1.ParentRelations.Count == 0)
+					return null;
 				table1 = table1.ParentRelations[0].ParentTable;
 			}while(IsChildrenTable(table2, table1) == false);
 
@@ -459,7 +461,8 @@ namespace GALVONIX.Core.DataQuery
 						continue;
 
 					// An ancestor or descendant is joined along the direct path. Otherwise both
-					// tables are joined up to their nearest common ancestor.
+					// tables are joined up to their nearest common ancestor; a table with no
+					// common ancestor is only listed in FROM.
 					if (IsChildrenTable(dt, table))
 						AddRelationsPath(dt, table, ref whereRelations, ref fromTables);
 					else if (IsChildrenTable(table, dt))
@@ -467,6 +470,12 @@ namespace GALVONIX.Core.DataQuery
 					else
 					{
 						DataTable commonParent = GetCommonParentTable(dt, table);
+						if (commonParent == null)
+						{
+							if (fromTables.Contains(table) == false)
+								fromTables.Add(table);
+							continue;
+						}
 						AddRelationsPath(dt, commonParent, ref whereRelations, ref fromTables);
 						AddRelationsPath(table, commonParent, ref whereRelations, ref fromTables);
 					}

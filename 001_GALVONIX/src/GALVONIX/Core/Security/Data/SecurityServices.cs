@@ -478,6 +478,19 @@ namespace GALVONIX.Core.Security.Data
             if (source is ItemMenu && target is ItemMenu)
             {
                 string targetMenuId = target.Columns["MenuID"].Data;
+                string sourceMenuId = ((ItemMenu)source).Columns["MenuID"].Data;
+
+                string ancestorId = targetMenuId;
+                while (ancestorId != null)
+                {
+                    if (ancestorId == sourceMenuId)
+                        return;
+                    MenuData ancestor = MenuDA.GetMenuDataByID(ancestorId);
+                    if (ancestor.Tables["Menus"].Rows.Count == 0)
+                        break;
+                    object padre = ancestor.Tables["Menus"].Rows[0]["MenuPadre"];
+                    ancestorId = (padre == null || padre == DBNull.Value) ? null : padre.ToString();
+                }
 
                 MenuData resultSet = GetMenuByItem((ItemMenu)source);
 

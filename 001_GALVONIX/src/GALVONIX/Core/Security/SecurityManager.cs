@@ -101,7 +101,7 @@ namespace GALVONIX.Core.Security
 			}
 			catch(Exception)
 			{
-				System.Environment.Exit (0);
+				throw;
 			}
 			return Encoding.ASCII.GetString(decodedData);
 		}

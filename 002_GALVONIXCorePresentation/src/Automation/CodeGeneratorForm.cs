@@ -1565,6 +1565,8 @@ namespace GALVONIX.Core.Presentation.Automation
             try
             {
 				// Guardar el esquema de datos de la base de datos
+                this.ugSchemaTables.UpdateData();
+                this.ugSchemaColumns.UpdateData();
                 automationDA.SaveDataSourceSchema(dataSourceSchema);
 
                 // Mostrar un mensaje de aviso
@@ -1658,9 +1660,11 @@ namespace GALVONIX.Core.Presentation.Automation
         {
             get
             {
-                // This reads the first selected tree node. It throws if no node is selected, which
-                // is why RefreshExplorerItems selects the root after every rebuild. Module,
+                // This reads the first selected tree node and returns null if no node is selected.
+                // RefreshExplorerItems selects the root after every rebuild. Module,
                 // ProjectList and the Generation tab check all depend on this property.
+                if(this.utSolutionItems.SelectedNodes.Count == 0)
+                    return null;
                 return (SolutionItem)this.utSolutionItems.SelectedNodes[0].DataKey;
             }
         }
@@ -1941,7 +1945,7 @@ namespace GALVONIX.Core.Presentation.Automation
 
                 // Module is empty unless the selected explorer node is a project. ProjectList then
                 // returns an empty array, which blocks entry to the Generation tab.
-                if(item.Type != SolutionItemType.Project)
+                if(item == null || item.Type != SolutionItemType.Project)
                     return "";
 
                 if(item.Name.EndsWith(".Common") || item.Name.EndsWith(".DataAccess") || item.Name.EndsWith(".Services") || item.Name.EndsWith(".Presentation"))

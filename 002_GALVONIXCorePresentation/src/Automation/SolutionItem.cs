@@ -373,6 +373,8 @@ namespace GALVONIX.Core.Presentation.Automation
 								//	Call was rejected by callee. -> Reintentar..
 								System.Threading.Thread.Sleep(500);
 							}
+							else
+								throw;
 						}
 					}
 				}
@@ -420,8 +422,9 @@ namespace GALVONIX.Core.Presentation.Automation
 				this.type == SolutionItemType.Item)
 			{
 				ProjectItem projectItem = (ProjectItem)this.Item;
+				string fileName = projectItem.get_FileNames(0);
 				projectItem.Remove();
-				File.Delete(projectItem.get_FileNames(0));
+				File.Delete(fileName);
 			}
 			else
 			{

@@ -428,6 +428,18 @@ namespace GALVONIX.Core.Presentation
 			return labelWidth;
 		}
 
+		private string GetUniqueComponentName(string name)
+		{
+			string uniqueName = name;
+			int index = 1;
+			while (host.Container.Components[uniqueName] != null)
+			{
+				index++;
+				uniqueName = name + index.ToString();
+			}
+			return uniqueName;
+		}
+
 		private void GenerateControls()
 		{
 			if (columnData == null) return;
@@ -448,7 +460,7 @@ namespace GALVONIX.Core.Presentation
 					// in the label column.
 					if ((System.Type)row["ControlType"] == typeof(Infragistics.Win.UltraWinEditors.UltraCheckEditor)) 
 					{
-						control = (Control)host.CreateComponent((System.Type)row["ControlType"], row["ControlName"].ToString());
+						control = (Control)host.CreateComponent((System.Type)row["ControlType"], GetUniqueComponentName(row["ControlName"].ToString()));
 						control.Text = row["ControlCaption"].ToString();
 						control.Location = new Point(left, top);
 						baseControl.Controls.Add(control);
@@ -456,14 +468,14 @@ namespace GALVONIX.Core.Presentation
 					else 
 					{
 						// The label name uses ColumnName, not ControlName.
-						ultraLabel = (Infragistics.Win.Misc.UltraLabel)host.CreateComponent(typeof(Infragistics.Win.Misc.UltraLabel), "ul" + row["ColumnName"].ToString());
+						ultraLabel = (Infragistics.Win.Misc.UltraLabel)host.CreateComponent(typeof(Infragistics.Win.Misc.UltraLabel), GetUniqueComponentName("ul" + row["ColumnName"].ToString()));
 						ultraLabel.Location = new Point(left, top);
 						ultraLabel.Text = row["ControlCaption"].ToString() + ":";
 						ultraLabel.Width = labelWidth;
 						ultraLabel.Height = labelHeight;
 						ultraLabel.Appearance.TextVAlign = VAlign.Middle;
 						baseControl.Controls.Add(ultraLabel);
-						control = (Control)host.CreateComponent((System.Type)row["ControlType"], row["ControlName"].ToString());
+						control = (Control)host.CreateComponent((System.Type)row["ControlType"], GetUniqueComponentName(row["ControlName"].ToString()));
 						control.Location = new Point(controlLeft, top);
 						baseControl.Controls.Add(control);
 					}

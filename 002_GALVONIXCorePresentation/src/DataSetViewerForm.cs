@@ -358,6 +358,9 @@ namespace GALVONIX.Core.Presentation
 			this.propertyGrid.SelectedObject = currentDataTable;
 			this.ulPropertySelected.Text = "Tabla " + currentDataTable.TableName;
 
+			if (this.ultraOptionSet.CheckedItem != null && this.ultraOptionSet.CheckedItem.DataValue is System.Data.DataViewRowState)
+				currentDataTable.DefaultView.RowStateFilter = (System.Data.DataViewRowState)this.ultraOptionSet.CheckedItem.DataValue;
+
 			this.gridDatos.DataSource = currentDataTable.DefaultView;
 			currencyManager = (CurrencyManager)this.BindingContext[currentDataTable.DefaultView];
 			currencyManager.PositionChanged += new System.EventHandler(CurrencyManager_PositionChanged);

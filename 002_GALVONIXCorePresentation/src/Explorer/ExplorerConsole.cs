@@ -162,6 +162,8 @@ namespace GALVONIX.Core.Presentation.Explorer
 
             // Eliminarlo del padre
             node.Remove();
+            // El histórico puede contener el nodo eliminado o sus descendientes; reiniciarlo
+            this.ClearHistory();
 
             // Seleccionar el nodo padre y asegurarnos de que es visible
             if (this.treeView.ActiveNode != parentNode)
@@ -169,6 +171,7 @@ namespace GALVONIX.Core.Presentation.Explorer
                 this.treeView.ActiveNode = parentNode;
                 parentNode.BringIntoView(true);
             }
+            if (this.history.Count == 0) this.UpdateHistory(parentNode);
         }
 
         #endregion
@@ -854,6 +857,8 @@ namespace GALVONIX.Core.Presentation.Explorer
         {
             // If the main icon is missing, the alternative icon is used.
             node.Override.NodeAppearance.Image = GetItemIcon(item.Icon, item.AlternativeIcon).ToBitmap();
+            node.LeftImages.Clear();
+            node.RightImages.Clear();
             // Null icon lists are allowed and simply skipped.
             if (item.LeftIcons != null)
             {

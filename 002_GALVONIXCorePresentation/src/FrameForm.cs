@@ -1108,14 +1108,14 @@ namespace GALVONIX.Core.Presentation {
 				}
 
 				// For this click area the group comes from the clicked item, not from e.Group.
-				if (IsFrecuentesGroup(e.Item.Group)) {
+				if (e.Item != null && IsFrecuentesGroup(e.Item.Group)) {
 					IGMenuItem miEliminar = new IGMenuItem(LanguageManager.Get(this, "GrupoContextMenuEliminarItem", "Eliminar Item..."));
 					miEliminar.Tag = e.Item;
 					miEliminar.Click += new EventHandler(this.BorrarFrecuenteMenuItemClick);
 
 					// update the context menu.
 					e.ContextMenu.MenuItems.Add(miEliminar);
-				} else if (IsFavoritosGroup(e.Item.Group)) {
+				} else if (e.Item != null && IsFavoritosGroup(e.Item.Group)) {
 					IGMenuItem miEliminar = new IGMenuItem(LanguageManager.Get(this, "GrupoContextMenuEliminarItem", "Eliminar Item..."));
 					miEliminar.Tag = e.Item;
 					miEliminar.Click += new EventHandler(this.BorrarFavoritoMenuItemClick);

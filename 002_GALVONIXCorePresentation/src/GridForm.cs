@@ -722,6 +722,10 @@ namespace GALVONIX.Core.Presentation
                     // Inicializamos la seguridad
                     InitializeSecurity();
                 }
+                else
+                {
+                    puedeGuardar = true;
+                }
             }
 		}
 		#endregion GridForm
@@ -998,6 +1002,13 @@ namespace GALVONIX.Core.Presentation
 					MessageBoxButtons.OK, 
 					MessageBoxIcon.Error);
 				ShowStatus(LanguageManager.Get("Ready","Preparado."));
+				// The QueryMode setter still leaves query mode after a failure, so the criteria
+				// rows are removed and constraints are turned back on.
+				if (queryMode == true)
+				{
+					mainDataSet.Clear();
+					mainDataSet.EnforceConstraints = true;
+				}
 			}
 			finally 
 			{
@@ -1484,6 +1495,8 @@ namespace GALVONIX.Core.Presentation
 
 				// Unlike the QueryMode setter, this exit does not run the query, and the mode is
 				// already off when the event is raised; Cancel on its arguments is never read.
+				mainDataSet.Clear();
+				mainDataSet.EnforceConstraints = true;
 				queryMode = false;
 
 				BeforeExitQueryModeEventArgs beforeExitQueryMode;

@@ -79,22 +79,21 @@ namespace GALVONIX.Core.Presentation
             {
                 // A null iconID makes ContainsKey throw ArgumentNullException, which the catch
                 // below turns into the placeholder.
-                if (Iconos.ContainsKey(iconID))
+                if (Iconos.ContainsKey(iconID) && Iconos[iconID].Width == size)
                 {
                     miIcono = Iconos[iconID];
                 }
                 else
                 {
                     ResourceManager oResourceManager = new ResourceManager();
-                    // The cache is keyed by name only, so the first size requested for a name is
-                    // the one every later call gets; after a 16-pixel load, asking for 32 still
-                    // returns the 16-pixel icon.
+                    // The cache is keyed by name only and holds one size per name; a request for
+                    // another size reloads the icon and replaces the cached one.
                     miIcono = new Icon(oResourceManager.LoadResource(iconID), size, size);
 
-                    // Add is reached only when the key was absent a moment before; two threads
-                    // loading the same name at once could both get here, and the second Add would
-                    // throw and fall through to the placeholder.
-                    Iconos.Add(iconID, miIcono);
+                    // This is reached when the key was absent or held another size; two threads
+                    // loading the same name at once could both get here, and the later assignment
+                    // replaces the earlier icon.
+                    Iconos[iconID] = miIcono;
                 }
             }
             catch (Exception ex)
@@ -125,7 +124,7 @@ namespace GALVONIX.Core.Presentation
 
             try
             {
-                if (Iconos.ContainsKey(iconID))
+                if (Iconos.ContainsKey(iconID) && Iconos[iconID].Width == size)
                 {
                     miIcono = Iconos[iconID];
                 }
@@ -134,7 +133,7 @@ namespace GALVONIX.Core.Presentation
                     ResourceManager oResourceManager = new ResourceManager();
                     miIcono = new Icon(oResourceManager.LoadResource(iconID), size, size);
 
-                    Iconos.Add(iconID, miIcono);
+                    Iconos[iconID] = miIcono;
                 }
             }
             catch (Exception ex)
@@ -143,7 +142,7 @@ namespace GALVONIX.Core.Presentation
                 {
                     // A null alternativeIconID makes ContainsKey throw, which sends control to the
                     // placeholder.
-                    if (Iconos.ContainsKey(alternativeIconID))
+                    if (Iconos.ContainsKey(alternativeIconID) && Iconos[alternativeIconID].Width == size)
                     {
                         miIcono = Iconos[alternativeIconID];
                     }
@@ -155,7 +154,7 @@ namespace GALVONIX.Core.Presentation
                         // reaching this branch.
                         miIcono = new Icon(oResourceManager2.LoadResource(alternativeIconID), size, size);
 
-                        Iconos.Add(alternativeIconID, miIcono);
+                        Iconos[alternativeIconID] = miIcono;
                     }
                 }
                 catch (Exception ex2)

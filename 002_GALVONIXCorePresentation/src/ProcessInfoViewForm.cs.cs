@@ -255,6 +255,7 @@ namespace GALVONIX.Core.Presentation
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Recursos utilizados";
             Load += new EventHandler(ProcessInfoViewForm_Load);
+            FormClosed += new FormClosedEventHandler(ProcessInfoViewForm_FormClosed);
             ResumeLayout(false);
         }
         #endregion
@@ -266,11 +267,22 @@ namespace GALVONIX.Core.Presentation
             ShowProcessInfo();
 
             this.refreshTimer = new System.Windows.Forms.Timer();
-            // Samples and redraws every 100 ms while the dialog is open; the timer is not stopped
-            // or disposed when the form closes.
+            // Samples and redraws every 100 ms while the dialog is open; the timer is stopped
+            // and disposed when the form closes.
             this.refreshTimer.Interval = 100;
             this.refreshTimer.Tick += new EventHandler(RefreshProcessInfo);
             this.refreshTimer.Start();
+        }
+
+        private void ProcessInfoViewForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (this.refreshTimer != null)
+            {
+                this.refreshTimer.Stop();
+                this.refreshTimer.Tick -= new EventHandler(RefreshProcessInfo);
+                this.refreshTimer.Dispose();
+                this.refreshTimer = null;
+            }
         }
         #endregion
         #region RefreshProcessInfo

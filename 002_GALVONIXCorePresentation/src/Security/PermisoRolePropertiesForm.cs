@@ -333,9 +333,10 @@ namespace GALVONIX.Core.Presentation.Security
 
 			this.ucPermisoID.DisplayLayout.Bands[0].SortedColumns.Add("PermisoNombre", false);
 			this.ucPermisoID.DataBind();
-			// Until an entity is chosen the filter matches EntidadID -1, so the permission list
+			// For a new record, until an entity is chosen the filter matches EntidadID -1, so the permission list
 			// starts empty and only fills once an entity picks its own permissions.
-			this.ucPermisoID.DisplayLayout.Bands[0].ColumnFilters["EntidadID"].FilterConditions.Add(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, -1);
+			if(this.IsNewItem)
+				this.ucPermisoID.DisplayLayout.Bands[0].ColumnFilters["EntidadID"].FilterConditions.Add(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, -1);
 			this.ucPermisoID.DisplayLayout.Bands[0].Columns["EntidadID"].Hidden = true;
 			
 			// Enlace entre las propiedades del control y las del contexto del

@@ -325,9 +325,10 @@ namespace GALVONIX.Core.Presentation.Security
                     }
 
                     UltraDropDown dropDown = DropDowns.PermisoByEntidadDD;
-                    // Each activation adds another Equals condition to the shared drop-down's
+                    // Each activation replaces the Equals condition on the shared drop-down's
                     // column filter. The filter is on the shared PermisoByEntidadDD instance, so
                     // it applies wherever that drop-down is used.
+                    dropDown.DisplayLayout.Bands[0].ColumnFilters["EntidadID"].FilterConditions.Clear();
                     dropDown.DisplayLayout.Bands[0].ColumnFilters["EntidadID"].FilterConditions.Add(FilterComparisionOperator.Equals, id);
                     dropDown.DisplayLayout.Bands[0].Columns["EntidadID"].Hidden = true;
                     dropDown.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;

@@ -40,9 +40,8 @@ namespace GALVONIX.Core.Presentation
 		/// </summary>
 		public int SecondsSplashShown
 		{
-			// Changes only the current tick; the first Open tick resets the interval to
-			// showSplashInterval, so this setting does not set the splash duration.
-			set {this.splashTimer.Interval = value*1000;}
+			// Sets showSplashInterval, which the Open tick applies as the pause at full opacity.
+			set {this.showSplashInterval = value*1000;}
 		}
 
 		/// <summary>

@@ -512,12 +512,21 @@ namespace GALVONIX.Moduelo.Presentation
                         bytes = new Byte[fileStream.Length];
                         fileStream.Read(bytes, 0, (int)fileStream.Length);
                     }
+                    System.IO.MemoryStream stream = new System.IO.MemoryStream(bytes);
+                    System.Drawing.Bitmap bmp;
+                    try
+                    {
+                        bmp = new Bitmap(stream);
+                    }
+                    catch (ArgumentException)
+                    {
+                        MessageBox.Show("The selected file is not a valid image.", "Load image", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+
                     // The raw file bytes are stored as they are, with no re-encoding, so whatever
                     // format was picked is what gets saved.
                     e.Cell.Row.Cells["Image"].Value = bytes;
-
-                    System.IO.MemoryStream stream = new System.IO.MemoryStream(bytes);
-                    System.Drawing.Bitmap bmp = new Bitmap(stream);
                     e.Cell.Appearance.Image = bmp;
                     // UpdateData pushes the new bytes into the data set right away, so the image
                     // change counts as a pending edit without leaving the cell.

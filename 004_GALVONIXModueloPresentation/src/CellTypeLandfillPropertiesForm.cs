@@ -171,13 +171,19 @@ namespace GALVONIX.Moduelo.Presentation
 				// The whole file is read into memory and the raw bytes go into the row unchanged.
 				// Load later decodes these same bytes with new Bitmap(stream).
 				filestream.Read(image, 0, (int)filestream.Length);
-				// The bytes are stored before decoding. If the file is not a readable image, the
-				// row already holds those bytes when the Bitmap constructor throws.
-				this.MainDataSet.Tables["CellType"].Rows[0]["Image"] = image;
-
-				MemoryStream imageStream = new MemoryStream(image);
-				Bitmap bitmap = new Bitmap(imageStream);
-				this.upbImage.Image = bitmap;
+				// The bytes are stored only after they decode. If the file is not a readable image,
+				// the row keeps its previous value.
+				try
+				{
+					MemoryStream imageStream = new MemoryStream(image);
+					Bitmap bitmap = new Bitmap(imageStream);
+					this.MainDataSet.Tables["CellType"].Rows[0]["Image"] = image;
+					this.upbImage.Image = bitmap;
+				}
+				catch (ArgumentException)
+				{
+					MessageBox.Show("The selected file is not a valid image.", "Load image", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				}
 			}
 		}
 

@@ -243,10 +243,11 @@ namespace GALVONIX.Moduelo.Presentation
                     lastYear = year;
             }
             // lastYear stays 0 when the model has no children, or when every year ID is 0 or
-            // negative. The message does not return, so generation still runs afterwards.
+            // negative. The message then returns, so generation does not run.
             if (lastYear == 0)
             {
                 MessageBox.Show("There must be at least one year in the model", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
             }
             MeteorologicalModelServices service = new MeteorologicalModelServices();
             try
@@ -438,12 +439,21 @@ namespace GALVONIX.Moduelo.Presentation
             {
                 var filePath = openFileDialog.FileName;
                 var terrenoData = new TerrenoData();
-                // IgnoreSchema reads the file's data against the TerrenoData schema and drops
-                // elements that schema does not define.
-                terrenoData.ReadXml(filePath, System.Data.XmlReadMode.IgnoreSchema);
-                // Only the first Terreno row is used. A file with no Terreno rows throws here, and
-                // this code runs outside any try block.
-                var terreno = terrenoData.Tables["Terreno"].Rows[0];
+                System.Data.DataRow terreno;
+                try
+                {
+                    // IgnoreSchema reads the file's data against the TerrenoData schema and drops
+                    // elements that schema does not define.
+                    terrenoData.ReadXml(filePath, System.Data.XmlReadMode.IgnoreSchema);
+                    // Only the first Terreno row is used. A file with no Terreno rows throws here
+                    // and is reported below.
+                    terreno = terrenoData.Tables["Terreno"].Rows[0];
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Error importing terrain data\r\n\r\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 var modelData = new ModelData();
 
@@ -499,8 +509,8 @@ namespace GALVONIX.Moduelo.Presentation
                     }
                 }
 
-                // Only the database write is guarded. Read and mapping errors above this point are
-                // not caught here.
+                // Besides the file read above, only the database write is guarded. Mapping errors
+                // above this point are not caught here.
                 try
                 {
                     modelService.UpdateModelData(modelData);

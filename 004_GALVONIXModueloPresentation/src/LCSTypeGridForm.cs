@@ -402,12 +402,18 @@ namespace GALVONIX.Moduelo.Presentation {
                     // whole file is read into one array.
                     stream.Read(graphdata, 0, (int)stream.Length);
 
-                    //El elemento de la tabla de la imagen se actualiza con la nueva imagen
-                    e.Cell.Row.Cells["Image"].Value = graphdata;
                     //Se lee en memoria con este arreglo
                     System.IO.MemoryStream ms = new System.IO.MemoryStream(graphdata);
                     //Se crea una imagen con esta información en memoria
-                    System.Drawing.Bitmap img = new System.Drawing.Bitmap(ms);
+                    System.Drawing.Bitmap img;
+                    try {
+                        img = new System.Drawing.Bitmap(ms);
+                    } catch (ArgumentException) {
+                        MessageBox.Show("The selected file is not a valid image.", "Load image", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                    //El elemento de la tabla de la imagen se actualiza con la nueva imagen
+                    e.Cell.Row.Cells["Image"].Value = graphdata;
                     //Finalmente se muestra la imagen como parte de la celda
                     e.Cell.Appearance.Image = img;
                     // UpdateData commits the edited row to the data set right away, so the new

@@ -195,13 +195,24 @@ namespace GALVONIX.Moduelo.Presentation
                 Byte[] imgbyte = new Byte[fs.Length];
                 fs.Read(imgbyte, 0, Convert.ToInt32(fs.Length));
                 fs.Close();
+
+                // Se verifica que el archivo sea una imagen antes de ubicarlo en el datatable
+                System.IO.MemoryStream ms = new System.IO.MemoryStream(imgbyte);
+                System.Drawing.Bitmap picture;
+                try
+                {
+                    picture = new Bitmap(ms);
+                }
+                catch (ArgumentException)
+                {
+                    MessageBox.Show("The selected file is not a valid image.", "Load image", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 
                 // Se ubica la imagen en el datatable
                 this.MainDataTable.Rows[0]["Image"] = imgbyte;
                 
                 // Se muestra la imagen
-                System.IO.MemoryStream ms = new System.IO.MemoryStream(imgbyte);
-                System.Drawing.Bitmap picture = new Bitmap(ms);
                 this.upbImage.Image = picture;
             }
         }

@@ -414,12 +414,21 @@ namespace GALVONIX.Moduelo.Presentation
 
 					byte[] buffer = new byte[fs.Length];
 					fs.Read(buffer, 0, (int)fs.Length);
+
+					MemoryStream memoryStream = new MemoryStream(buffer);
+					Bitmap bitmap;
+					try
+					{
+						bitmap = new Bitmap(memoryStream);
+					}
+					catch (ArgumentException)
+					{
+						MessageBox.Show("The selected file is not a valid image.", "Load image", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						return;
+					}
 					// The file's bytes are stored unchanged, so any format that Bitmap can read
 					// can be shown again.
 					e.Cell.Row.Cells["Image"].Value = buffer;
-
-					MemoryStream memoryStream = new MemoryStream(buffer);
-					Bitmap bitmap = new Bitmap(memoryStream);
 					e.Cell.Appearance.Image = bitmap;
 
 					// Pushes the new Image value to the data set straight away.

@@ -177,9 +177,18 @@ namespace GALVONIX.Moduelo.Presentation
                 document = new byte[fileStream.Length];
                 fileStream.Read(document, 0, (int)fileStream.Length);
                 fileStream.Close();
+                try
+                {
+                    ms = new MemoryStream(document);
+                    imageArray = new Bitmap(ms);
+                }
+                catch (ArgumentException)
+                {
+                    MessageBox.Show("The selected file is not a valid image.", "Load image",
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 MainDataTable.Rows[0]["Image"] = document;
-                ms = new MemoryStream(document);
-                imageArray = new Bitmap(ms);
                 upbImage.Image = imageArray;
             }
         }

@@ -308,9 +308,9 @@ namespace GALVONIX.Moduelo.Presentation
             // uneMinimumTemperature
             // 
             this.uneMinimumTemperature.Location = new System.Drawing.Point(247, 124);
-            this.uneMinimumTemperature.MaskInput = "nn.n";
+            this.uneMinimumTemperature.MaskInput = "-nn.n";
             this.uneMinimumTemperature.MaxValue = 99;
-            this.uneMinimumTemperature.MinValue = 0;
+            this.uneMinimumTemperature.MinValue = -99;
             this.uneMinimumTemperature.Name = "uneMinimumTemperature";
             this.uneMinimumTemperature.Nullable = true;
             this.uneMinimumTemperature.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
@@ -331,9 +331,9 @@ namespace GALVONIX.Moduelo.Presentation
             // uneAverageTemperature
             // 
             this.uneAverageTemperature.Location = new System.Drawing.Point(247, 154);
-            this.uneAverageTemperature.MaskInput = "nn.n";
+            this.uneAverageTemperature.MaskInput = "-nn.n";
             this.uneAverageTemperature.MaxValue = 99;
-            this.uneAverageTemperature.MinValue = 0;
+            this.uneAverageTemperature.MinValue = -99;
             this.uneAverageTemperature.Name = "uneAverageTemperature";
             this.uneAverageTemperature.Nullable = true;
             this.uneAverageTemperature.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;

@@ -479,6 +479,7 @@ namespace GALVONIX.Moduelo.Presentation
             this.ultraColorPicker.NullText = "None";
             this.ultraColorPicker.Size = new System.Drawing.Size(162, 24);
             this.ultraColorPicker.TabIndex = 0;
+            this.ultraColorPicker.ColorChanged += new System.EventHandler(this.ultraColorPicker_ColorChanged);
             // 
             // ulFloorColor
             // 
@@ -942,11 +943,20 @@ namespace GALVONIX.Moduelo.Presentation
                 // files to under 2 GB.
                 fs.Read(data, 0, (int)fs.Length);
                 fs.Close();
-                MainDataTable.Rows[0]["BaseImage"] = data;
                 MemoryStream memoryStream = new MemoryStream(data);
-                // A file that is not a readable image throws here, after BaseImage has already
-                // been overwritten.
-                Bitmap bitmap = new Bitmap(memoryStream);
+                // A file that is not a readable image is rejected here, before BaseImage is
+                // overwritten.
+                Bitmap bitmap;
+                try
+                {
+                    bitmap = new Bitmap(memoryStream);
+                }
+                catch (ArgumentException)
+                {
+                    MessageBox.Show("The selected file is not a valid image.", "Load image", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                MainDataTable.Rows[0]["BaseImage"] = data;
                 this.upbBaseImage.Image = bitmap;
             }
         }

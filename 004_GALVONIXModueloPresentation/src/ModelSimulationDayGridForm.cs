@@ -117,7 +117,7 @@ namespace GALVONIX.Moduelo.Presentation
             {
                 // Only columns the user has made visible are charted; by default most band 0
                 // columns are hidden.
-                if (ugc.Hidden)
+                if (ugc.Hidden || ugc.IsChaptered)
                     continue;
                 // DayID is already added as the key column.
                 if (ugc.Key == "DayID")

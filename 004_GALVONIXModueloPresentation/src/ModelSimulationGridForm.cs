@@ -1805,6 +1805,8 @@ namespace GALVONIX.Moduelo.Presentation
           this.modelSimulationData.ModelSimulation.Rows[0]["SimulationID"] 
             = this.simulationID;
         }
+        // Las columnas de elementos deben existir antes de cargar los datos
+        this.InitializeColumns();
         // Ya no se está en el modo de Consulta
         this.QueryMode = false;
       }
@@ -2098,10 +2100,8 @@ namespace GALVONIX.Moduelo.Presentation
       UltraGridBand dayBand = this.gridPrincipal.DisplayLayout.Bands[4];
 
       DataTable dailySeries = new DataTable("DailySeries");
-      // The day is the chart's X axis and the primary key, so two visible rows with the same day
-      // would make Rows.Add throw.
-      DataColumn dayIDColumn = dailySeries.Columns.Add("DayID", typeof(DateTime));
-      dailySeries.PrimaryKey = new DataColumn[] { dayIDColumn };
+      // The day is the chart's X axis but no key, as simulations listed together share days.
+      dailySeries.Columns.Add("DayID", typeof(DateTime));
       // La primera columna es el dia, se utilizará como Xs
       foreach (UltraGridColumn column in dayBand.Columns)
       {
@@ -2116,7 +2116,7 @@ namespace GALVONIX.Moduelo.Presentation
         }
       }
       // Only rows left after the grid filters are charted. The row enumeration covers every day
-      // row across all simulations shown, so days repeated across simulations collide on the key.
+      // row across all simulations shown, so each simulation's days are all charted.
       foreach (UltraGridRow row in dayBand.GetRowEnumerator(GridRowType.DataRow))
       {
         if (!row.IsFilteredOut)

@@ -821,6 +821,8 @@ namespace GALVONIX.Moduelo.Presentation
                 // including another Simulate. A nested run shares initialDate and stopSimulation
                 // with this one.
                 Application.DoEvents();
+                if (this.IsDisposed)
+                    return;
             }
         }
 

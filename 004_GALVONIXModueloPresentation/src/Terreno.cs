@@ -1060,7 +1060,11 @@ namespace GALVONIX.Moduelo.Presentation
                             }
                         }
 
-                        cotaCalculada = numerador / denominador;
+                        // A point exactly on the cell centre gives its own height.
+                        if (System.Convert.ToDouble(listaPuntosOriginalesIDW.GetKey(0)) == 0)
+                            cotaCalculada = System.Convert.ToDouble(listaPuntosOriginalesIDW.GetByIndex(0));
+                        else
+                            cotaCalculada = numerador / denominador;
 
                         // Busca el índice de la capa que corresponde a la cota calculada
                         indiceCota = 0;

@@ -1573,10 +1573,9 @@ namespace GALVONIX.Moduelo.Presentation
 				{
 					terreno.LeerCapasFicheroXML(fileName);
 					
-					// After loading layers the selector moves to model layers and not to original
-					// layers. SelectionChanged rebinds the grid before the row count below is
-					// read.
-					uceSeleccionarDatos.Value = "CapasModelo";
+					// After loading layers the selector moves to original layers. SelectionChanged
+					// rebinds the grid before the row count below is read.
+					uceSeleccionarDatos.Value = "CapasOriginales";
 					ultraTabControl.Tabs["Datos"].Selected = true;
 					this.gridDatos.DataBind();
 						
@@ -2028,9 +2027,11 @@ namespace GALVONIX.Moduelo.Presentation
 				// generamos los colores de las capas
 				GenerarColorCapas();
 
-                // Selecting the viewer here causes the first paint, which builds celdasDibujo for
+                // Selecting the viewer and repainting the panel here builds celdasDibujo for
                 // the mouse handler and for ActualizarDibujoCelda.
                 ultraTabControl.Tabs["VisorGrafico"].Selected = true;
+                panelDibujo.Invalidate();
+                panelDibujo.Update();
 
 				ShowStatus("Terrain discretized succesfully.");
 			}

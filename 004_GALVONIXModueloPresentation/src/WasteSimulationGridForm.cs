@@ -1122,7 +1122,7 @@ namespace GALVONIX.Moduelo.Presentation
 			// again makes no new service calls.
 			if(!e.ReInitialize)
 			{
-				if(e.Row.Band.Index == 0)
+				if(e.Row.Band.Index == 0 && e.Row.Cells["WasteModelID"].Value != DBNull.Value)
 				{
 					WasteModelServices wasteModelService = new WasteModelServices();
 

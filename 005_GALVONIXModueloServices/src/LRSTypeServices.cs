@@ -135,6 +135,11 @@ namespace GALVONIX.Moduelo.Services
         public void DeleteLRSTypeByItem(GALVONIX.Core.Explorer.Item item)
         {
             LRSTypeDA.DeleteLRSTypeByID(Convert.ToInt32(item.Columns["LRSTypeID"].Data));
+
+            //Remove from the cache the learned soil type data.
+            CacheManager.Remove("LRSTypeDomain");
+            CacheManager.Remove("LRSOperationTypeDomain");
+            CacheManager.Remove("LRSClosureTypeDomain");
         }
 
         public LRSTypeData GetLRSPeriodByParent(GALVONIX.Core.Explorer.Item parent)

@@ -92,9 +92,10 @@ namespace GALVONIX.Moduelo.Services
         /// <param name="item"></param>
         public void DeleteLeachateStorageModelByItem(Item item)
         {
-            // The cache is not cleared, so name lookups and the next ID calculation can still see
+            // The cache is cleared, so name lookups and the next ID calculation no longer see
             // the deleted model.
             LeachateStorageModelDA.DeleteLeachateStorageModelByID(Convert.ToInt32(item.Columns["LeachateStorageModelID"].Data));
+            CacheManager.Remove("LeachateStorageModelDomain");
         }
 
         //Domain methods

@@ -87,6 +87,9 @@ namespace GALVONIX.Moduelo.Services
 
         public void DeleteModelByItem(GALVONIX.Core.Explorer.Item item)
         {
+            //Remove from the cache the model data.
+            CacheManager.Remove("ModelDomain");
+
             ModelDA.DeleteModelByID(Convert.ToInt32(item.Columns["ModelID"].Data));
         }
 

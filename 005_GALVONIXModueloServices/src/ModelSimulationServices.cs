@@ -1282,9 +1282,8 @@ namespace GALVONIX.Moduelo.Services
                 cRow["SolidDensity"] = (int) cell.SolidDensity;
                 cRow["ApparentSpecificWeight"] = (int) cell.ApparentSpecificWeight;
                 cRow["MaximumAverageOverloadPressure"] = (int) cell.MaximumAverageOverloadPressure;
-                // PreferentialChanelsFraction is also truncated. A fraction below 1, such as 0.35,
-                // is stored as 0.
-                cRow["PreferentialChanelsFraction"] = (int) cell.PreferentialChanelsFraction;
+                // PreferentialChanelsFraction is stored with its fraction, so 0.35 stays 0.35.
+                cRow["PreferentialChanelsFraction"] = cell.PreferentialChanelsFraction;
                 cRow["IsDrainFull"] = (cell.IsDrainFull ? 1 : 0);
 
                 modelSimulationData.ModelSimulationCell.Rows.Add(cRow);
@@ -1410,9 +1409,9 @@ namespace GALVONIX.Moduelo.Services
             string cellStr = "";
             if (column.DataType == typeof(DateTime))
             {
-                // "hh" is the 12-hour clock with no AM/PM marker, so afternoon times lose 12 hours
-                // on the round trip through CreateRow.
-                cellStr = Convert.ToDateTime(row[column]).ToString("yyyyMMddhhmmss");
+                // "HH" is the 24-hour clock, so afternoon times keep their hour on the round trip
+                // through CreateRow.
+                cellStr = Convert.ToDateTime(row[column]).ToString("yyyyMMddHHmmss");
             }
             else
             {
@@ -1631,10 +1630,10 @@ namespace GALVONIX.Moduelo.Services
                 }
                 else if (column.DataType == typeof(System.DateTime))
                 {
-                    // This parses the fixed "yyyyMMddhhmmss" layout GetCellString writes, as year
+                    // This parses the fixed "yyyyMMddHHmmss" layout GetCellString writes, as year
                     // 4, month 2, day 2, hour 2, minute 2, second 2. A field shorter than 14
-                    // characters throws. Because the writer uses a 12-hour "hh", a 15:30 value is
-                    // written as "03" and read back as 03:30.
+                    // characters throws. The writer uses a 24-hour "HH", so a 15:30 value is
+                    // written as "15" and read back as 15:30.
                     row[column] = new DateTime(
                         Convert.ToInt32(sourceData[i].Substring(0, 4)),
                         Convert.ToInt32(sourceData[i].Substring(4, 2)),
@@ -1668,6 +1667,15 @@ namespace GALVONIX.Moduelo.Services
             //Create export file name
             string resultFileBase = path + "\\RES_" + modelID.ToString() + "_" + simulationID.ToString() + "_";
 
+            int partNumber = 1;
+            string resultFileName = resultFileBase + "DailyData_" + partNumber.ToString() + ".txt";
+            // At least the first daily part is required. Later parts are optional, and the loop
+            // stops at the first missing number: with parts 1, 2 and 4, part 4 is never read.
+            if (!File.Exists(resultFileName))
+            {
+                throw new Exception("Can't find results file " + resultFileName);
+            }
+
             //Delete any previous results
             ClearModelSimulationDataByID(modelID, simulationID);
 
@@ -1685,15 +1693,6 @@ namespace GALVONIX.Moduelo.Services
             }
 
             //Import daily data
-            int partNumber = 1;
-            string resultFileName = resultFileBase + "DailyData_" + partNumber.ToString() + ".txt";
-            // At least the first daily part is required. Later parts are optional, and the loop
-            // stops at the first missing number: with parts 1, 2 and 4, part 4 is never read.
-            if (!File.Exists(resultFileName))
-            {
-                throw new Exception("Can't find results file " + resultFileName);
-            }
-
             while (File.Exists(resultFileName))
             {
                 ModelSimulationData newSimulationData = new ModelSimulationData();

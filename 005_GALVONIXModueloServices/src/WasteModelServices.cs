@@ -569,9 +569,9 @@ namespace GALVONIX.Moduelo.Services
                     throw new Exception("The " + field + " in period " + wastePeriodName + " can't be null.");
                 totalElementsContent += Convert.ToDouble(periodRow[field]);
             }
-            // Exact comparison with no tolerance, unlike the component checks, so element contents
-            // whose floating point sum lands just off 100 are rejected here.
-            if (totalElementsContent != 100)
+            // Tolerance of 1e-7, as in the component checks, so element contents whose floating
+            // point sum lands just off 100 are not rejected here.
+            if (Math.Abs(totalElementsContent - 100.0) > 0.0000001)
                 throw new Exception("The sum of elements content in period " + wastePeriodName + " must be 100 %.");
 
             double totalBiodegradabilityFraction = 0;
@@ -581,9 +581,9 @@ namespace GALVONIX.Moduelo.Services
                     throw new Exception("The " + field + " in period " + wastePeriodName + " can't be null.");
                 totalBiodegradabilityFraction += Convert.ToDouble(periodRow[field]);
             }
-            // Exact comparison again: the readily, slowly and inert fractions must add up to
-            // exactly 100.
-            if (totalBiodegradabilityFraction != 100)
+            // Tolerance again: the readily, slowly and inert fractions must add up to 100
+            // within 1e-7.
+            if (Math.Abs(totalBiodegradabilityFraction - 100.0) > 0.0000001)
                 throw new Exception("The sum of biodegradability fractions in period " + wastePeriodName + " must be 100 %.");
 
             foreach (string field in enviromentFields)
@@ -617,9 +617,9 @@ namespace GALVONIX.Moduelo.Services
                     throw new Exception("The " + field + " in period " + wastePeriodName + " can't be null.");
                 totalElementsContent += Convert.ToDouble(periodRow[field]);
             }
-            // Exact floating point comparison, with the same behaviour as the population based
+            // Comparison within 1e-7, with the same behaviour as the population based
             // global period.
-            if (totalElementsContent != 100)
+            if (Math.Abs(totalElementsContent - 100.0) > 0.0000001)
                 throw new Exception("The sum of elements content in period " + wastePeriodName + " must be 100 %.");
 
             double totalBiodegradabilityFraction = 0;
@@ -629,7 +629,7 @@ namespace GALVONIX.Moduelo.Services
                     throw new Exception("The " + field + " in period " + wastePeriodName + " can't be null.");
                 totalBiodegradabilityFraction += Convert.ToDouble(periodRow[field]);
             }
-            if (totalBiodegradabilityFraction != 100)
+            if (Math.Abs(totalBiodegradabilityFraction - 100.0) > 0.0000001)
                 throw new Exception("The sum of biodegradability fractions in period " + wastePeriodName + " must be 100 %.");
 
             DateTime initialDate = Convert.ToDateTime(periodRow["InitialDate"]);

@@ -3422,22 +3422,22 @@ namespace GALVONIX.Moduelo.Simulation
 
                         if (verticalFlowDrainFlux >= totalRelease)
                         {
-                            verticalFlowThickness = totalRelease;
+                            overflowThickess = totalRelease;
                             SaturationThickness = 0;
                             PreferentialSaturationThickness = 0;
                             IsDrainFull = false;
                         }
                         else
                         {
-                            verticalFlowThickness = verticalFlowDrainFlux;
-                            SaturationThickness = (totalSaturationThickness - totalSaturationThickness * verticalFlowThickness / totalRelease) / (toCMC * (1 - PreferentialChanelsFraction / 100));
+                            overflowThickess = verticalFlowDrainFlux;
+                            SaturationThickness = (totalSaturationThickness - totalSaturationThickness * overflowThickess / totalRelease) / (toCMC * (1 - PreferentialChanelsFraction / 100));
                             if (PreferentialChanelsFraction == 0)
                             {
                                 PreferentialSaturationThickness = 0;
                             }
                             else
                             {
-                            PreferentialSaturationThickness = (totalPreferentialSaturationThickness - totalPreferentialSaturationThickness * verticalFlowThickness / totalRelease) / (toCMC * (PreferentialChanelsFraction / 100));
+                            PreferentialSaturationThickness = (totalPreferentialSaturationThickness - totalPreferentialSaturationThickness * overflowThickess / totalRelease) / (toCMC * (PreferentialChanelsFraction / 100));
                             }
                             IsDrainFull = true;
                         }
@@ -3717,22 +3717,22 @@ namespace GALVONIX.Moduelo.Simulation
 
                     if (verticalFlowDrainFlux >= totalRelease)
                     {
-                        verticalFlowThickness = totalRelease;
+                        overflowThickess = totalRelease;
                         SaturationThickness = 0;
                         PreferentialSaturationThickness = 0;
                         IsDrainFull = false;
                     }
                     else
                     {
-                        verticalFlowThickness = verticalFlowDrainFlux;
-                        SaturationThickness = (totalSaturationThickness - totalSaturationThickness * verticalFlowThickness / totalRelease) / (toCMC * (1 - PreferentialChanelsFraction / 100));
+                        overflowThickess = verticalFlowDrainFlux;
+                        SaturationThickness = (totalSaturationThickness - totalSaturationThickness * overflowThickess / totalRelease) / (toCMC * (1 - PreferentialChanelsFraction / 100));
                         if (PreferentialChanelsFraction == 0)
                         {
                             PreferentialSaturationThickness = 0;
                         }
                         else
                         {
-                        PreferentialSaturationThickness = (totalPreferentialSaturationThickness - totalPreferentialSaturationThickness * verticalFlowThickness / totalRelease) / (toCMC * (PreferentialChanelsFraction / 100));
+                        PreferentialSaturationThickness = (totalPreferentialSaturationThickness - totalPreferentialSaturationThickness * overflowThickess / totalRelease) / (toCMC * (PreferentialChanelsFraction / 100));
                         }
                         IsDrainFull = true;
                     }
@@ -4829,9 +4829,9 @@ namespace GALVONIX.Moduelo.Simulation
             leachateFlow.Composition[Components.DSnb].Value = tempDSnb;
 
             double wasteDensity = WasteDryWeight / WasteVolume;
-            // The change is in metres of water per metre of waste depth, with no 1000 factor,
-            // unlike the inflow side in RecirculateLeachate.
-            MoistureContent -= RecirculationCapacity / model.CellSurface / wasteDensity / WasteThickness * 100;
+            // The change is converted the same way as the inflow side in RecirculateLeachate,
+            // m³/m² → mm → % of dry weight.
+            MoistureContent -= RecirculationCapacity / model.CellSurface / wasteDensity / WasteThickness * 100 * 1000;
 
             DCcho -= tempDCcho;
             DHcho -= tempDHcho;

@@ -235,6 +235,7 @@ namespace GALVONIX.Moduelo.Simulation
 				// MatchLRSDayConditions, including clearing the lower well cells, come after those
 				// of every other type. If a cell belongs to several types, the last evaluation
 				// wins.
+				currentLRSType.MatchLRSDayConditions = false;
 				if (currentLRSType.IsAllocated)
 				{
 					if (currentLRSType.BaseType != LRSBaseTypes.VerticalExtraction &&

@@ -72,7 +72,7 @@ namespace GALVONIX.Moduelo.Simulation
         }
     }
     /// <summary>
-    /// Layers keyed by ID, with cumulative elevations rebuilt on each insert.
+    /// Layers keyed by ID, with cumulative elevations rebuilt on each change.
     /// </summary>
     public class LayerCollection : KeyedCollection<int, Layer>
     {
@@ -97,6 +97,24 @@ namespace GALVONIX.Moduelo.Simulation
         protected override void InsertItem(int index, Layer item)
         {
             base.InsertItem(index, item);
+            InitializeLayerElevation();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            InitializeLayerElevation();
+        }
+
+        protected override void SetItem(int index, Layer item)
+        {
+            base.SetItem(index, item);
+            InitializeLayerElevation();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
             InitializeLayerElevation();
         }
         /// <summary>

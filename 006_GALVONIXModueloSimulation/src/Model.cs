@@ -908,10 +908,9 @@ namespace GALVONIX.Moduelo.Simulation
                     if (modelElement.Type == ModelElementTypes.Cell)
                     {
                         var cell2 = modelElement.Cell;
-                        // This re-reads the starting cell, not cell2, so the values do not change
-                        // as the loop climbs.
-                        originalWaterTable = cell.SaturationElevation;
-                        originalPreferentialWaterTable = cell.PreferentialSaturationElevation;
+                        // Reads cell2, so the values follow the saturated run as the loop climbs.
+                        originalWaterTable = cell2.SaturationElevation;
+                        originalPreferentialWaterTable = cell2.PreferentialSaturationElevation;
                         if (!cell2.IsSaturated)
                             break;
                     }

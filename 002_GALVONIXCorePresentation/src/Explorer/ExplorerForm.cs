@@ -1229,13 +1229,15 @@ namespace GALVONIX.Core.Presentation.Explorer
 		{
 			// Se obtiene el ítem seleccionado en la base de datos y se empieza a construir el menú
 			node.Override.NodeAppearance.Image = GetItemIcon(item.Icon,item.AlternativeIcon).ToBitmap();
+			node.LeftImages.Clear();
+			node.RightImages.Clear();
 			// Añadimos el icono izquierdo
 			if (item.LeftIcons != null)
 			{
 				foreach(string id in item.LeftIcons)
 				{
-					// The side images are added to the node's existing lists. Calling this again
-					// on a node, as RefreshItemProperties does, adds the same images once more.
+					// The side lists are emptied above, so calling this again on a node, as
+					// RefreshItemProperties does, adds no image twice.
 					node.LeftImages.Add(GetItemIcon(id).ToBitmap());
 				}
 			}
@@ -1841,6 +1843,8 @@ namespace GALVONIX.Core.Presentation.Explorer
 			UltraTreeNode node = tree.GetNodeByKey(item.ItemID.ToString());
 			UltraTreeNode parent = node.Parent;
 			node.Remove();
+			// El historial puede contener el nodo borrado o sus descendientes; se reinicia
+			ClearHistory();
 
 			// Si el nodo borrado era el que estabamos visualizado navegamos a su padre para que 
 			// se refresquen los datos del grid. Si el padre era el que se está visualizando se navega
@@ -1854,6 +1858,7 @@ namespace GALVONIX.Core.Presentation.Explorer
 				tree.ActiveNode = parent;
 				parent.BringIntoView(true);
 			}
+			if (history.Count == 0) UpdateHistory(parent);
 
 
 		}

@@ -121,7 +121,7 @@ namespace GALVONIX.Core.Presentation.Security.DropDown
             this.ultraDropDown.DisplayLayout.Override.HeaderAppearance = appearance2;
             appearance3.BackColor = System.Drawing.Color.LightYellow;
             appearance3.BackColor2 = System.Drawing.Color.White;
-            appearance3.BackGradientAlignment = Infragistics.Win.GradientAlignment.BottomRight;
+            appearance3.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
             appearance3.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
             appearance3.BorderColor = System.Drawing.Color.Khaki;
             this.ultraDropDown.DisplayLayout.Override.RowAppearance = appearance3;

@@ -296,6 +296,7 @@ namespace GALVONIX.Core.Presentation.Security
                     UltraDropDown udd = DropDowns.PermisoByEntidadDD;
 
                     // Establecer filtros para el Dropdown
+                    udd.DisplayLayout.Bands[0].ColumnFilters["EntidadID"].FilterConditions.Clear();
                     udd.DisplayLayout.Bands[0].ColumnFilters["EntidadID"].FilterConditions.Add(FilterComparisionOperator.Equals, entidadID);
                     udd.DisplayLayout.Bands[0].Columns["EntidadID"].Hidden = true;
                     udd.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;

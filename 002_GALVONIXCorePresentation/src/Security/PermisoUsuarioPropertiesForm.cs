@@ -282,9 +282,10 @@ namespace GALVONIX.Core.Presentation.Security
             this.permisoData.Merge(newPermisoData);
             this.ucPermisoID.DisplayLayout.Bands[0].SortedColumns.Add("PermisoNombre", false);
             this.ucPermisoID.DataBind();
-            // The permission list starts filtered to EntidadID -1, so no permission can be picked
+            // For a new record the list starts filtered to EntidadID -1, so no permission can be picked
             // until an entity is chosen and the filter is replaced.
-            this.ucPermisoID.DisplayLayout.Bands[0].ColumnFilters["EntidadID"].FilterConditions.Add(
+            if (this.IsNewItem == true)
+                this.ucPermisoID.DisplayLayout.Bands[0].ColumnFilters["EntidadID"].FilterConditions.Add(
                           Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, -1);
             this.ucPermisoID.DisplayLayout.Bands[0].Columns["EntidadID"].Hidden = true;
             //Se realizan los enlaces de los datos

@@ -118,11 +118,7 @@ namespace GALVONIX.Core.Presentation.Tests
                 UltraTreeNode target = (UltraTreeNode)((TreeNode)tree.ActiveNode.Parent).Nodes.Cast<TreeNode>().Single(n => n.Text == "&Herramientas");
 
                 // The user drags the menu from the tree and lets it go over "&Herramientas".
-                target.BringIntoView();
-                Rectangle bounds = ((TreeNode)target).Bounds;
-                Point screen = tree.PointToScreen(new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2));
-                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] {
-                    new DragEventArgs(new DataObject(source.DataKey), 0, screen.X, screen.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+                DropOn(tree, source, target);
 
                 target.Expanded = true;
                 return string.Join(",", ((TreeNode)target).Nodes.Cast<TreeNode>().Select(n => n.Text));
@@ -130,6 +126,20 @@ namespace GALVONIX.Core.Presentation.Tests
 
             Assert.Contains("Menús fre&cuentes", moved);
             Assert.Equal("HERRAMIENTAS", Ui.Query("SELECT MenuPadre FROM Menus WHERE MenuID = @p0", "MENUSFRECUENTES").Rows[0][0]);
+        }
+
+        [Fact]
+        public void AMenuDroppedOnItsOwnSubmenuStaysWhereItWas()
+        {
+            session.OnUi(() =>
+            {
+                ExplorerForm explorer = OpenExplorer("GALVONIX", "Seguridad", "Menús", "Moduelo", "&Seguridad");
+                UltraTree tree = Ui.Field<UltraTree>(explorer, "treeView");
+                DropOn(tree, tree.ActiveNode, (UltraTreeNode)((TreeNode)tree.ActiveNode).Nodes.Cast<TreeNode>().Single(n => n.Text == "&Roles"));
+                return 0;
+            });
+
+            Assert.Equal("1", Ui.Query("SELECT MenuPadre FROM Menus WHERE MenuID = @p0", "SEGURIDAD").Rows[0][0]);
         }
 
         [Fact]
@@ -143,6 +153,16 @@ namespace GALVONIX.Core.Presentation.Tests
             });
 
             Assert.Equal("Lo más abierto", Ui.Query("SELECT Descripcion FROM GruposInicio WHERE GrupoInicioID = 2").Rows[0][0]);
+        }
+
+        /// <summary>Drags the node from the tree and lets it go over the target node.</summary>
+        private static void DropOn(UltraTree tree, UltraTreeNode source, UltraTreeNode target)
+        {
+            target.BringIntoView();
+            Rectangle bounds = ((TreeNode)target).Bounds;
+            Point screen = tree.PointToScreen(new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2));
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] {
+                new DragEventArgs(new DataObject(source.DataKey), 0, screen.X, screen.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
         }
 
         /// <summary>Opens the explorer from the main window and clicks the nodes of the path.</summary>

@@ -22,5 +22,14 @@ namespace GALVONIX.Core.Tests
             Assert.NotEqual("Data Source=db;Initial Catalog=Moduelo", SecurityManager.Encrypt("Data Source=db;Initial Catalog=Moduelo"));
             Assert.Equal("Data Source=db;Initial Catalog=Moduelo", settings.ConnectionString);
         }
+
+        [Fact]
+        public void ConnectionStringLeftUnencryptedIsReportedWhileEncryptionIsOn()
+        {
+            DataSourceSettings settings = new DataSourceSettings();
+            settings.ConnectionString = "Data Source=db;Initial Catalog=Moduelo";
+
+            Assert.ThrowsAny<System.Exception>(() => settings.ConnectionString);
+        }
     }
 }

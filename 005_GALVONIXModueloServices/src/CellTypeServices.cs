@@ -89,9 +89,10 @@ namespace GALVONIX.Moduelo.Services
         /// <param name="item"></param>
         public void DeleteCellTypeByItem(Item item)
         {
-            // Unlike the update and copy methods, this does not remove "CellTypeDomain", so domain
-            // lookups can still see the deleted row until the cache is cleared elsewhere.
+            // Like the update and copy methods, this removes "CellTypeDomain", so domain lookups
+            // no longer see the deleted row.
             CellTypeDA.DeleteCellTypeByID(Convert.ToInt32(item.Columns["CellTypeID"].Data));
+            CacheManager.Remove("CellTypeDomain");
         }
 
         public int GetCellTypeColor(int cellTypeID)

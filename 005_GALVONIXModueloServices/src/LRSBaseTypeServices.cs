@@ -86,8 +86,9 @@ namespace GALVONIX.Moduelo.Services
         /// <param name="item"></param>
         public void DeleteLRSBaseTypeByItem(Item item)
         {
-            // The cache is not cleared here, so GetPhase can still find the deleted base type.
+            // The cache is cleared here, so GetPhase no longer finds the deleted base type.
             LRSBaseTypeDA.DeleteLRSBaseTypeByID(item.Columns["LRSBaseTypeID"].Data);
+            CacheManager.Remove("LRSBaseTypeDomain");
         }
 
         //Domain methods

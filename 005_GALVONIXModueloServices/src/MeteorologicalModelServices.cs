@@ -94,6 +94,7 @@ namespace GALVONIX.Moduelo.Services
         public void DeleteMeteorologicalModelByItem(GALVONIX.Core.Explorer.Item item)
         {
             MeteorologicalModelDA.DeleteMeteorologicalModelByID(Convert.ToInt32(item.Columns["MeteorologicalModelID"].Data));
+            CacheManager.Remove("MeteorologicalModelDomain");
         }
 
         public MeteorologicalYearData GetMeteorologicalYearByParent(GALVONIX.Core.Explorer.Item parent)

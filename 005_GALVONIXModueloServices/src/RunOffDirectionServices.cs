@@ -65,6 +65,7 @@ namespace GALVONIX.Moduelo.Services
         public void DeleteRunOffDirectionByItem(Item item) 
         {
             RunOffDirectionDA.DeleteRunOffDirectionByID(item.Columns["DirectionID"].Data);
+            CacheManager.Remove("RunOffDirectionDomain");
         }
 
         public int GetRunOffDirectionColor(string directionID) 

@@ -63,6 +63,7 @@ namespace GALVONIX.Moduelo.Services
         {
             // Deletes a run-off management row by ManagementID.
             RunOffManagementDA.DeleteRunOffManagementByID(item.Columns["ManagementID"].Data);
+            CacheManager.Remove("RunOffManagementDomain");
         }
 
         public int GetRunOffManagementColor(string managementID) 

@@ -717,7 +717,7 @@ namespace GALVONIX.Moduelo.Services
             // children of 60 and 50 under the same parent give 110 and are rejected.
             foreach (int parentID in childComponents.Keys)
             {
-                if (childComponents[parentID] > 100)
+                if (childComponents[parentID] - 100.0 > 0.0000001)
                 {
                     string componentName = GetComponentName(wasteModelID, parentID);
                     throw new Exception("The sum of the child components of component " + componentName + " must be less or " +
@@ -842,7 +842,7 @@ namespace GALVONIX.Moduelo.Services
             }
             foreach (int parentID in childComponents.Keys)
             {
-                if (childComponents[parentID] > 100)
+                if (childComponents[parentID] - 100.0 > 0.0000001)
                 {
                     string componentName = this.GetComponentName(wasteModelID, parentID);
                     throw new Exception("The sum of the child components of component " + componentName + " must be less or " +

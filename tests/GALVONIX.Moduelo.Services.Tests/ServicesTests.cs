@@ -130,6 +130,39 @@ namespace GALVONIX.Moduelo.Tests
         }
 
         [Fact]
+        public void DeletedLRSTypeLeavesTheDomain()
+        {
+            var services = new LRSTypeServices();
+            var data = new LRSTypeData();
+            Add(data.LRSType, "LRSTypeID", 80, "LRSBaseTypeID", "OPSP", "Name", "Old pond");
+            services.UpdateLRSTypeData(data);
+            Assert.Equal("Old pond", services.GetLRSTypeName(80));
+
+            var item = new GALVONIX.Moduelo.Common.ItemLRSType();
+            item.Columns["LRSTypeID"].Data = "80";
+            services.DeleteLRSTypeByItem(item);
+
+            Assert.Equal("Unknow", services.GetLRSTypeName(80));
+        }
+
+        [Fact]
+        public void PeriodWhoseDecimalContentsAddUpTo100IsSaved()
+        {
+            var data = new WasteModelData();
+            Add(data.WasteModel, "WasteModelID", 70, "Name", "Decimals");
+            Add(data.WastePeriod, "WasteModelID", 70, "WastePeriodID", 1, "Name", "2010", "PeriodType", "GBM",
+                "InitialDate", new DateTime(2010, 1, 1), "FinalDate", new DateTime(2010, 1, 31),
+                "CarbonContent", 0.1, "HydrogenContent", 64.1, "OxygenContent", 35.8, "NitrogenContent", 0.0, "SulphurContent", 0.0,
+                "AshesContent", 0.0, "ReadilyBiodegradableFraction", 0.1, "SlowlyBiodegradableFraction", 64.1, "InertFraction", 35.8,
+                "AccesibilityFactor", 1.0, "DraggingFactor", 1.0, "GlobalMoistureContent", 30.0, "GlobalDensity", 0.8, "CalorificPower", 10.0);
+            Add(data.WastePeriodGlobalGeneration, "WasteModelID", 70, "WastePeriodID", 1, "YearID", 2010, "MonthID", 1, "MonthlyGeneration", 3100.0);
+
+            new WasteModelServices().UpdateWasteModelData(data);
+
+            Assert.Single(new WasteModelServices().GetWasteModelData().WastePeriod.Select("WasteModelID = 70"));
+        }
+
+        [Fact]
         public void ModelCellCodesBecomeSimulationValues()
         {
             var cellTypes = new CellTypeData();

@@ -275,6 +275,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             string[] exported = File.ReadAllLines(dir + "\\SIM_12_1.txt");
             Assert.Equal("12|1|Tiny 12|First days", exported[0]);
             Assert.Contains("Table ModelCell", exported);
+            Assert.Contains(exported, line => line.Contains("|20100101000000|"));
 
             var results = new ModelSimulationData();
             results.EnforceConstraints = false;
@@ -291,8 +292,12 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             Assert.Equal(new[] { 1.5, 2.5 }, days.Select(d => Convert.ToDouble(d["Infiltration"])));
 
             // The service joins folder and file with a backslash, whatever the platform.
-            File.Delete(dir + "\\SIM_12_1.txt");
             File.Delete(dir + "\\RES_12_1_DailyData_1.txt");
+            // A folder without results is refused and the stored results stay.
+            Assert.Throws<Exception>(() => services.ImportSimulationResultsData(12, 1, dir));
+            Assert.True(services.IsSimulated(12, 1));
+            Assert.Equal(2, services.GetModelSimulationDayBySimulationID(12, 1).ModelSimulationDay.Rows.Count);
+            File.Delete(dir + "\\SIM_12_1.txt");
             Directory.Delete(dir);
         }
     }

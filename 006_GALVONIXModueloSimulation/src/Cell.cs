@@ -3486,22 +3486,22 @@ namespace GALVONIX.Moduelo.Simulation
                         {
                             if (verticalFlowDrainFlux >= totalRelease)
                             {
-                                verticalFlowThickness = totalRelease;
+                                overflowThickess = totalRelease;
                                 SaturationThickness = 0;
                                 PreferentialSaturationThickness = 0;
                                 IsDrainFull = false;
                             }
                             else
                             {
-                                verticalFlowThickness = verticalFlowDrainFlux;
-                                SaturationThickness = (totalSaturationThickness - totalSaturationThickness * verticalFlowThickness / totalRelease) / (toCMC * (1 - PreferentialChanelsFraction / 100));
+                                overflowThickess = verticalFlowDrainFlux;
+                                SaturationThickness = (totalSaturationThickness - totalSaturationThickness * overflowThickess / totalRelease) / (toCMC * (1 - PreferentialChanelsFraction / 100));
                                 if (PreferentialChanelsFraction == 0)
                                 {
                                     PreferentialSaturationThickness = 0;
                                 }
                                 else
                                 {
-                                PreferentialSaturationThickness = (totalPreferentialSaturationThickness - totalPreferentialSaturationThickness * verticalFlowThickness / totalRelease) / (toCMC * (PreferentialChanelsFraction / 100));
+                                PreferentialSaturationThickness = (totalPreferentialSaturationThickness - totalPreferentialSaturationThickness * overflowThickess / totalRelease) / (toCMC * (PreferentialChanelsFraction / 100));
                                 }
                                 IsDrainFull = true;
                             }

@@ -154,5 +154,47 @@ namespace GALVONIX.Moduelo.Simulation.Tests
             Assert.True(model.Surface.IsCellConnected(model.Cells[1]));
             Assert.False(model.Surface.IsCellConnected(model.Cells[5]));
         }
+
+        [Fact]
+        public void ExtractedLeachateLeavesTheWasteMoistureAsTheVolumeStored()
+        {
+            Model.TraceDay = false;
+            var model = NewModel(1, 1);
+            model.LeachateStorage = new LeachateStorage();
+            var cell = NewCell(model, 1, 0, 0, 2, CellBaseTypes.Landfill, RunoffManagements.Connected, RunoffDirections.None);
+            cell.WasteThickness = 1;
+            cell.WasteDryWeight = 1000 * 10 * 10;
+            cell.SaturationMoisture = 50;
+            cell.MoistureContent = 30;
+            cell.RecirculationCapacity = 0.1;
+
+            cell.ExtractLeachate();
+
+            // 0.1 m3 over 100 m2 is 1 mm, 1 kg of water per 1000 kg of dry waste: 0.1 %.
+            Assert.Equal(0.1, model.LeachateStorage.CurrentVolume, 9);
+            Assert.Equal(29.9, cell.MoistureContent, 9);
+        }
+
+        [Fact]
+        public void WaterTableOfASaturatedCellRisesIntoTheCellAbove()
+        {
+            var model = NewModel(1, 1);
+            var below = NewSoilCell(model, 1, 0, RunoffManagements.Connected);
+            var above = NewSoilCell(model, 2, 0, RunoffManagements.Connected);
+            above.Layer = model.Layers[3];
+            below.MoistureContent = 30;
+            below.BottonElevation = 1;
+            below.SaturationThickness = 1;
+            above.BottonElevation = 2;
+            above.SaturationThickness = 0.3;
+            model.Cells.Add(below);
+            model.Cells.Add(above);
+
+            double waterTable = 0, preferentialWaterTable = 0;
+            model.GetColumnWaterTable(below, ref waterTable, ref preferentialWaterTable);
+
+            // Saturated up to 2.3 m, measured from the lower cell's bottom at 1 m.
+            Assert.Equal(1.3, waterTable, 9);
+        }
     }
 }

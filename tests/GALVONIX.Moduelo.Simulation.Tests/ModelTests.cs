@@ -176,6 +176,35 @@ namespace GALVONIX.Moduelo.Simulation.Tests
         }
 
         [Fact]
+        public void FullDrainOverSoilCollectsTheWaterItTakes()
+        {
+            Model.TraceDay = false;
+            var model = NewModel(1, 1);
+            var below = NewSoilCell(model, 1, 0, RunoffManagements.Connected);
+            var above = NewSoilCell(model, 2, 0, RunoffManagements.Connected);
+            above.Layer = model.Layers[3];
+            above.MoistureContent = 29;
+            below.VerticalHydraulicConductivity = 1e-5;
+            above.VerticalHydraulicConductivity = 1e-5;
+            above.LCSType = new LCSType(1);
+            above.LCSType.LCSBaseType = LCSBaseTypes.Sump;
+            above.LCSType.MaximumPumpingFlow = 0.01;
+            above.LCSType.DrainEquivalentConductance = 1e-6;
+            above.LCSType.EvaluateCapacity(10, 10, new DateTime(2020, 7, 1));
+            above.IsDrainFull = true;
+            model.Cells.Add(below);
+            model.Cells.Add(above);
+
+            above.UpdateVerticalFlowOverSoil(1.0 / 24, below);
+
+            // The drain takes the whole saturated release: it leaves the cell's moisture
+            // (1 % is 10 mm here) and is collected, nothing reaches the soil below.
+            Assert.True(model.CollectedLeachateCurrentDay > 0);
+            Assert.Equal(29 - above.MoistureContent, model.CollectedLeachateCurrentDay * 100, 9);
+            Assert.Equal(10, below.MoistureContent, 9);
+        }
+
+        [Fact]
         public void WaterTableOfASaturatedCellRisesIntoTheCellAbove()
         {
             var model = NewModel(1, 1);

@@ -30,7 +30,7 @@ namespace Infragistics.Win
     public enum DefaultableBoolean { Default, True, False }
     public enum Alpha { Default, Opaque, Transparent, UseAlphaLevel }
     public enum GradientStyle { Default, None, Vertical, Horizontal, BackwardDiagonal, ForwardDiagonal, Elliptical, Rectangular, Circular, VerticalBump, HorizontalBump, GlassTop20, GlassTop37, GlassTop50 }
-    public enum GradientAlignment { Default, Element, Client, Container, Form, BottomRight }
+    public enum GradientAlignment { Default, Element, Client, Container, Form }
     public enum HAlign { Default, Left, Center, Right }
     public enum VAlign { Default, Top, Middle, Bottom }
     public enum HeaderStyle { Default, Standard, XPThemed, WindowsXPCommand, WindowsVista }

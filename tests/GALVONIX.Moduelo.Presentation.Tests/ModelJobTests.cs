@@ -239,6 +239,8 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 Set(form, "uteName", "Pit");
                 foreach (string size in new[] { "uneCellSizeX", "uneCellSizeY", "uneCellsNumberX", "uneCellsNumberY" })
                     Set(form, size, 10);
+                ((UltraTabControl)form.Controls.Find("ultraTabControl", true)[0]).Tabs["VisualDesigner"].Selected = true;
+                ((Infragistics.Win.UltraWinEditors.UltraColorPicker)form.Controls.Find("ultraColorPicker", true)[0]).Color = System.Drawing.Color.Teal;
                 title = Accept(form);
 
                 form = New(new ItemModelCell(), With(new ItemModelCells(), "ModelID", modelID));
@@ -252,7 +254,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             Assert.Empty(messages);
             Assert.Equal("Pit", title);
             ModelData model = new ModelServices().GetModelFullDataByID(modelID);
-            Assert.Equal(new object[] { "Pit", 10, 10 }, new[] { "Name", "CellSizeX", "CellsNumberY" }.Select(c => model.Model[0][c]));
+            Assert.Equal(new object[] { "Pit", 10, 10, System.Drawing.Color.Teal.ToArgb() }, new[] { "Name", "CellSizeX", "CellsNumberY", "FloorColor" }.Select(c => model.Model[0][c]));
             Assert.Equal(new object[] { 1, 1, 35, 1, lrsTypeID }, new[] { "CellID", "PositionZ", "CellTypeID", "FillingOrder", "LRSOperationTypeID" }.Select(c => model.ModelCell[0][c]));
         }
 
@@ -267,7 +269,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             string dir = TempDirectory();
             var points = new PuntosTerrenoData();
             foreach (double[] p in new[] { new[] { 0, 0, 100.0 }, new[] { 20, 0, 104.0 }, new[] { 0, 20, 102.0 }, new[] { 20, 20, 106.0 },
-                new[] { 4, 6, 101.0 }, new[] { 16, 14, 105.0 }, new[] { 6, 16, 103.0 }, new[] { 14, 4, 103.0 } })
+                new[] { 4, 6, 101.0 }, new[] { 16, 14, 105.0 }, new[] { 6, 16, 103.0 }, new[] { 14, 4, 103.0 }, new[] { 5, 5, 101.0 } })
                 points.Punto.AddPuntoRow(p[0], p[1], p[2]);
             points.WriteXml(Path.Combine(dir, "points.xml"));
             string terrain = Path.Combine(dir, "terrain.xml");
@@ -287,13 +289,17 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 tabs.Tabs["Datos"].Selected = true;
                 ((Infragistics.Win.UltraWinEditors.UltraComboEditor)form.Controls.Find("uceSeleccionarDatos", true)[0]).Value = "CotasModelo";
                 Assert.Equal(4, Grid(form).Rows.Count);
+                // The point on the centre of cell 0, 0 gives that cell its height (above the origin, 10 m below the lowest point).
+                Assert.Equal(11.0, Convert.ToDouble(Grid(form).Rows[0].Cells["Cota"].Value));
                 Click(form, "Guardar");
                 form.Close();
 
                 ItemContextualMethods.ImportTerrain(new ItemModels());
-            }, user: ChooseFiles(Path.Combine(dir, "points.xml"), terrain, terrain));
+                // The points file picked as a terrain file by mistake.
+                ItemContextualMethods.ImportTerrain(new ItemModels());
+            }, user: ChooseFiles(Path.Combine(dir, "points.xml"), terrain, terrain, Path.Combine(dir, "points.xml")));
 
-            Assert.Empty(messages);
+            Assert.Equal(new[] { "Error importing terrain data\r\n\r\nThere is no row at position 0." }, messages);
             ModelData model = new ModelServices().GetModelFullDataByID(modelID);
             Assert.Equal("New model", model.Model[0]["Name"]);
             Assert.Equal(new object[] { 2, 2, 7 }, new[] { "CellsNumberX", "CellsNumberY", "CellsNumberZ" }.Select(c => model.Model[0][c]));

@@ -364,8 +364,13 @@ namespace GALVONIX.Moduelo.Presentation.Tests
         [Fact]
         public void ResultGridsShowTheStoredResultsAndTheDailyGraph()
         {
+            // A second simulation of the same days.
+            var second = new ModelSimulationData();
+            second.ModelSimulation.Rows.Add(new ModelSimulationServices().GetModelSimulationFullDataByID(34, 1).ModelSimulation.Rows[0].ItemArray)["SimulationID"] = 2;
+            new ModelSimulationServices().UpdateModelSimulationData(second);
             TestDatabase.RunOnUiThread(() => new WasteModelSimulator(34, 1).SimulateModel());
             TestDatabase.RunOnUiThread(() => new ModelSimulator(34, 1).SimulateModel());
+            TestDatabase.RunOnUiThread(() => new ModelSimulator(34, 2).SimulateModel());
 
             List<string> messages = Run(() =>
             {
@@ -386,6 +391,13 @@ namespace GALVONIX.Moduelo.Presentation.Tests
                 foreach (string chosen in new[] { "Total Precipitation Height (Total precipitation (mm))", "Infiltrated Volume (Infiltration (m3))" })
                     Assert.Contains(chosen, series.Items.Cast<string>());
                 Assert.Equal(5, ((DataView)typeof(DailySeriesGraphicForm).GetField("dataView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(graph)).Count);
+
+                // The model's simulations grid graphs the days of both simulations.
+                ItemContextualMethods.OpenModelSimulationsGridForm(With(new ItemModelSimulation(), "ModelID", 34));
+                Click(Opened<ModelSimulationGridForm>(), "VerGrafica");
+                graph = Opened<DailySeriesGraphicForm>();
+                Assert.DoesNotContain("SimulationID", ((CheckedListBox)graph.Controls.Find("clbSeries", true)[0]).Items.Cast<string>());
+                Assert.Equal(10, ((DataView)typeof(DailySeriesGraphicForm).GetField("dataView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(graph)).Count);
 
                 // S10: the final cells grid shows each cell at its model position; with Position Z shown
                 // (the column chooser's part) its graph draws the cells along Z.

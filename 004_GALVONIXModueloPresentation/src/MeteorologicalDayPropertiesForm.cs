@@ -285,9 +285,9 @@ namespace GALVONIX.Moduelo.Presentation
             // uneMaximumTemperature
             // 
             this.uneMaximumTemperature.Location = new System.Drawing.Point(247, 94);
-            this.uneMaximumTemperature.MaskInput = "nn.n";
+            this.uneMaximumTemperature.MaskInput = "-nn.n";
             this.uneMaximumTemperature.MaxValue = 99;
-            this.uneMaximumTemperature.MinValue = 0;
+            this.uneMaximumTemperature.MinValue = -99;
             this.uneMaximumTemperature.Name = "uneMaximumTemperature";
             this.uneMaximumTemperature.Nullable = true;
             this.uneMaximumTemperature.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;

@@ -1354,13 +1354,20 @@ namespace GALVONIX.Moduelo.Presentation
                 // A single Read call is assumed to return the whole file; the cast to int limits
                 // this path to files under 2 GB.
                 stream.Read(photo, 0, (int)stream.Length);
-                // The bytes are stored before the Bitmap is built, so if the file is not a
-                // readable image the row already holds the bytes when the Bitmap constructor
-                // throws.
-                this.MainDataSet.Tables["CellType"].Rows[0]["Image"] = photo;
-
+                // The bytes are stored only after the Bitmap is built, so a file that is not a
+                // readable image leaves the row as it was.
                 System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(photo);
-                System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(memoryStream);
+                System.Drawing.Bitmap bitmap;
+                try
+                {
+                    bitmap = new System.Drawing.Bitmap(memoryStream);
+                }
+                catch (ArgumentException)
+                {
+                    MessageBox.Show("The selected file is not a valid image.", "Load image", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                this.MainDataSet.Tables["CellType"].Rows[0]["Image"] = photo;
 
                 upbImage.Image = bitmap;
             }

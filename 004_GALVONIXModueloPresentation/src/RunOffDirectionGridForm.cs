@@ -309,11 +309,20 @@ namespace GALVONIX.Moduelo.Presentation
 						imgSource = new byte[fStream.Length];
 						fStream.Read(imgSource, 0, (int)fStream.Length);
 					}
+					System.IO.MemoryStream ms = new System.IO.MemoryStream(imgSource);
+					System.Drawing.Bitmap img;
+					try
+					{
+						img = new System.Drawing.Bitmap(ms);
+					}
+					catch (ArgumentException)
+					{
+						MessageBox.Show("The selected file is not a valid image.", "Load image", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						return;
+					}
 					// The raw file bytes are stored, not the decoded bitmap, so InitializeRow can
 					// rebuild the preview from the saved value.
 					e.Cell.Row.Cells["Image"].Value = imgSource;
-					System.IO.MemoryStream ms = new System.IO.MemoryStream(imgSource);
-					System.Drawing.Bitmap img = new System.Drawing.Bitmap(ms);
 					e.Cell.Appearance.Image = img;
 					// This commits the pending cell edits to the data set at once, so the new
 					// image is part of the next save.

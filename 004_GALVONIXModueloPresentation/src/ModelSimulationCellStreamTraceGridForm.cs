@@ -209,7 +209,7 @@ namespace GALVONIX.Moduelo.Presentation
                 // DayID is already the first chart column, so it is skipped here to avoid a
                 // duplicate name. Hidden columns, including element columns never shown, stay off
                 // the chart.
-                if (!column.Hidden && column.Key != "DayID")
+                if (!column.Hidden && !column.IsChaptered && column.Key != "DayID")
                 {
                     DataColumn newColumn = new DataColumn(column.Key, column.DataType);
                     newColumn.Caption = column.Header.Caption + " (" + column.Header.ToolTipText + ")";

@@ -389,7 +389,7 @@ namespace GALVONIX.Moduelo.Presentation
             // Only the visible columns are charted, so what the user shows in the grid decides the
             // series.
             foreach (Infragistics.Win.UltraWinGrid.UltraGridColumn ugc in band.Columns)
-                if (!ugc.Hidden && ugc.Key != visibleColumn)
+                if (!ugc.Hidden && !ugc.IsChaptered && ugc.Key != visibleColumn)
                 {
                     DataColumn column = new DataColumn(ugc.Key, ugc.DataType);
                     // The caption combines the header text with its tooltip, so the chart shows

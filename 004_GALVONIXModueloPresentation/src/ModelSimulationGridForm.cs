@@ -2107,7 +2107,7 @@ namespace GALVONIX.Moduelo.Presentation
       {
         // Only columns visible in the day band become series, so hiding a column in the grid
         // removes it from the chart.
-        if (!column.Hidden && column.Key != "DayID")
+        if (!column.Hidden && !column.IsChaptered && column.Key != "DayID")
         {
           DataColumn newColumn = new DataColumn(column.Key, column.DataType);
           // The header tooltip carries the unit, e.g. "Infiltrated Volume (m3 of water)".

@@ -502,7 +502,7 @@ protected override void Dispose( bool disposing )
             {
                 // Only visible columns are charted. DayID is skipped here because it was already
                 // added as the key column.
-                if (!column.Hidden && column.Key != "DayID")
+                if (!column.Hidden && !column.IsChaptered && column.Key != "DayID")
                 {
                     columnToPrint = new DataColumn(column.Key, column.DataType);
                     // A column with a Caption "Day" and a ToolTipText of "Drained volume in m3"

@@ -246,7 +246,7 @@ namespace GALVONIX.Moduelo.Presentation
             foreach (UltraGridColumn column in gridPrincipal.DisplayLayout.Bands[0].Columns) {
                 // DayID is skipped because it is already the key column; hidden columns are left
                 // out so the chart matches what the user sees.
-                if (!column.Hidden && column.Key != "DayID") {
+                if (!column.Hidden && !column.IsChaptered && column.Key != "DayID") {
                     seriesColumn = new DataColumn(column.Key, column.DataType);
                     seriesColumn.Caption = column.Header.Caption + " (" + column.Header.ToolTipText + ")";
                     seriesTable.Columns.Add(seriesColumn);

@@ -113,7 +113,7 @@ namespace Sql
 
 		protected int ExecuteNonQuery(string cmdText , CommandType cmdType , params SqlParameter[] parameters)
 		{
-			return ExecuteNonQuery(cmdText,cmdType,(object[])parameters,Timeout);
+			return ExecuteNonQuery(cmdText,cmdType,parameters,Timeout);
 		}
 
 		/// <summary>

@@ -32,7 +32,7 @@ namespace Sql
         {
             // Recuperar los datos
             return (MenuFavoritoUsuarioData) this.FillDataSet(new MenuFavoritoUsuarioData(), new string[] { "MenusFavoritosUsuario" },
-                "GALVONIX_Security_MenuFavoritoUsuario_select", CommandType.StoredProcedure, (SqlParameter[])null);
+                "GALVONIX_Security_MenuFavoritoUsuario_select", CommandType.StoredProcedure, null);
         }
         /// <summary>
         /// Actualiza el origen de datos Sql a partir del DataSet MenuFavoritoUsuarioData

@@ -31,7 +31,7 @@ namespace Sql
         {
             // Recuperar los datos
             return (MenuFrecuenteUsuarioData) this.FillDataSet(new MenuFrecuenteUsuarioData(), new string[] { "MenusFrecuentesUsuario" },
-                "GALVONIX_Security_MenuFrecuenteUsuario_select", CommandType.StoredProcedure, (SqlParameter[])null);
+                "GALVONIX_Security_MenuFrecuenteUsuario_select", CommandType.StoredProcedure, null);
         }
         /// <summary>
         /// Actualiza el origen de datos Sql a partir del DataSet MenuFrecuenteUsuarioData

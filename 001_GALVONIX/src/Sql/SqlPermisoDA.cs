@@ -34,12 +34,12 @@ namespace Sql
             PermisoData data = new PermisoData();
 
             // Recuperar los datos
-            this.FillDataSet(data, new string[] { "Categorias" }, "GALVONIX_Security_Categoria_select", CommandType.StoredProcedure, (SqlParameter[])null);
+            this.FillDataSet(data, new string[] { "Categorias" }, "GALVONIX_Security_Categoria_select", CommandType.StoredProcedure, null);
             // Categories are filled before permissions, and permissions before linked permissions,
             // so parent rows exist when constraints check child rows.
-            this.FillDataSet(data, new string[] { "Permisos" }, "GALVONIX_Security_Permiso_select", CommandType.StoredProcedure, (SqlParameter[])null);
+            this.FillDataSet(data, new string[] { "Permisos" }, "GALVONIX_Security_Permiso_select", CommandType.StoredProcedure, null);
             // Linked permissions refer to permissions, so this fill must stay last.
-            this.FillDataSet(data, new string[] { "PermisosAsociados" }, "GALVONIX_Security_PermisosAsociados_select", CommandType.StoredProcedure, (SqlParameter[])null);
+            this.FillDataSet(data, new string[] { "PermisosAsociados" }, "GALVONIX_Security_PermisosAsociados_select", CommandType.StoredProcedure, null);
 
             // The same instance that was filled is returned, so the fill return values are not
             // needed.
@@ -58,7 +58,7 @@ namespace Sql
             data.EnforceConstraints = false;
             // The cast relies on the fill returning the DataSet it was given.
             return (PermisoData)this.FillDataSet(data, new string[] { "Permisos" },
-                "GALVONIX_Security_Permiso_select_Domain", CommandType.StoredProcedure, (SqlParameter[])null);
+                "GALVONIX_Security_Permiso_select_Domain", CommandType.StoredProcedure, null);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace Sql
             // repeated permissions per entity.
             data.EnforceConstraints = false;
             return (PermisoData)this.FillDataSet(data, new string[] { "Permisos" },
-                "GALVONIX_Security_Permiso_select_DomainByEntidad", CommandType.StoredProcedure, (SqlParameter[])null);
+                "GALVONIX_Security_Permiso_select_DomainByEntidad", CommandType.StoredProcedure, null);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace Sql
             // empty related tables.
             data.EnforceConstraints = false;
             this.FillDataSet(data, new string[] { "Categorias" },
-                "GALVONIX_Security_Categoria_select", CommandType.StoredProcedure, (SqlParameter[])null);
+                "GALVONIX_Security_Categoria_select", CommandType.StoredProcedure, null);
             return data;
         }
 

@@ -36,7 +36,7 @@ namespace GALVONIX.Core.Automation
 		{
 			DataSourceSchema schema = new DataSourceSchema();
 
-			DataSet tableNames = FillDataSet(new DataSet(), new string[0], "SELECT t.TABLE_NAME FROM INFORMATION_SCHEMA.TABLES t WHERE t.TABLE_SCHEMA = DATABASE() AND t.TABLE_TYPE = 'BASE TABLE' ORDER BY t.TABLE_NAME", CommandType.Text, (SqlParameter[])null);
+			DataSet tableNames = FillDataSet(new DataSet(), new string[0], "SELECT t.TABLE_NAME FROM INFORMATION_SCHEMA.TABLES t WHERE t.TABLE_SCHEMA = DATABASE() AND t.TABLE_TYPE = 'BASE TABLE' ORDER BY t.TABLE_NAME", CommandType.Text, null);
 			foreach (DataRow tableRow in tableNames.Tables[0].Rows)
 			{
 				string tableName = tableRow[0].ToString();
@@ -297,12 +297,12 @@ namespace GALVONIX.Core.Automation
 
 		public void CreateStoredProcedure(string procedureName, string procedureCode)
 		{
-			ExecuteNonQuery(procedureCode, CommandType.Text, (SqlParameter[])null);
+			ExecuteNonQuery(procedureCode, CommandType.Text, null);
 		}
 
 		public void RemoveStoredProcedure(string procedureName)
 		{
-			ExecuteNonQuery("DROP PROCEDURE " + procedureName, CommandType.Text, (SqlParameter[])null);
+			ExecuteNonQuery("DROP PROCEDURE " + procedureName, CommandType.Text, null);
 		}
 
 		#endregion

@@ -34,7 +34,7 @@ namespace GALVONIX.Core.Presentation.Automation
 			// The short name is the second-to-last dot-separated part of the file name. For
 			// example, "C:\src\MySolution.sln" gives "MySolution", and "Shop.Web.sln" gives "Web".
 			// A name with no dot throws here.
-			string solutionName = ((_Solution)solution).FullName;
+			string solutionName = solution.FullName;
 			string[] solutionNameFrag = solutionName.Split('\\');
 
 			string prjName = solutionNameFrag[solutionNameFrag.Length - 1];
@@ -453,7 +453,7 @@ namespace GALVONIX.Core.Presentation.Automation
 			EditPoint epSt = cp.StartPoint.CreateEditPoint();
 			// The property was created public, so its declaration starts with the 6 characters
 			// "public". Replacing them makes the property static.
-			epSt.ReplaceText((object)6, "public static", 0);
+			epSt.ReplaceText(6, "public static", 0);
 
 			// The getter refers to the constant added above, so the constant must be added first.
 			string getter = 
@@ -686,11 +686,11 @@ namespace GALVONIX.Core.Presentation.Automation
 		private static SolutionItem[] GetChildrensInSolution(Solution solution)
 		{
 			// The array is sized from Count and filled from the 1-based collection at index i - 1.
-			SolutionItem[] Childrens = new SolutionItem[((_Solution)solution).Projects.Count];
+			SolutionItem[] Childrens = new SolutionItem[solution.Projects.Count];
 
-			for (int i = 1; i <= ((_Solution)solution).Projects.Count; i++)
+			for (int i = 1; i <= solution.Projects.Count; i++)
 			{
-				Childrens[i - 1] = new SolutionItem(((_Solution)solution).Projects.Item(i));
+				Childrens[i - 1] = new SolutionItem(solution.Projects.Item(i));
 			}
 
 			return Childrens;

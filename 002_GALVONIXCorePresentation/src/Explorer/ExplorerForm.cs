@@ -623,7 +623,7 @@ namespace GALVONIX.Core.Presentation.Explorer
 			UltraTree tree = this.treeView;
 			// Looks up the tree node by the row item's ItemID key. Expanding it raises
 			// BeforeExpand, which loads its children.
-			tree.ActiveNode = tree.GetNodeByKey(((Item)((UltraGridRow)e.Row).Tag).ItemID.ToString());
+			tree.ActiveNode = tree.GetNodeByKey(((Item)e.Row.Tag).ItemID.ToString());
 			tree.ActiveNode.BringIntoView();
 			tree.ActiveNode.Expanded = true;
 		}

@@ -356,7 +356,7 @@ namespace GALVONIX.Core.Presentation.Explorer
 		{
 			// "Clases" must match the tab key set in InitializeComponent, or the hierarchy never
 			// loads.
-			if ((string)e.Tab.Key == "Clases")
+			if (e.Tab.Key == "Clases")
 			{
 				// RootItem is only set by LoadItemClassesData, so the class hierarchy is built on
 				// the first visit to the tab and kept afterwards.
@@ -371,7 +371,7 @@ namespace GALVONIX.Core.Presentation.Explorer
         {
             // These keys must match the tool keys given in InitializeComponent; any other key is
             // ignored.
-            switch ((string)e.Tool.Key)
+            switch (e.Tool.Key)
             {
                 case "Refrescar":
                     LoadItemInstancesData();
@@ -488,7 +488,7 @@ namespace GALVONIX.Core.Presentation.Explorer
 		{
 			// The toolbar click and the row double-click both end up here, so this acts only while
 			// the instances tab is selected.
-			if ((string)ultraTabControl.SelectedTab.Key == "Instancias")
+			if (ultraTabControl.SelectedTab.Key == "Instancias")
 			{
 				// Si existe la fila activa
 				if (ugItemInstances.ActiveRow != null)

@@ -465,7 +465,7 @@ namespace GALVONIX.Core.Presentation.Security
 				GALVONIX.Core.Security.Data.ItemEntidad item = (GALVONIX.Core.Security.Data.ItemEntidad)e.Data.GetData(typeof(GALVONIX.Core.Security.Data.ItemEntidad));
 				// The value must be an int to match EntidadID, the combo's ValueMember. Setting
 				// Value updates the bound Menus.EntidadID as well.
-				this.ucEntidadID.Value = Convert.ToInt32(((GALVONIX.Core.Explorer.Item)item).Columns["EntidadID"].Data);
+				this.ucEntidadID.Value = Convert.ToInt32(item.Columns["EntidadID"].Data);
 			}
 		}
 

@@ -283,7 +283,7 @@ namespace GALVONIX.Moduelo.Presentation
 			{
                 // A null stored colour leaves the picker empty instead of failing in the
                 // conversion.
-                if (e.Row.Cells["Color"].Value != (object)DBNull.Value)
+                if (e.Row.Cells["Color"].Value != DBNull.Value)
 				{
 					// Reverses ToArgb, so a colour round-trips with its alpha intact.
 					Color colorObject = Color.FromArgb(Convert.ToInt32(e.Row.Cells["Color"].Value));

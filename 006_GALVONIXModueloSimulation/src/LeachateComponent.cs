@@ -28,7 +28,7 @@ namespace GALVONIX.Moduelo.Simulation
             {
                 if (value < 0)
                     throw new ArgumentOutOfRangeException(component.ToString(),
-                        ((double)value), "Leachate Component Weight must be greater than 0.");
+                        value, "Leachate Component Weight must be greater than 0.");
                 this.value = value;
             }
         }

@@ -319,7 +319,7 @@ namespace GALVONIX.Core.DataQuery
 			String condition = "";
 			string sCondition = "";
 			ArrayList conditions = new ArrayList();
-			String strTmp;
+			String stringValue;
 
 			// Several values are ORed inside parentheses so they bind before the ANDs between
 			// columns.
@@ -332,20 +332,20 @@ namespace GALVONIX.Core.DataQuery
 				{
 					if (dc.DataType.ToString() == "System.String")
 					{
-						strTmp = dr[dc].ToString();
+						stringValue = dr[dc].ToString();
 						// A value starting with "LIKE " or "like " becomes a pattern. Without % at
 						// either end it is wrapped, so "like abc" gives '%abc%'.
-						if (strTmp.StartsWith("LIKE ") || strTmp.StartsWith("like "))
+						if (stringValue.StartsWith("LIKE ") || stringValue.StartsWith("like "))
 						{
-							strTmp = strTmp.Replace("LIKE ", "");
-							strTmp = strTmp.Replace("like ", "");
-							strTmp = strTmp.Trim();
+							stringValue = stringValue.Replace("LIKE ", "");
+							stringValue = stringValue.Replace("like ", "");
+							stringValue = stringValue.Trim();
 
-							if (!strTmp.StartsWith("%") && !strTmp.EndsWith("%"))
-								strTmp = '%' + strTmp + '%';
+							if (!stringValue.StartsWith("%") && !stringValue.EndsWith("%"))
+								stringValue = '%' + stringValue + '%';
 				
 							sCondition = "(" + GetTableName(dt.TableName) + "." +
-								GetColumnName(dt.TableName, dc.ColumnName) + " LIKE '" + EscapeLiteral(strTmp) + "')";
+								GetColumnName(dt.TableName, dc.ColumnName) + " LIKE '" + EscapeLiteral(stringValue) + "')";
 						
 							// Repeated identical values add their condition only once.
 							if (conditions.Contains(sCondition) == false)
@@ -361,7 +361,7 @@ namespace GALVONIX.Core.DataQuery
 						else
 						{
 							sCondition = "(" + GetTableName(dt.TableName) + "." +
-								GetColumnName(dt.TableName, dc.ColumnName) + " = '" + EscapeLiteral(strTmp) + "')";
+								GetColumnName(dt.TableName, dc.ColumnName) + " = '" + EscapeLiteral(stringValue) + "')";
 						
 							if (conditions.Contains(sCondition) == false)
 							{

@@ -1513,9 +1513,9 @@ namespace GALVONIX.Moduelo.Presentation
 		{
             // The title takes the text after the last backslash, up to its first dot. For a name
             // like a.b.dxf only "a" is shown.
-            string[] aux = fileName.Split('\\');
-            string[] aux2 = aux[aux.Length-1].Split('.');
-            this.Text = "DXF Converter - " + aux2[0];
+            string[] pathParts = fileName.Split('\\');
+            string[] nameParts = pathParts[pathParts.Length-1].Split('.');
+            this.Text = "DXF Converter - " + nameParts[0];
         }
 
 		private void AbrirFicheroPuntosOriginales() 

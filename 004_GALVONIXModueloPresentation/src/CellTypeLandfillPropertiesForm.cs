@@ -46,7 +46,7 @@ namespace GALVONIX.Moduelo.Presentation
 				// The curve is written as "moisture ^ hydrolysis" pairs separated by "|". Here
 				// hydrolysis is 0 up to 15 moisture, rises through 35→25 and 65→75, and stays at
 				// 100 from 90 on. This same literal appears in four other places in this form.
-				this.MainDataTable.Rows[0]["MoistureHydrolysisCurve"] = "0 ^ 0 | 15 ^ 0 | 35 ^ 25 | 65 ^ 75 | 90 ^ 100 | 100 ^ 100";
+				this.MainDataTable.Rows[0]["MoistureHydrolysisCurve"] = CellType.DefaultMoistureHydrolysisCurve;
 			}
 			else //Is Edit Mode
 			{
@@ -74,7 +74,7 @@ namespace GALVONIX.Moduelo.Presentation
 				// end of Load always has a curve to parse.
 				if (this.MainDataTable.Rows[0]["MoistureHydrolysisCurve"] == DBNull.Value || Convert.ToString(this.MainDataTable.Rows[0]["MoistureHydrolysisCurve"]).Trim().Length == 0)
 				{
-					this.MainDataTable.Rows[0]["MoistureHydrolysisCurve"] = "0 ^ 0 | 15 ^ 0 | 35 ^ 25 | 65 ^ 75 | 90 ^ 100 | 100 ^ 100";
+					this.MainDataTable.Rows[0]["MoistureHydrolysisCurve"] = CellType.DefaultMoistureHydrolysisCurve;
 				}
 			}
 
@@ -208,7 +208,7 @@ namespace GALVONIX.Moduelo.Presentation
 		{
 			if (this.uteMoistureHydrolysisCurve.Text == null || this.uteMoistureHydrolysisCurve.Text.Trim().Length == 0)
 			{
-				this.uteMoistureHydrolysisCurve.Text = "0 ^ 0 | 15 ^ 0 | 35 ^ 25 | 65 ^ 75 | 90 ^ 100 | 100 ^ 100";
+				this.uteMoistureHydrolysisCurve.Text = CellType.DefaultMoistureHydrolysisCurve;
 			}
 			try
 			{
@@ -239,7 +239,7 @@ namespace GALVONIX.Moduelo.Presentation
 		{
 			// Setting Text updates the bound row through the text binding. The chart is redrawn
 			// straight away instead of waiting for validation.
-			this.uteMoistureHydrolysisCurve.Text = "0 ^ 0 | 15 ^ 0 | 35 ^ 25 | 65 ^ 75 | 90 ^ 100 | 100 ^ 100";
+			this.uteMoistureHydrolysisCurve.Text = CellType.DefaultMoistureHydrolysisCurve;
 			this.UpdateMoistureHydrolysisCurve();
 		}
 

@@ -368,7 +368,7 @@ namespace GALVONIX.Moduelo.Services
                 // pairs separated by '|'.
                 if (cellTypeRow["MoistureHydrolysisCurve"] == DBNull.Value || Convert.ToString(cellTypeRow["MoistureHydrolysisCurve"]).Trim().Length == 0)
                 {
-                    cellType.MoistureHydrolysisCurve = "0 ^ 0 | 15 ^ 0 | 35 ^ 25 | 65 ^ 75 | 90 ^ 100 | 100 ^ 100";
+                    cellType.MoistureHydrolysisCurve = CellType.DefaultMoistureHydrolysisCurve;
                 }
                 else
                 {

@@ -533,25 +533,25 @@ namespace GALVONIX.Moduelo.Presentation
 
             switch (e.KeyValue)
             {
-                case 38:  // Up 
+                case (int)Keys.Up:
                     grid.PerformAction(UltraGridAction.ExitEditMode, false, false);
                     grid.PerformAction(UltraGridAction.AboveCell, false, false);
                     e.Handled = true;
                     grid.PerformAction(UltraGridAction.EnterEditMode, false, false);
                     break;
-                case 40:  // Down
+                case (int)Keys.Down:
                     grid.PerformAction(UltraGridAction.ExitEditMode, false, false);
                     grid.PerformAction(UltraGridAction.BelowCell, false, false);
                     e.Handled = true;
                     grid.PerformAction(UltraGridAction.EnterEditMode, false, false);
                     break;
-                case 39:  // Right
+                case (int)Keys.Right:
                     grid.PerformAction(UltraGridAction.ExitEditMode, false, false);
                     grid.PerformAction(UltraGridAction.NextCellByTab, false, false);
                     e.Handled = true;
                     grid.PerformAction(UltraGridAction.EnterEditMode, false, false);
                     break;
-                case 37:  // Left
+                case (int)Keys.Left:
                     grid.PerformAction(UltraGridAction.ExitEditMode, false, false);
                     grid.PerformAction(UltraGridAction.PrevCellByTab, false, false);
                     e.Handled = true;

@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinToolbars;
 using GALVONIX.Moduelo.Common.DataSets;
 using GALVONIX.Moduelo.Services;
+using GALVONIX.Moduelo.Simulation;
 using GALVONIX.Core.Presentation;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinTabbedMdi;
@@ -138,39 +139,39 @@ namespace GALVONIX.Moduelo.Presentation
                 string componentName = "";
                 switch (Convert.ToInt32(component["LeachateComponentID"]))
                 {
-                    case 1:
+                    case (int)Components.DCcho:
                         componentName = "DCcho"; break;
-                    case 2:
+                    case (int)Components.DHcho:
                         componentName = "DHcho"; break;
-                    case 3:
+                    case (int)Components.DOcho:
                         componentName = "DOcho"; break;
-                    case 4:
+                    case (int)Components.DAC:
                         componentName = "DAC"; break;
-                    case 5:
+                    case (int)Components.DNH3:
                         componentName = "DNH3"; break;
-                    case 6:
+                    case (int)Components.DSH2:
                         componentName = "DSH2"; break;
-                    case 7:
+                    case (int)Components.DCO2:
                         componentName = "DCO2"; break;
-                    case 8:
+                    case (int)Components.DH2:
                         componentName = "DH2"; break;
-                    case 9:
+                    case (int)Components.DCH4:
                         componentName = "DCH4"; break;
-                    case 10:
+                    case (int)Components.DN2:
                         componentName = "DN2"; break;
-                    case 11:
+                    case (int)Components.DO2:
                         componentName = "DO2"; break;
-                    case 12:
+                    case (int)Components.DASH:
                         componentName = "DASH"; break;
-                    case 13:
+                    case (int)Components.DCnb:
                         componentName = "DCnb"; break;
-                    case 14:
+                    case (int)Components.DHnb:
                         componentName = "DHnb"; break;
-                    case 15:
+                    case (int)Components.DOnb:
                         componentName = "DOnb"; break;
-                    case 16:
+                    case (int)Components.DNnb:
                         componentName = "DNnb"; break;
-                    case 17:
+                    case (int)Components.DSnb:
                         componentName = "DSnb"; break;
                 }
                 // Component IDs 1 to 17 map to the column keys added in InitializeColumns. Both

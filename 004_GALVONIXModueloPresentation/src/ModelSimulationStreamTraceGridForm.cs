@@ -12,6 +12,7 @@ namespace GALVONIX.Moduelo.Presentation
     using Core;
     using Core.Presentation;
     using Services;
+    using Simulation;
     using GALVONIX.Moduelo.Common.DataSets;
 
     public class ModelSimulationStreamTraceGridForm : GridForm
@@ -153,55 +154,55 @@ namespace GALVONIX.Moduelo.Presentation
                 // Ids 1 to 17 map, in order, to the keys of the dictionary in InitializeColumns,
                 // so the two lists must change together.
                 switch (Convert.ToInt32(componentRow["LeachateComponentID"])) {
-                    case 1:
+                    case (int)Components.DCcho:
                         columnName = "DCcho";
                         break;
-                    case 2:
+                    case (int)Components.DHcho:
                         columnName = "DHcho";
                         break;
-                    case 3:
+                    case (int)Components.DOcho:
                         columnName = "DOcho";
                         break;
-                    case 4:
+                    case (int)Components.DAC:
                         columnName = "DAC";
                         break;
-                    case 5:
+                    case (int)Components.DNH3:
                         columnName = "DNH3";
                         break;
-                    case 6:
+                    case (int)Components.DSH2:
                         columnName = "DSH2";
                         break;
-                    case 7:
+                    case (int)Components.DCO2:
                         columnName = "DCO2";
                         break;
-                    case 8:
+                    case (int)Components.DH2:
                         columnName = "DH2";
                         break;
-                    case 9:
+                    case (int)Components.DCH4:
                         columnName = "DCH4";
                         break;
-                    case 10:
+                    case (int)Components.DN2:
                         columnName = "DN2";
                         break;
-                    case 11:
+                    case (int)Components.DO2:
                         columnName = "DO2";
                         break;
-                    case 12:
+                    case (int)Components.DASH:
                         columnName = "DASH";
                         break;
-                    case 13:
+                    case (int)Components.DCnb:
                         columnName = "DCnb";
                         break;
-                    case 14:
+                    case (int)Components.DHnb:
                         columnName = "DHnb";
                         break;
-                    case 15:
+                    case (int)Components.DOnb:
                         columnName = "DOnb";
                         break;
-                    case 16:
+                    case (int)Components.DNnb:
                         columnName = "DNnb";
                         break;
-                    case 17:
+                    case (int)Components.DSnb:
                         columnName = "DSnb";
                         break;
                 }

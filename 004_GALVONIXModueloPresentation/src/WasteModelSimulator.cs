@@ -1176,11 +1176,16 @@ namespace GALVONIX.Moduelo.Presentation
 				}
 			}
 
-			finalWeightedMoistureContent = finalWeightedMoistureContent / finalLandfilledWaste;
-			if(Convert.ToBoolean(wastePeriod["GlobalDensityByComponents"])) finalDensity = finalLandfilledWaste / finalComputedDensity;
-			else finalDensity = globalDensity;
-			if(Convert.ToBoolean(wastePeriod["CalorificPowerByComponents"])) finalCalorificPower = finalWeightedCalorificPower / finalLandfilledDryWaste;
-			else finalCalorificPower = calorificPower;
+			// As for each month, the averages are divided only when there is landfilled mass, so a
+			// period with no landfilled month in the simulation range keeps zeros, not NaN.
+			if(finalLandfilledWaste > 0)
+			{
+				finalWeightedMoistureContent = finalWeightedMoistureContent / finalLandfilledWaste;
+				if(Convert.ToBoolean(wastePeriod["GlobalDensityByComponents"])) finalDensity = finalLandfilledWaste / finalComputedDensity;
+				else finalDensity = globalDensity;
+				if(Convert.ToBoolean(wastePeriod["CalorificPowerByComponents"])) finalCalorificPower = finalWeightedCalorificPower / finalLandfilledDryWaste;
+				else finalCalorificPower = calorificPower;
+			}
 
 			DataRow wasteSimulation = periodSimulationData.WasteSimulation.Rows[0];
 			wasteSimulation["GeneratedWaste"] = finalGeneratedWaste;
@@ -1591,8 +1596,15 @@ namespace GALVONIX.Moduelo.Presentation
 			wasteSimulation["SlowlyBiodegradable"] = Convert.ToDouble(wasteFinalSimulation["SlowlyBiodegradable"]);
 			wasteSimulation["OrganicNonBiodegradable"] = Convert.ToDouble(wasteFinalSimulation["OrganicNonBiodegradable"]);
 			wasteSimulation["Ashes"] = Convert.ToDouble(wasteFinalSimulation["Ashes"]);
-			wasteSimulation["AccesibilityFactor"] = Convert.ToDouble(wasteFinalSimulation["AccesibilityFactor"]);
-			wasteSimulation["DraggingFactor"] = Convert.ToDouble(wasteFinalSimulation["DraggingFactor"]);
+			// The factors are weighted by dry mass and are null as well when there was none.
+			if(wasteFinalSimulation["AccesibilityFactor"] != System.DBNull.Value)
+			{
+				wasteSimulation["AccesibilityFactor"] = Convert.ToDouble(wasteFinalSimulation["AccesibilityFactor"]);
+			}
+			if(wasteFinalSimulation["DraggingFactor"] != System.DBNull.Value)
+			{
+				wasteSimulation["DraggingFactor"] = Convert.ToDouble(wasteFinalSimulation["DraggingFactor"]);
+			}
 
 			// Save simulation data.
 			this.srvWasteSimulation.BulkCopyWasteSimulationData(this.wasteFinalSimulationData);

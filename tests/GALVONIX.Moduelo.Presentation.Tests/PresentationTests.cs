@@ -238,6 +238,26 @@ namespace GALVONIX.Moduelo.Presentation.Tests
             new ModelSimulator(11, 1).ClearModelSimulation();
             Assert.False(services.IsSimulated(11, 1));
             Assert.Empty(services.GetModelSimulationDayBySimulationID(11, 1).ModelSimulationDay.Rows);
+
+            // A component period with no month in the range leaves the averages those of the January period.
+            WasteModelData wasteModel = new WasteModelServices().GetWasteModelFullDataByID(11);
+            Add(wasteModel.WastePeriod, "WasteModelID", 11, "WastePeriodID", 2, "Name", "2011", "PeriodType", "CMC",
+                "InitialDate", new DateTime(2011, 1, 1), "FinalDate", new DateTime(2011, 12, 31), "AccesibilityFactor", 1.0,
+                "DraggingFactor", 1.0, "GlobalDensityByComponents", false, "GlobalDensity", 0.8, "CalorificPowerByComponents", true);
+            new WasteModelServices().UpdateWasteModelData(wasteModel);
+            new WasteSimulationServices().ClearWasteSimulationDataByID(11, 1);
+            TestDatabase.RunOnUiThread(() => new WasteModelSimulator(11, 1).SimulateModel());
+            totals = new WasteSimulationServices().GetWasteSimulationDataByID(11, 1).WasteSimulation.Rows[0];
+            Assert.Equal(new[] { 30.0, 10.0 }, new[] { "MoistureContent", "CalorificPower" }.Select(c => Math.Round(Convert.ToDouble(totals[c]), 6)));
+
+            // A month that no period generates in is simulated with no waste.
+            var february = new WasteSimulationData();
+            Add(february.WasteSimulation, "WasteModelID", 11, "WasteSimulationID", 2, "Name", "February",
+                "InitialDate", new DateTime(2010, 2, 1), "FinalDate", new DateTime(2010, 2, 28), "IsSimulated", 0);
+            new WasteSimulationServices().UpdateWasteSimulationData(february);
+            TestDatabase.RunOnUiThread(() => new WasteModelSimulator(11, 2).SimulateModel());
+            totals = new WasteSimulationServices().GetWasteSimulationDataByID(11, 2).WasteSimulation.Rows[0];
+            Assert.Equal(new[] { 1.0, 0.0 }, new[] { "IsSimulated", "LandfilledWaste" }.Select(c => Convert.ToDouble(totals[c])));
         }
 
         /// <summary>

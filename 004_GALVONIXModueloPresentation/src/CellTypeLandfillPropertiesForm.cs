@@ -171,6 +171,7 @@ namespace GALVONIX.Moduelo.Presentation
 				// The whole file is read into memory and the raw bytes go into the row unchanged.
 				// Load later decodes these same bytes with new Bitmap(stream).
 				filestream.Read(image, 0, (int)filestream.Length);
+				filestream.Close();
 				// The bytes are stored only after they decode. If the file is not a readable image,
 				// the row keeps its previous value.
 				try

@@ -1354,6 +1354,7 @@ namespace GALVONIX.Moduelo.Presentation
                 // A single Read call is assumed to return the whole file; the cast to int limits
                 // this path to files under 2 GB.
                 stream.Read(photo, 0, (int)stream.Length);
+                stream.Close();
                 // The bytes are stored only after the Bitmap is built, so a file that is not a
                 // readable image leaves the row as it was.
                 System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(photo);

@@ -401,6 +401,7 @@ namespace GALVONIX.Moduelo.Presentation {
                     // Casting the length to int limits a single read to files under 2 GB; the
                     // whole file is read into one array.
                     stream.Read(graphdata, 0, (int)stream.Length);
+                    stream.Close();
 
                     //Se lee en memoria con este arreglo
                     System.IO.MemoryStream ms = new System.IO.MemoryStream(graphdata);

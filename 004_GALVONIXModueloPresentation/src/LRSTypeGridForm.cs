@@ -414,6 +414,7 @@ namespace GALVONIX.Moduelo.Presentation
 
 					byte[] buffer = new byte[fs.Length];
 					fs.Read(buffer, 0, (int)fs.Length);
+					fs.Close();
 
 					MemoryStream memoryStream = new MemoryStream(buffer);
 					Bitmap bitmap;

@@ -152,7 +152,7 @@ namespace GALVONIX.Moduelo.Presentation.Tests
         }
 
         /// <summary>The user's part in the file dialogs, one file each: types the file name and presses Open or Save.</summary>
-        private static Action<Form> ChooseFiles(params string[] paths)
+        internal static Action<Form> ChooseFiles(params string[] paths)
         {
             var files = new Queue<string>(paths);
             return form =>
